@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using ZenveTo;
 using System.Windows.Forms;
 
 namespace BribeTix
