@@ -38,7 +38,7 @@ public class IniFileTests : IDisposable
         ini.WriteInt("MOTOR", "speed", 3);
         ini.WriteInt("motor", "Acc", 4);
 
-        Assert.True(ini.ReadInt("motor", "SPEED", 0, out int speed));
+        Assert.True(ini.ReadInt(" motor ", "SPEED ", 0, out int speed));
         Assert.Equal(3, speed);
         ini.ReadInt("Motor", "Acc", 0, out int acc);
         Assert.Equal(4, acc);

@@ -659,7 +659,7 @@ namespace BribeTix
         #region 内部变量及函数
 
         //UDP网络相关
-        private SocketBusPar SocketPar = null;              // 模块初始化配置参数
+        internal SocketBusPar SocketPar = null;             // 模块初始化配置参数
         private UdpSocketBus g_UdpSocketBus;
         
         internal void AccessParametersSetting(bool IsRead)  // 参数存取函数

@@ -11,6 +11,7 @@ namespace BribeTix
         public int PcPort;//打开本地socket中心服务程序机器Port
         public string SocketBusIP;//Socket中心服务程序机器IP
         public int SocketBusPort;//Socket中心服务程序机器Port
+        public string BroadcastIP = "255.255.255.255";//配对广播地址 (pairing address; runs and tests use 127.0.0.1)
         public double waite_time;//等待时间
     }
 }

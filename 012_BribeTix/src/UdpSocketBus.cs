@@ -83,9 +83,9 @@ namespace BribeTix
             IsVersOk = false;
             this.LocalPoint = LocalPoint;
             this.RemotePoint = RemotePoint;
-            // The pairing packet goes to the limited broadcast address on the device's port, so
-            // the device is reached before it has our address.
-            BroadcasPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), RemotePoint.Port);
+            // The pairing packet goes to the pairing address of the settings (the limited broadcast
+            // address unless set) on the device's port, so the device is reached before it has our address.
+            BroadcasPoint = new IPEndPoint(IPAddress.Parse(SocketBus.Instance.SocketPar.BroadcastIP), RemotePoint.Port);
             this.waite_time = waite_time;
 
             g_SocketBus = SocketBus.Instance;

@@ -4,12 +4,13 @@
  * names imported with CharSet.Unicode Mono probes the W name itself) and Sleep. Built by the build into
  * libkernel32.so beside the assemblies (stubs/kernel32/kernel32.targets).
  *
- * The profile functions read and write INI files as Windows does: sections and keys
- * are matched without regard to case, the default comes back when the file, section or
- * key is missing, a value is written into its section (a new section or file is made
- * when missing), a NULL value deletes the key and a NULL key the section, a NULL key
- * (or section) reads the names of the keys (or sections), and the count of characters
- * copied is returned. Backslashes in the path are read as '/'. Files are kept in UTF-8.
+ * The profile functions read and write INI files as Windows does: sections and keys are
+ * matched without regard to case or surrounding blanks, the default comes back when the
+ * file, section or key is missing, a value is written into its section (a new section or
+ * file is made when missing), a NULL value deletes the key and a NULL key the section, a
+ * NULL key (or section) reads the names of the keys (or sections), and the count of
+ * characters copied is returned. Backslashes in the path are read as '/'. Files are kept
+ * in UTF-8.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -19,6 +20,8 @@
 #include <time.h>
 
 typedef uint16_t WCHAR;
+
+static char *trimmed(const char *from, const char *to);
 
 /* UTF-16 -> UTF-8, malloc'd; NULL stays NULL. */
 static char *to_utf8(const WCHAR *w)
@@ -60,6 +63,16 @@ static size_t from_utf8(const char *s, size_t len, WCHAR *out, size_t max)
         } else out[n++] = (WCHAR)c;
     }
     return n;
+}
+
+/* A section or key name as given, without leading and trailing blanks (as Windows matches them). */
+static char *name_of(const WCHAR *w)
+{
+    char *s = to_utf8(w), *t;
+    if (!s) return NULL;
+    t = trimmed(s, s + strlen(s));
+    free(s);
+    return t;
 }
 
 static char *unix_path(const WCHAR *w)
@@ -248,7 +261,7 @@ static void list_add(char **list, size_t *len, const char *name)
 uint32_t GetPrivateProfileStringW(const WCHAR *app, const WCHAR *key, const WCHAR *def,
                                   WCHAR *ret, uint32_t size, const WCHAR *file)
 {
-    char *path = unix_path(file), *sec = to_utf8(app), *k = to_utf8(key), *d = to_utf8(def);
+    char *path = unix_path(file), *sec = name_of(app), *k = name_of(key), *d = to_utf8(def);
     char *list = NULL, *value = NULL;
     size_t len = 0, i;
     uint32_t n;
@@ -296,7 +309,7 @@ uint32_t GetPrivateProfileStringW(const WCHAR *app, const WCHAR *key, const WCHA
 
 int32_t WritePrivateProfileStringW(const WCHAR *app, const WCHAR *key, const WCHAR *value, const WCHAR *file)
 {
-    char *path = unix_path(file), *sec = to_utf8(app), *k = to_utf8(key), *v = to_utf8(value);
+    char *path = unix_path(file), *sec = name_of(app), *k = name_of(key), *v = to_utf8(value);
     int ok = 0;
     Lines l;
     long s, at;

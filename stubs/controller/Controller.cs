@@ -1,0 +1,288 @@
+// Stand-in for the controller board (motion, scales, lens, lamps) on Ethernet, for runs and tests on this
+// machine: a plain UDP device on ADDRESS:PORT (command line, default 127.0.0.1 8080), not the board itself.
+// It answers the frames that 012 BribeTix SocketBus/UdpSocketBus send, as their code parses the replies:
+// pairing (SEIP, GVMK -> VERS), RESP to every command, STUS/CNTR status after VS, DATA answers to para,
+// Ges and G 0xC8 X F. It keeps what it is sent: the PARA parameter block, the axis counts (a move runs
+// to its target at the parameter speed, a jog until stopped or at a travel limit), reference flags,
+// lamp words. Start: mono Controller.exe [ADDRESS] [PORT]
+//
+// To add a frame: one line in the Frames table (its head bytes and a handler) and the handler method;
+// the longest head that matches a received frame picks the handler. RESP goes out before the handler runs
+// unless the head is listed in NoResp.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace ControllerStandIn
+{
+    public class Controller : IDisposable
+    {
+        public const int Axes = 4;                          // X, Y, Z, lens
+        public readonly int[] Count = new int[Axes];        // scale counts
+        public readonly int[] Target = new int[Axes];       // where a move ends
+        public readonly int[] Jog = new int[Axes];          // jog speed, counts/s, signed; 0: no jog
+        public int[] MinCount = { -2000000, -2000000, -2000000, 0 };
+        public int[] MaxCount = { 2000000, 2000000, 2000000, 20000 };
+        public byte RefFlag;                                // homed bits X, Y, Z, lens
+        public byte RefLibFlag;                             // line scale reference bits
+        public byte[] Par = new byte[150];                  // parameter block, as PARA carries it
+        public int UpLight, DownLight, LaserLight, CoaxialLight;   // lamp words: level | 0x8000 when on
+        public bool Streaming;                              // STUS/CNTR go out after VS until GVC
+        public byte Type = (byte)'2';
+        public ushort Version = 10;                         // tenths
+        public const int TickMs = 10;
+
+        private readonly UdpClient socket;
+        private readonly Dictionary<string, Action<byte[]>> Frames;
+        private static readonly string[] NoResp = { "SEIP", "GVMK" };
+        private IPEndPoint pc;
+        private readonly bool[] homing = new bool[Axes];
+        private volatile bool running;
+        private readonly object sync = new object();
+
+        public IPEndPoint EndPoint { get { return (IPEndPoint)socket.Client.LocalEndPoint; } }
+
+        public Controller(IPAddress address, int port)
+        {
+            Frames = new Dictionary<string, Action<byte[]>>
+            {
+                { "SEIP", f => { } },                       // pairing: the PC is the sender
+                { "GVMK", f => Send(VersionFrame()) },
+                { "GVC", f => Streaming = false },
+                { "VS", f => Streaming = true },
+                { "VE", f => StopAll() },
+                { "Ve", f => StopAll() },
+                { "VX", JogAxis }, { "VY", JogAxis }, { "VZ", JogAxis }, { "VI", JogAxis },
+                { "G\x01P", GoPos },
+                { "C\x07", f => Home(0) }, { "C\x08", f => Home(1) }, { "C\x09", f => Home(2) },
+                { "GeR", f => Home(3) },
+                { "GeP", f => MoveTo(3, BitConverter.ToInt32(f, 3)) },
+                { "Ges", f => Data(f, 3, 8, BitConverter.GetBytes(MaxCount[3])) },
+                { "G\xC8XF", f => Data(f, 4, 4, new[] { RefFlag, RefLibFlag }) },
+                { "para", f => Data(f, 4, 4, Slice(Par, 4, Par.Length - 4)) },
+                { "PARA", f => Array.Copy(f, 4, Par, 4, Math.Min(f.Length, Par.Length) - 4) },
+                { "LW;", f => UpLight = Word(f, 3) },
+                { "LWB", f => DownLight = Word(f, 3) },
+                { "LW,", f => LaserLight = Word(f, 3) },
+                { "LWC", f => { UpLight = Word(f, 3); DownLight = Word(f, 5); LaserLight = Word(f, 7); } },
+                { "LX", f => CoaxialLight = Word(f, 2) },
+            };
+            DefaultParameters();
+            socket = new UdpClient(new IPEndPoint(address, port));
+        }
+
+        public static void Main(string[] args)
+        {
+            IPAddress address = IPAddress.Parse(args.Length > 0 ? args[0] : "127.0.0.1");
+            int port = args.Length > 1 ? int.Parse(args[1]) : 8080;
+            Controller board = new Controller(address, port);
+            board.Start();
+            Console.WriteLine("controller stand-in on " + board.EndPoint);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        public void Start()
+        {
+            running = true;
+            new Thread(Receive) { IsBackground = true }.Start();
+            new Thread(Tick) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            running = false;
+            socket.Close();
+        }
+
+        private void Receive()
+        {
+            while (running)
+            {
+                IPEndPoint from = null;
+                byte[] frame;
+                try { frame = socket.Receive(ref from); }
+                catch (SocketException) { continue; }
+                catch (ObjectDisposedException) { break; }
+                lock (sync)
+                {
+                    string head = Head(frame);
+                    pc = from;                              // replies go to whoever sent the frame
+                    if (Array.IndexOf(NoResp, head) < 0)
+                        Send(new byte[] { (byte)'R', (byte)'E', (byte)'S', (byte)'P' });
+                    if (head != null)
+                        Frames[head](frame);
+                }
+            }
+        }
+
+        // The longest head in the table that the frame starts with, or null.
+        private string Head(byte[] frame)
+        {
+            for (int n = Math.Min(4, frame.Length); n >= 2; n--)
+            {
+                char[] c = new char[n];
+                for (int i = 0; i < n; i++) c[i] = (char)frame[i];
+                if (Frames.ContainsKey(new string(c))) return new string(c);
+            }
+            return null;
+        }
+
+        private void Send(byte[] frame)
+        {
+            try { if (pc != null) socket.Send(frame, frame.Length, pc); }
+            catch (SocketException) { }
+            catch (ObjectDisposedException) { }
+        }
+
+        // Moves run here: each axis steps toward its target at the parameter speed, a jog at its own.
+        private void Tick()
+        {
+            while (running)
+            {
+                Thread.Sleep(TickMs);
+                lock (sync)
+                {
+                    for (int a = 0; a < Axes; a++)
+                    {
+                        if (Jog[a] != 0)
+                        {
+                            int step = Math.Max(1, Math.Abs(Jog[a]) * TickMs / 1000);
+                            long next = Count[a] + Math.Sign(Jog[a]) * (long)step;
+                            Count[a] = Target[a] = (int)Math.Max(MinCount[a], Math.Min(MaxCount[a], next));
+                            if (Count[a] == MinCount[a] || Count[a] == MaxCount[a]) Jog[a] = 0;
+                        }
+                        else if (Count[a] != Target[a])
+                        {
+                            int speed = BitConverter.ToInt32(Par, a < 3 ? 55 : 75);
+                            int step = Math.Max(1, Math.Max(speed, 1000) * TickMs / 1000);
+                            long d = (long)Target[a] - Count[a];
+                            Count[a] += (int)(Math.Abs(d) <= step ? d : Math.Sign(d) * step);
+                        }
+                        if (homing[a] && Count[a] == Target[a])
+                        {
+                            homing[a] = false;
+                            RefFlag |= (byte)(1 << a);
+                            RefLibFlag |= (byte)(1 << a);
+                        }
+                    }
+                    if (Streaming) { Send(StatusFrame()); Send(CountFrame()); }
+                }
+            }
+        }
+
+        private byte[] VersionFrame()
+        {
+            byte[] v = new byte[20];
+            Put(v, 0, "VERS");
+            v[4] = Type;
+            Array.Copy(BitConverter.GetBytes(Version), 0, v, 5, 2);
+            v[7] = 2;                                       // ready
+            v[10] = RefFlag;
+            v[11] = RefLibFlag;
+            v[17] = 1;                                      // lens ready
+            return v;
+        }
+
+        private byte[] StatusFrame()
+        {
+            byte[] s = new byte[9];
+            Put(s, 0, "STUS");
+            for (int a = 0; a < Axes; a++)
+            {
+                int bits = 0;
+                if (Count[a] != Target[a] || Jog[a] != 0) bits |= 0x40;   // busy
+                if (Count[a] >= MaxCount[a]) bits |= 0x02;                // + limit
+                if (Count[a] <= MinCount[a]) bits |= 0x20;                // - limit
+                s[4 + a] = (byte)bits;
+            }
+            return s;
+        }
+
+        private byte[] CountFrame()
+        {
+            byte[] c = new byte[20];
+            Put(c, 0, "CNTR");
+            for (int a = 0; a < Axes; a++)
+                Array.Copy(BitConverter.GetBytes(Count[a]), 0, c, 4 + 4 * a, 4);
+            return c;
+        }
+
+        // DATA, then the request's first n bytes, then value at offset at (offsets count from after DATA).
+        private void Data(byte[] request, int n, int at, byte[] value)
+        {
+            byte[] d = new byte[4 + Math.Max(at + value.Length, n)];
+            Put(d, 0, "DATA");
+            Array.Copy(request, 0, d, 4, n);
+            Array.Copy(value, 0, d, 4 + at, value.Length);
+            Send(d);
+        }
+
+        private void JogAxis(byte[] f)
+        {
+            int a = "XYZI".IndexOf((char)f[1]);
+            int speed = BitConverter.ToInt32(f, 7);
+            Jog[a] = f[2] == 'A' ? speed : -speed;
+            homing[a] = false;
+        }
+
+        private void GoPos(byte[] f)
+        {
+            for (int a = 0; a < 3; a++)
+                MoveTo(a, BitConverter.ToInt32(f, 3 + 4 * a));
+        }
+
+        private void MoveTo(int a, int target)
+        {
+            Jog[a] = 0;
+            homing[a] = false;
+            Target[a] = Math.Max(MinCount[a], Math.Min(MaxCount[a], target));
+        }
+
+        private void Home(int a)
+        {
+            RefFlag &= (byte)~(1 << a);
+            MoveTo(a, 0);
+            homing[a] = true;
+        }
+
+        private void StopAll()
+        {
+            for (int a = 0; a < Axes; a++)
+            {
+                Jog[a] = 0;
+                Target[a] = Count[a];
+                homing[a] = false;
+            }
+        }
+
+        // The block at power-up: the values the drivers' parameter files default to.
+        private void DefaultParameters()
+        {
+            Par[9] = 2;                                     // resolution index: 0.0001 per count
+            Par[11] = 0x0F; Par[12] = 0x07; Par[14] = 1; Par[15] = 1; Par[16] = 1; Par[17] = 1;
+            Par[18] = 0x0F; Par[19] = 0x0F; Par[20] = 0x0F; Par[21] = 1;
+            float[] pitchPulse = { 10, 10, 10, 1, 10000, 10000, 18330, 8.56f };
+            for (int i = 0; i < pitchPulse.Length; i++)
+                Array.Copy(BitConverter.GetBytes(pitchPulse[i]), 0, Par, 23 + 4 * i, 4);
+            int[] ints = { 55, 500000, 63, 8000, 67, 5000, 75, 10000, 79, 500, 83, 500, 95, 10 };
+            for (int i = 0; i < ints.Length; i += 2)
+                Array.Copy(BitConverter.GetBytes(ints[i + 1]), 0, Par, ints[i], 4);
+        }
+
+        private static int Word(byte[] f, int at) { return f[at] | (f[at + 1] << 8); }
+
+        private static void Put(byte[] b, int at, string s)
+        {
+            for (int i = 0; i < s.Length; i++) b[at + i] = (byte)s[i];
+        }
+
+        private static byte[] Slice(byte[] b, int at, int n)
+        {
+            byte[] r = new byte[n];
+            Array.Copy(b, at, r, 0, n);
+            return r;
+        }
+    }
+}
