@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-internal partial class frmAVerMedia : Form
+public partial class frmAVerMedia : Form
 {
 	private CheckBox chb垂直翻转;
 
