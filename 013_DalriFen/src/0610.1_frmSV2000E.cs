@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-internal partial class frmSV2000E : Form
+public partial class frmSV2000E : Form
 	{
 		private Button _btn将当前值设为默认值;
 		private Button _btn恢复默认值;

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static Module1;
 
-internal partial class frmSDI : Form
+public partial class frmSDI : Form
 {
     // Instance
     private static frmSDI _Instance = null;
