@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
-using System.Windows.Forms;
 
 // The settings of the AVerMedia capture window as the module keeps them; frmAVerMedia reads them by offset.
 [StructLayout(LayoutKind.Explicit, Size = 128)]
@@ -50,7 +49,8 @@ public unsafe class Module1
 	[DllImport("kernel32", CharSet = CharSet.Unicode, EntryPoint = "WritePrivateProfileStringW")]
 	internal static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
-	public static string IniFileName => Application.StartupPath + "\\Machine\\AVerMedia.ini";
+	// In the Machine folder beside the module, which is the program's folder.
+	public static string IniFileName => System.IO.Path.GetDirectoryName(typeof(Module1).Assembly.Location) + "\\Machine\\AVerMedia.ini";
 
 	internal static int GetIniInt(string key, int nDefault)
 	{

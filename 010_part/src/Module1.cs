@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
-using System.Windows.Forms;
 
 // The settings of the Hikvision GigE camera window as the module keeps them. The Max/Mix pairs are the ranges the
 // camera reports.
@@ -200,7 +199,8 @@ public unsafe class Module1
 	[DllImport("kernel32", CharSet = CharSet.Unicode, EntryPoint = "WritePrivateProfileStringW")]
 	internal static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
-	public static string IniFileName => Application.StartupPath + "\\Machine\\MvGige.ini";
+	// In the Machine folder beside the module, which is the program's folder.
+	public static string IniFileName => System.IO.Path.GetDirectoryName(typeof(Module1).Assembly.Location) + "\\Machine\\MvGige.ini";
 
 	internal static double GetIniDouble(string key, double dbDefault)
 	{

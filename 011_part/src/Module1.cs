@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
-using System.Windows.Forms;
 
 public struct SDK2500Point
 {
@@ -71,7 +70,8 @@ public unsafe class Module1
 	[DllImport("kernel32", CharSet = CharSet.Unicode, EntryPoint = "WritePrivateProfileStringW")]
 	internal static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
-	public static string IniFileName => Application.StartupPath + "\\Machine\\SDK2500.ini";
+	// In the Machine folder beside the module, which is the program's folder.
+	public static string IniFileName => System.IO.Path.GetDirectoryName(typeof(Module1).Assembly.Location) + "\\Machine\\SDK2500.ini";
 
 	internal static int GetIniInt(string key, int nDefault)
 	{

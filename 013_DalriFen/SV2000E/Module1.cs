@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
-using System.Windows.Forms;
 
 public struct SV2000E_STATUS
 {
@@ -87,7 +86,8 @@ public class Module1
 	[DllImport("kernel32", CharSet = CharSet.Unicode, EntryPoint = "WritePrivateProfileStringW")]
 	internal static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
-	public static string IniFileName => Application.StartupPath + "\\Machine\\SV2000E.ini";
+	// In the Machine folder beside the module, which is the program's folder.
+	public static string IniFileName => System.IO.Path.GetDirectoryName(typeof(Module1).Assembly.Location) + "\\Machine\\SV2000E.ini";
 
 	internal static int GetIniInt(string key, int nDefault)
 	{

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
-using System.Windows.Forms;
 
 namespace DalriFen
 {
@@ -96,7 +95,8 @@ namespace DalriFen
 		[DllImport("kernel32", CharSet = CharSet.Unicode, EntryPoint = "WritePrivateProfileStringW")]
 		internal static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
-		public static string IniFileName => Application.StartupPath + "\\Machine\\SV2000E.ini";
+		// In the Machine folder beside the module, which is the program's folder.
+		public static string IniFileName => System.IO.Path.GetDirectoryName(typeof(Module1).Assembly.Location) + "\\Machine\\SV2000E.ini";
 
 		internal static int GetIniInt(string key, int nDefault)
 		{
