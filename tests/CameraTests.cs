@@ -17,6 +17,9 @@ using Xunit;
 public unsafe class CameraTests
 {
     [DllImport("camsdk", CharSet = CharSet.Ansi)]
+    private static extern uint VidSet(void* h, string key, double value);
+
+    [DllImport("camsdk", CharSet = CharSet.Ansi)]
     private static extern uint VidGet(void* h, string key, out double cur, out double min, out double max);
 
     private static double Device(void* h, string key)
@@ -57,13 +60,15 @@ public unsafe class CameraTests
     private static void PositionSavedAndReadBack(Func<Form> open, Action forget)
     {
         Form f = open();
-        f.Location = new Point(123, 45);
+        // A place other than the one it opened at (the settings file keeps the last run's).
+        Point p = f.Location == new Point(123, 45) ? new Point(67, 89) : new Point(123, 45);
+        f.Location = p;
         f.Close();
         forget();
         f = open();
         try
         {
-            Assert.Equal(new Point(123, 45), f.Location);
+            Assert.Equal(p, f.Location);
         }
         finally
         {
@@ -127,17 +132,32 @@ public unsafe class CameraTests
         {
             MvGige::MvGigePara* g = MvGige::Module1.g_MvGige;
             void* h = MvGige::Module1.g_hDev;
-            Scroll(f, "trb增益", 550);
-            Assert.Equal(5.5, g->dbGain);
-            Assert.Equal(5.5, Device(h, "Gain"), 3);
-            Scroll(f, "trb白平衡蓝", 2000);
-            Assert.Equal(2000, Device(h, "BalanceRatioBlue"));
+            // Values other than the ones it opened with (the settings file keeps the last run's).
+            int gain = g->dbGain == 5.5 ? 650 : 550;
+            Scroll(f, "trb增益", gain);
+            Assert.Equal(gain / 100.0, g->dbGain);
+            Assert.Equal(gain / 100.0, Device(h, "Gain"), 3);
+            int blue = g->uBalanceB == 2000 ? 3000 : 2000;
+            Scroll(f, "trb白平衡蓝", blue);
+            Assert.Equal(blue, Device(h, "BalanceRatioBlue"));
 
             ComboBox cmb = Ctl<ComboBox>(f, "cmb白平衡");
             cmb.SelectedIndex = 1;
             Raise(cmb, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.Equal(1, g->nBalanceWhiteAuto);
             Assert.Equal(2, Device(h, "BalanceWhiteAuto"));
+
+            // With automatic exposure the camera sets the time itself; the timer shows what it reached.
+            cmb = Ctl<ComboBox>(f, "cmb曝光");
+            cmb.SelectedIndex = 2;
+            Raise(cmb, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Assert.Equal(2, Device(h, "ExposureAuto"));
+            VidSet(h, "ExposureTime", 2500);
+            ((MvGige::frmMvGige)f).timerUpdata_Tick(null, EventArgs.Empty);
+            Assert.Equal(2500, g->dbShutter);
+            Assert.Equal(250000, Ctl<TrackBar>(f, "trb曝光").Value);
+            cmb.SelectedIndex = 0;
+            Raise(cmb, "OnSelectionChangeCommitted", EventArgs.Empty);
 
             int gammaEnable = g->bGammaEnable;
             Click(f, "chb伽马");
