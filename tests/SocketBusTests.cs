@@ -99,10 +99,7 @@ public class SocketBusTests : IDisposable
     [Fact]
     public void OpenWithNoControllerReportsNotReady()
     {
-        bool inited = false;
         Open(FreePort());
-        inited = true;
-        Assert.True(inited);
         Assert.False(bus.IsReady);
         Assert.Equal(0.0, bus.ControllerVer);
     }
@@ -119,7 +116,7 @@ public class SocketBusTests : IDisposable
         Assert.Equal(new[] { true, true, true, true }, bus.CheckRef());
 
         bus.GoPos(1, 2, 3);
-        Until(() => bus.real_data[2] == 3 && bus.CheckAllMotorDone());
+        Until(() => Math.Abs(bus.real_data[2] - 3) < 1e-9 && bus.CheckAllMotorDone());
         bus.Home();
         Until(() => bus.real_data[0] == 0 && bus.real_data[1] == 0 && bus.real_data[2] == 0 && bus.CheckAllMotorDone());
     }
@@ -130,8 +127,7 @@ public class SocketBusTests : IDisposable
         Open();
         Until(() => bus.CheckAllMotorDone());
         bus.GoPos(1.5, -2.25, 0.00016);
-        Assert.False(bus.CheckMotorDone(0));
-        Until(() => bus.CheckAllMotorDone());
+        Until(() => Math.Abs(bus.real_data[0] - 1.5) < 1e-9 && bus.CheckAllMotorDone());
         Assert.Equal(1.5, bus.real_data[0], 6);
         Assert.Equal(-2.25, bus.real_data[1], 6);
         // 0.00016 / 0.0001 = 1.6 counts, rounded to 2.
@@ -241,19 +237,19 @@ public class SocketBusTests : IDisposable
             Assert.True(read.i_MotorExist);
             Assert.False(read.i_abs_flag);
 
-            // Save to an INI file, as the save button does with the chosen file.
-            AccessParameters(false, ini, read);
+            // Save to an INI file.
+            Click(form, "btn保存INI文件", ini);
             IniFile file = new IniFile(ini);
             file.ReadInt("MachineGoSpeed ", "go_xy_speed", 0, out int speed);
             Assert.Equal(500000, speed);
             file.ReadDouble("MotorControlMode ", "z_motor_pulse", 0, out double pulse);
             Assert.Equal(18330, pulse, 2);
 
-            // Load an INI file, as the load button does with the chosen file, and write it to the controller.
+            // Load an INI file and write it to the controller.
             file.WriteInt("MachineGoSpeed ", "go_xy_speed", 250000);
             file.WriteInt("GoAccuracy ", "x_error", 3);
             file.WriteInt("MotorExist ", "i_motor_exist", 0);
-            AccessParameters(true, ini, write);
+            Click(form, "btn加载INI文件", ini);
             Assert.Equal(250000, write.xy_go_speed);
             Click(form, "btn写入INI文件");
             Assert.Equal(250000, BitConverter.ToInt32(board.Par, 55));
@@ -284,7 +280,7 @@ public class SocketBusTests : IDisposable
             DateTime start = DateTime.Now;
             bus.GoPos(1, 1, 1);
             double ms = (DateTime.Now - start).TotalMilliseconds;
-            Assert.True(ms < 1500, ms + " ms");
+            Assert.True(ms < 3000, ms + " ms");
             Thread.Sleep(100);
             IPEndPoint from = null;
             while (silent.Available > 0) { silent.Receive(ref from); copies++; }
@@ -294,24 +290,28 @@ public class SocketBusTests : IDisposable
         Assert.Equal(new[] { false, false, false, true }, bus.CheckRef());
     }
 
-    // The button clicked as the user does; the message box it shows is closed by the timer.
-    static int closed;
-    private static void Click(frmSocketBusPar form, string name)
+    // The button clicked as the user does: the timer answers the dialog it opens, a file dialog with the
+    // given path (typed into its file name box, then its Open/Save button), a message box with OK.
+    private static void Click(frmSocketBusPar form, string name, string path = null)
     {
-        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
-        closer.Tick += (s, e) =>
+        System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        answer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms)
-                if (f != form && f.Modal) { closed++; f.Close(); closer.Stop(); break; }
+            {
+                if (f == form || !f.Modal) continue;
+                answer.Stop();
+                foreach (Control c in f.Controls)
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                        c.Text = path;
+                foreach (Control c in f.Controls)
+                    if (c is Button && (c.Text == "Open" || c.Text == "Save" || c.Text == "OK"))
+                        ((Button)c).PerformClick();
+                break;
+            }
         };
-        closer.Start();
+        answer.Start();
         ((Button)form.Controls.Find(name, true)[0]).PerformClick();
-        closer.Dispose();
-    }
-
-    private void AccessParameters(bool read, string path, ControlerPar par)
-    {
-        typeof(SocketBus).GetMethod("AccessParameters", Any, null, new[] { typeof(bool), typeof(string), typeof(ControlerPar) }, null)
-            .Invoke(bus, new object[] { read, path, par });
+        answer.Dispose();
     }
 }

@@ -7,7 +7,7 @@
 // lamp words. Start: mono Controller.exe [ADDRESS] [PORT]
 //
 // To add a frame: one line in the Frames table (its head bytes and a handler) and the handler method;
-// the longest head that matches a received frame picks the handler. RESP goes out before the handler runs
+// the longest head that matches a received frame picks the handler. RESP goes out once the handler has run,
 // unless the head is listed in NoResp.
 using System;
 using System.Collections.Generic;
@@ -109,10 +109,10 @@ namespace ControllerStandIn
                 {
                     string head = Head(frame);
                     pc = from;                              // replies go to whoever sent the frame
-                    if (Array.IndexOf(NoResp, head) < 0)
-                        Send(new byte[] { (byte)'R', (byte)'E', (byte)'S', (byte)'P' });
                     if (head != null)
                         Frames[head](frame);
+                    if (Array.IndexOf(NoResp, head) < 0)
+                        Send(new byte[] { (byte)'R', (byte)'E', (byte)'S', (byte)'P' });
                 }
             }
         }
