@@ -120,7 +120,9 @@ namespace ControllerStandIn
         // The longest head in the table that the frame starts with, or null.
         private string Head(byte[] frame)
         {
-            for (int n = Math.Min(4, frame.Length); n >= 2; n--)
+            int longest = 0;
+            foreach (string key in Frames.Keys) longest = Math.Max(longest, key.Length);
+            for (int n = Math.Min(longest, frame.Length); n >= 1; n--)
             {
                 char[] c = new char[n];
                 for (int i = 0; i < n; i++) c[i] = (char)frame[i];
