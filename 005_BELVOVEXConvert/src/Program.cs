@@ -26,6 +26,13 @@ namespace BELVOVEX.Convert
                 MessageBox.Show("连接服务器失败");
             }
 
+            // The download window raises DownloadEvent; the e2p is fetched and saved to e2p_download_path.
+            g_e2p.DownloadEvent += () =>
+            {
+                byte[] buf;
+                g_e2p.Download(out buf);
+            };
+
             Application.Run(frmDownload_e2p.Instance);
 
             g_e2p.UnInit();

@@ -278,7 +278,7 @@ namespace BELVOVEX.Convert
         public bool CheckIsExist(string productNo, string serialNo)
         {
             bool result = false;
-            BELVOVEX.DB.e2p instance = BELVOVEX.DB.e2p.Instance;
+            e2p instance = e2p.Instance;
             try
             {
                 result = BELVOVEX.DB.Api.e2d_data_IsExist(productNo, instance.workProcessNo, serialNo);
@@ -296,7 +296,7 @@ namespace BELVOVEX.Convert
         public bool Upload()
         {
             bool result = true;
-            BELVOVEX.DB.e2p instance = BELVOVEX.DB.e2p.Instance;
+            e2p instance = e2p.Instance;
 
             UpdataDB_Item updataDB_Item = null;
             for (int i = 0; i < MemDB.Count; i++)

@@ -101,7 +101,7 @@ namespace BELVOVEX.Convert
 
 		private void frmRunPragma_Load(object sender, EventArgs e)
 		{
-			g_e2p = BELVOVEX.DB.e2p.Instance;
+			g_e2p = e2p.Instance;
 			g_e2d = e2d.Instance;
 			GUI();
 		}

@@ -19,7 +19,7 @@ namespace BELVOVEX.Convert
         public frmIndustroy()
         {
             InitializeComponent();
-            string path = System.Windows.Forms.Application.StartupPath + @"\\BELVOVEX.DB\\frmIndustroy.xml";
+            string path = System.Windows.Forms.Application.StartupPath + @"\\ES.DB\\frmIndustroy.xml";
             SeriFormPos = new SerialzationFormPos(path, 100, 100, 551, 218);
             SeriFormPos.Init();
 

@@ -25,7 +25,7 @@ namespace BELVOVEX.Convert
             g_e2p = e2p.Instance;
             g_e2d = e2d.Instance;
 
-            string path = System.Windows.Forms.Application.StartupPath + @"\\BELVOVEX.DB\\frmLogoin.xml";
+            string path = System.Windows.Forms.Application.StartupPath + @"\\ES.DB\\frmLogoin.xml";
             SeriFormPos = new SerialzationFormPos(path, 100, 100, 447, 157);
             SeriFormPos.Init();
 

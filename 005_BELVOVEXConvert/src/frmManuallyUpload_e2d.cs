@@ -74,7 +74,7 @@ namespace BELVOVEX.Convert
 			SeriFormPos.Init();
 			Location = SeriFormPos.Location;
 			base.ClientSize = SeriFormPos.ClientSize;
-			g_e2p = BELVOVEX.DB.e2p.Instance;
+			g_e2p = e2p.Instance;
 			g_e2d = e2d.Instance;
 		}
 
@@ -175,9 +175,9 @@ namespace BELVOVEX.Convert
 				return;
 			}
 			txt工序号.Text = my_workProcessNo;
-			txt机床号.Text = my_productNo;
+			txt机床号.Text = my_machineNo;
 			txt测量员.Text = my_OperateWorkerNo;
-			txt产平型号.Text = my_machineNo;
+			txt产平型号.Text = my_productNo;
 			txt流水号.Text = my_serialNo;
 			btn_upload_e2d.Enabled = true;
 		}
@@ -185,6 +185,19 @@ namespace BELVOVEX.Convert
 		private void btn_upload_e2d_Click(object sender, EventArgs e)
 		{
 			btn_upload_e2d.Enabled = false;
+			bool result = false;
+			try
+			{
+				if (BELVOVEX.DB.Api.e2d_data_IsExist(my_productNo, my_workProcessNo, my_serialNo) && System.Windows.Forms.MessageBox.Show(strLang[1], Text, MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+				{
+					return;
+				}
+				result = BELVOVEX.DB.Api.e2d_data_upload(my_productNo, my_workProcessNo, my_serialNo, my_machineNo, my_OperateWorkerNo, ds, true);
+			}
+			catch
+			{
+			}
+			System.Windows.Forms.MessageBox.Show(result ? strLang[2] : strLang[3]);
 		}
 
 		private void GUI()

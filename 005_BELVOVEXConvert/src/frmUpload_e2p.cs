@@ -27,7 +27,7 @@ namespace BELVOVEX.Convert
         {
             InitializeComponent();
 
-            string filePosName = Application.StartupPath + "\\\\BELVOVEX.DB\\\\frmUpload_e2p.xml";
+            string filePosName = Application.StartupPath + "\\\\ES.DB\\\\frmUpload_e2p.xml";
             // Defaults 100,100 and 328x95 match the designer ClientSize.
             SeriFormPos = new SerialzationFormPos(filePosName, 100, 100, 328, 95);
 
