@@ -330,8 +330,8 @@ namespace BELVOVEX.Convert
                     dataTable.Columns.Add(columnName);
                 }
                 DataRow dataRow = dataTable.Rows.Add();
-                dataRow[0] = instance.workProcessNo;
-                dataRow[1] = productNo;
+                dataRow[0] = productNo;
+                dataRow[1] = instance.workProcessNo;
                 dataRow[2] = updataDB_Item.serialNo;
                 dataRow[3] = instance.machineNo;
                 dataRow[4] = instance.OperateWorkerNo;

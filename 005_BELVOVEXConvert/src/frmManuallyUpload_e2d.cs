@@ -154,8 +154,8 @@ namespace BELVOVEX.Convert
 				// A missing table or row throws here and is handled like a blank field: flag stays
 				// false.
 				DataRow dataRow = ds.Tables["e2d_upload"].Rows[0];
-				my_workProcessNo = dataRow[0].ToString().Trim();
-				my_productNo = dataRow[1].ToString().Trim();
+				my_productNo = dataRow[0].ToString().Trim();
+				my_workProcessNo = dataRow[1].ToString().Trim();
 				my_serialNo = dataRow[2].ToString().Trim();
 				my_machineNo = dataRow[3].ToString().Trim();
 				my_OperateWorkerNo = dataRow[4].ToString().Trim();

@@ -150,7 +150,7 @@ namespace BELVOVEX.DB
         /// </summary>
         public static bool e2p_file_upload(string workProcessNo, string ManagerNo, string machineNo, byte[] buf)
         {
-            string sql = "insert into e2p_file (workProcessNo, version, ManagerNo, machineNo, e2p_file, upload_time) select @workProcessNo, coalesce(max(version), 0) + 1, @ManagerNo, @machineNo, @e2p_file, getdate() from e2p_file where workProcessNo=@workProcessNo";
+            string sql = "insert into e2p_file (workProcessNo, version, ManagerNo, machineNo, e2p_file, upload_time) select @workProcessNo, v.version, @ManagerNo, @machineNo, @e2p_file, getdate() from (select coalesce(max(version), 0) + 1 as version from e2p_file where workProcessNo=@workProcessNo) v";
             int flag = 0;
             SqlConnection sqlcon = new SqlConnection(DataBase.GetConnStr());
             SqlCommand sqlcmd = new SqlCommand(sql, sqlcon);
