@@ -13,7 +13,7 @@ using DalleVia_Interface.CLR;
 /// <summary>
 /// 激光补偿操作类
 /// </summary>
-internal class CLaserCompensation : ILaserCompensation
+internal partial class CLaserCompensation : ILaserCompensation
 {
     /// <summary>
     /// Created on the first read of Instance. The private constructor makes this the only instance.
@@ -197,9 +197,8 @@ internal class CLaserCompensation : ILaserCompensation
     /// </summary>
     public virtual double OffsetValue
     {
-        // This property is read-only. The shown code only ever sets the value to 0.0 in the
-        // constructor.
         get { return this.m_OffsetValue; }
+        set { this.m_OffsetValue = value; }
     }
 
     /// <summary>

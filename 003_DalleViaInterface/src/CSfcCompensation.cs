@@ -13,7 +13,7 @@ using DalleVia_Interface.CLR;
 /// <summary>
 /// SFC补偿操作类
 /// </summary>
-internal class CSfcCompensation : ISfcCompensation
+internal partial class CSfcCompensation : ISfcCompensation
 {
     private static CSfcCompensation m_Instance = null;
     private string _strMsg;

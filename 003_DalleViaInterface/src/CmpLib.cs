@@ -12,7 +12,7 @@ using DalleVia_Interface.CLR;
 /// <summary>
 /// 测量补偿操作类
 /// </summary>
-internal class CmpLib : ICmpLib
+internal partial class CmpLib : ICmpLib
 {
     /// <summary>
     /// Created on the first read of Instance. The private constructor makes this the only instance.

@@ -6,7 +6,7 @@ using DalleVia_Interface.CLR;
 
 
 // 电机类
-internal class Motor : IMotor
+internal partial class Motor : IMotor
 {
 	/// <summary>
 	/// 电机刹车
@@ -174,7 +174,7 @@ internal class Motor : IMotor
 		if (Module1.g_CommunicationProtocol != CommunicationProtocol.Usb)
 		{
 			// The override is clamped to 1..200 before it is stored in
-			// Module1.m_machine_go_over_ride, so the stored value always matches the byte that is
+			// Module1.g_machine_go_over_ride, so the stored value always matches the byte that is
 			// sent.
 			if (over_ride < 1)
 			{
@@ -187,7 +187,7 @@ internal class Motor : IMotor
 
 			// The clamped value is stored even though the command may fail to send; Module1
 			// therefore reflects the requested value, not one confirmed by the controller.
-			Module1.m_machine_go_over_ride = over_ride;
+			Module1.g_machine_go_over_ride = over_ride;
 
 			byte[] SendCmd = new byte[4];
 			SendCmd[0] = (byte)'G';

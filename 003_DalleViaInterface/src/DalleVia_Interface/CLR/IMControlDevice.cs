@@ -15,7 +15,11 @@ namespace DalleVia_Interface.CLR
         Usb = 2,
         PciCanBus = 1,
         Ethernet = 0,
-        Unknown = -1
+        Unknown = -1,
+        // The names the SDK windows (004) use.
+        PCI_ETHERNET = Ethernet,
+        PCI_CAN = PciCanBus,
+        USB_HID = Usb
     }
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Zalnotix_Vision_System;
-using Zalnotix_Vision_System_Core;
 using DalleVia_Interface;
 using DalleVia_Interface.CLR;
 namespace DalleVia_Interface.CLR
@@ -192,7 +190,7 @@ namespace DalleVia_Interface.CLR
         public bool IsSevro;
 
     }
-    public class ControlDevice : DalleVia_Interface.CLR.IControlDevice
+    public partial class ControlDevice : DalleVia_Interface.CLR.IControlDevice
     {
         /// <summary>
         /// Created lazily on first access, and every later call returns the same object. Nothing
@@ -256,7 +254,7 @@ namespace DalleVia_Interface.CLR
         /// </summary>
         public virtual CommunicationProtocol Protocol
         {
-            get { return Zalnotix_Vision_System_Core.Module1.g_CommunicationProtocol; }
+            get { return Module1.g_CommunicationProtocol; }
         }
         /// <summary>
         /// This returns the internal array itself, not a copy, so callers see later updates and
@@ -280,24 +278,24 @@ namespace DalleVia_Interface.CLR
         /// </summary>
         public virtual bool joystick_enable
         {
-            get { return Zalnotix_Vision_System_Core.Module1.g_joystick_enable; }
+            get { return Module1.g_joystick_enable; }
         }
         public virtual bool joystick_stop
         {
-            get { return Zalnotix_Vision_System_Core.Module1.g_joystick_stop; }
+            get { return Module1.g_joystick_stop; }
         }
         public virtual bool joystick_server_off
         {
-            get { return Zalnotix_Vision_System_Core.Module1.g_joystick_server_off; }
+            get { return Module1.g_joystick_server_off; }
         }
         public virtual int joystick_key_code
         {
-            get { return Zalnotix_Vision_System_Core.Module1.g_joystick_key_code; }
+            get { return Module1.g_joystick_key_code; }
         }
 
         public virtual int machine_go_over_ride
         {
-            get { return Zalnotix_Vision_System_Core.Module1.g_machine_go_over_ride; }
+            get { return Module1.g_machine_go_over_ride; }
         }
 
 
@@ -337,18 +335,18 @@ namespace DalleVia_Interface.CLR
         /// 返回机台是否已经找回原点，若没有找回则需重启系统
         /// </summary>
         public virtual uint RefFlag
-        { get { return Zalnotix_Vision_System_Core.Module1.g_RefFlag; } }
+        { get { return Module1.g_RefFlag; } }
         /// <summary>
         /// Ref决定结果
         /// </summary>
         public virtual uint RefLibFlag
-        { get { return Zalnotix_Vision_System_Core.Module1.g_RefLibFlag; } }
+        { get { return Module1.g_RefLibFlag; } }
         public virtual bool IsPutLock
-        { get { return Zalnotix_Vision_System_Core.Module1.g_IsLockEnabled; } }
+        { get { return Module1.g_IsLockEnabled; } }
         public virtual uint TotalTimeLock
-        { get { return Zalnotix_Vision_System_Core.Module1.g_total_time_lock; } }
+        { get { return Module1.g_total_time_lock; } }
         public virtual uint UnLockKey
-        { get { return Zalnotix_Vision_System_Core.Module1.g_unlock_key; } }
+        { get { return Module1.g_unlock_key; } }
         /// <summary>
         /// Handlers are kept in plain lists, not a multicast delegate. Adding the same handler
         /// twice makes it run twice, and remove drops only its first occurrence. The lists must
@@ -437,7 +435,7 @@ namespace DalleVia_Interface.CLR
     /// Holds motion, homing, probe, joystick and communication settings as public fields. Nothing
     /// here checks their ranges, so each user must accept whatever was stored.
     /// </summary>
-    public class MachinePar
+    public partial class MachinePar
     {
         private static MachinePar _Instance = null;
         /// <summary>
@@ -569,7 +567,7 @@ namespace DalleVia_Interface.CLR
 /// Every command in this class starts with the byte 0x43, and the second byte selects the
 /// operation. The argument-carrying commands add a third byte.
 /// </summary>
-internal class LineScale : DalleVia_Interface.CLR.ILineScale
+internal partial class LineScale : DalleVia_Interface.CLR.ILineScale
 {
     public virtual void EnabledProbe([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool IsEnabled)
     {
@@ -578,11 +576,11 @@ internal class LineScale : DalleVia_Interface.CLR.ILineScale
         buf[1] = 0x0E;
         // A true flag is sent as 1 and a false flag as 0.
         buf[2] = (byte)(IsEnabled ? 1 : 0);
-        // This command is sent only on the EtherCN protocol. On any other protocol the call does
+        // This command is sent only on the Ethernet protocol. On any other protocol the call does
         // nothing and returns without notice.
-        if (Zalnotix_Vision_System_Core.Module1.g_CommunicationProtocol == CommunicationProtocol.EtherCN)
+        if (Module1.g_CommunicationProtocol == CommunicationProtocol.Ethernet)
         {
-            Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+            Module1.SendCmd(buf);
         }
     }
     public  virtual void start_probe()
@@ -590,109 +588,109 @@ internal class LineScale : DalleVia_Interface.CLR.ILineScale
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0xA3;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void zero_x_axis()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x01;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void zero_y_axis()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x02;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void zero_z_axis()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x03;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void zero_i_axis()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x04;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void zero_xyz_axis()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x05;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void zero_xyzi_axis()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x06;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_x_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x07;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_y_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x08;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_z_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x09;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_i_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0x0A;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_xy_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0xA0;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_xyz_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0xA1;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void find_xyzi_ref()
     {
         byte[] buf = new byte[2];
         buf[0] = 0x43;
         buf[1] = 0xA2;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     public virtual void abandon_ref()
     {
         // This command is sent only on the PciCanBus protocol. On other protocols the call is
         // silently ignored.
-        if (Zalnotix_Vision_System_Core.Module1.g_CommunicationProtocol == CommunicationProtocol.PciCanBus)
+        if (Module1.g_CommunicationProtocol == CommunicationProtocol.PciCanBus)
         {
             byte[] buf = new byte[2];
             buf[0] = 0x43;
             buf[1] = 0x0F;
-            Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+            Module1.SendCmd(buf);
         }
     }
     /// <summary>
@@ -738,7 +736,7 @@ internal class LineScale : DalleVia_Interface.CLR.ILineScale
         // The masks never overlap, so OR-ing them cannot carry one axis into another, and each
         // fits in a byte before the cast.
         buf[2] = (byte)((byte)x_ref_dir | (byte)y_ref_dir | (byte)z_ref_dir | (byte)i_ref_dir);
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
     //设置坐标绝对值
     public virtual void SetLineScaleType([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool x_IsAbs, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool y_IsAbs, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool z_IsAbs, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool i_IsAbs)
@@ -755,7 +753,7 @@ internal class LineScale : DalleVia_Interface.CLR.ILineScale
         buf[0] = 0x43;
         buf[1] = 0x0B;
         buf[2] = (byte)t;
-        Zalnotix_Vision_System_Core.Module1.SendCmd(buf);
+        Module1.SendCmd(buf);
     }
 
     /// <summary>
@@ -764,8 +762,8 @@ internal class LineScale : DalleVia_Interface.CLR.ILineScale
     /// </summary>
     public virtual void GetLockProbeState(out bool locck_exist, out bool lock_open)
     {
-        locck_exist = Zalnotix_Vision_System_Core.Module1.g_is_probe_locck_exist;
-        lock_open = Zalnotix_Vision_System_Core.Module1.g_is_probe_lock_open;
+        locck_exist = Module1.g_is_probe_locck_exist;
+        lock_open = Module1.g_is_probe_lock_open;
     }
     internal LineScale()
     {
@@ -775,7 +773,7 @@ internal class LineScale : DalleVia_Interface.CLR.ILineScale
 /// Stores lens settings through plain get/set properties with no validation. Any int is accepted,
 /// negative values included.
 /// </summary>
-internal class LensMotor : DalleVia_Interface.CLR.ILensMotor
+internal partial class LensMotor : DalleVia_Interface.CLR.ILensMotor
 {
     bool __IsLenAutoStep;
     int __RefPos;

@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 namespace DalleVia_Interface.CLR
 {
-    /// <summary>
-    /// Declares no members and only reserves the type name.
-    /// </summary>
-    public class ParameterSerialize
+    public partial class ParameterSerialize
     {
     }
 }
