@@ -79,6 +79,7 @@ public class DalleViaInterfaceTests : IDisposable
         Assert.Equal('2', dev.ControlTypeVerInfo.ControllerType);
         Assert.Equal(1.0, dev.ControlTypeVerInfo.ControllerVer);
         Assert.Equal(CommunicationProtocol.Ethernet, dev.Protocol);
+        Assert.True(MachinePar.Instance.par.IsEnable);
         Assert.Equal(2, MachinePar.Instance.par.xyz_linescale_resolution_index);
         Assert.Equal(18330.0, MachinePar.Instance.par.z_motor_pulse, 3);
         dev.Close();
@@ -327,11 +328,21 @@ public class DalleViaInterfaceTests : IDisposable
         dev.g_LineScale.GetLockProbeState(out exist, out open);
         Assert.False(open);
 
-        int locked = 0;
+        int locked = 0, warned = 0;
         Action onLock = () => Interlocked.Increment(ref locked);
+        Action onWarn = () => Interlocked.Increment(ref warned);
         dev.LockDone += onLock;
+        dev.LockWarningDone += onWarn;
         try
         {
+            // Time left: a warning, shown only with the early lock prompt on.
+            MachinePar.Instance.IsEarlyLockPrompt = false;
+            board.PutTimeLock(3);
+            Assert.True(Until(() => dev.IsPutLock && dev.TotalTimeLock == 3, 2000));
+            MachinePar.Instance.IsEarlyLockPrompt = true;
+            board.PutTimeLock(2);
+            Assert.True(Until(() => warned == 1, 2000));
+            Assert.Equal(0, locked);
             board.PutTimeLock(0);
             Assert.True(Until(() => locked == 1, 2000));
             Assert.True(dev.IsPutLock);
@@ -340,6 +351,8 @@ public class DalleViaInterfaceTests : IDisposable
         finally
         {
             dev.LockDone -= onLock;
+            dev.LockWarningDone -= onWarn;
+            MachinePar.Instance.IsEarlyLockPrompt = false;
         }
     }
 

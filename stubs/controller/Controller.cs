@@ -11,8 +11,9 @@
 // unless the head is listed in NoResp.
 // For 003 DalleVia_Interface it also answers: per-axis constant-speed jog and stop, the arc (G 2 C), the lens
 // parameter block (GeS/Ges), the compensation table (G 0xC8 axis letter), laser compensation points (XD), every
-// LW/Lx/LR light, the probe enable (C 0x0E) and trigger (TriggerProbe: PROB), and the locks: KT reports the time
-// lock (none put unless a test puts one), KP the probe lock; it refuses every unlock key (KU, Kp).
+// LW/Lx/LR light, the probe enable (C 0x0E) and trigger (TriggerProbe: PROB), and the locks: KT takes one unit
+// off a put time lock and reports it (none put unless a test puts one), KP reports the probe lock; it refuses
+// every unlock key (KU, Kp).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -90,7 +91,7 @@ namespace ControllerStandIn
                 { "G\xC8", CmpFrame },
                 { "XD", f => LaserCmp[f[2] | (f[3] << 8)] = new[] { BitConverter.ToInt32(f, 4), BitConverter.ToInt32(f, 8) } },
                 { "C\x0E", f => ProbeEnabled = f[2] != 0 },
-                { "KT", f => Send(TimeLockFrame()) },
+                { "KT", f => { if (TimeLockPut && TotalTimeLock > 0) TotalTimeLock--; Send(TimeLockFrame()); } },
                 { "KU", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
                 { "KP", f => Data(f, 2, 2, ProbeLockCode()) },
                 { "Kp", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused

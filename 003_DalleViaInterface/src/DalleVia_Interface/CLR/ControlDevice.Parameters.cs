@@ -275,6 +275,8 @@ namespace DalleVia_Interface.CLR
                     intvar = 0;
                     if (isACK)
                     {
+                        // The parameters are valid once the controller has sent them.
+                        par.IsEnable = true;
 
                         // Offsets here count from just after the 'DATA' tag and match the layout
                         // the write branch builds.

@@ -102,10 +102,14 @@ namespace DalleVia_Interface.CLR
                 // Stop, lights off, then start the status upload (STUS/CNTR).
                 Module1.SendCmd(new byte[] { (byte)'V', (byte)'E' });
                 Module1.SendCmd(new byte[] { (byte)'V', (byte)'S' });
-                // The time lock state (K T).
-                Module1.SendCmd(SocketBus.Instance.SubTotalTimeLockBuf);
                 AccessParameters(true, MachinePar.Instance.par);
-                MachinePar.Instance.par.IsEnable = true;
+                // The time lock runs in units of 10 minutes (the lock warning counts 144 a day):
+                // every 10 minutes K T takes one off, and the board answers with the lock state.
+                SocketBus bus = SocketBus.Instance;
+                if (bus.SubTotalTimeLockTimer == null)
+                {
+                    bus.SubTotalTimeLockTimer = new System.Threading.Timer(o => Module1.SendCmd(bus.SubTotalTimeLockBuf), null, 0, 600000);
+                }
             }
             frmHide.Instance.init_step = 1;
         }
@@ -117,6 +121,12 @@ namespace DalleVia_Interface.CLR
                 case CommunicationProtocol.Ethernet:
                     Commumication.UdpSocketBus.Instance.Close();
                     break;
+            }
+            SocketBus bus = SocketBus.Instance;
+            if (bus.SubTotalTimeLockTimer != null)
+            {
+                bus.SubTotalTimeLockTimer.Dispose();
+                bus.SubTotalTimeLockTimer = null;
             }
             m_TypeVerInfo.IsReay = false;
         }
@@ -133,8 +143,6 @@ namespace DalleVia_Interface.CLR
             Array.Copy(BitConverter.GetBytes(time), 0, buf, 3, 4);
             Array.Copy(BitConverter.GetBytes(key), 0, buf, 7, 4);
             op_result = Module1.SendQuery(buf, 2, 500) && Module1.g_data_buf[2] == 1;
-            // Read the lock state back.
-            Module1.SendCmd(SocketBus.Instance.SubTotalTimeLockBuf);
         }
 
         public virtual string SdkDeveloperInfo
