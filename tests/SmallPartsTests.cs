@@ -21,9 +21,13 @@ static class SmallParts
 
     // Mono hands a form timer started on a thread without a message queue to the next thread that makes
     // one: each test that builds a form makes its own queue first.
-    public static void OwnQueue()
+    // A window of the part left open elsewhere (e.g. from the EvriRel start's menu) is closed first, so the
+    // test sees its own Load.
+    public static void FreshWindow(string leftOpen)
     {
         Application.DoEvents();
+        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == leftOpen).ToList())
+            f.Close();
     }
 
     public static T Find<T>(Form form, string name) where T : Control
@@ -125,7 +129,7 @@ public class DAM0404Tests
     {
         File.Delete(SmallParts.Machine("DAM0404.ini"));
         DAM0404.Instance.Open();
-        SmallParts.OwnQueue();
+        SmallParts.FreshWindow("DrariRen.frmDAM0404");
         bool said = false;
         // Load tells why the board is not ready in a message box.
         Timer close = SmallParts.OnOpen<Form>(f => { said = true; f.Close(); },
@@ -171,7 +175,7 @@ public class CoBxTests
     {
         File.Delete(SmallParts.Machine("ComBox.INI"));
         try { CoBx.Instance.Open(); } catch (NotImplementedException) { }
-        SmallParts.OwnQueue();
+        SmallParts.FreshWindow("AlveTia.frmMain");
         Form gui = CoBx.Instance.GUI;
         gui.Show();
         SmallParts.Pump(1300);
@@ -208,7 +212,7 @@ public class FitCircleTests
     [Fact]
     public void DebugWindowFitsThreePointsAndThreeCirclesOfTheChosenType()
     {
-        SmallParts.OwnQueue();
+        SmallParts.FreshWindow("FitCircle.frmMain");
         Fit.Debug();
         frmMain form = frmMain.Instance;
         SmallParts.Pump(100);
@@ -233,7 +237,7 @@ public class FitCircleTests
     [Fact]
     public void FitTypeReturnsTheChoiceSeedsTheNextDialogAndCancelGivesMinusOne()
     {
-        SmallParts.OwnQueue();
+        SmallParts.FreshWindow("FitCircle.frmCalcMethod");
         int seeded = -1;
         using (SmallParts.OnOpen<frmCalcMethod>(d => { SmallParts.Find<RadioButton>(d, "rbInside").Checked = true; SmallParts.Find<Button>(d, "btnOk").PerformClick(); }))
             Assert.Equal(2, Fit.FitType);
