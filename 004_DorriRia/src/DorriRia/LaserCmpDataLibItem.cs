@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using TaldaVik.CLR;
+using DalleVia_Interface.CLR;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using System.IO;
 
-using TaldaVik.CLR;
+using DalleVia_Interface.CLR;
 
 namespace DorriRia
 {

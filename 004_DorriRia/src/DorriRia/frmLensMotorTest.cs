@@ -449,7 +449,7 @@ namespace DorriRia
             this.PerformLayout();
 
         }
-        private System.Windows.Forms.IContainer components;
+        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lab手动正移动;
         private System.Windows.Forms.Label lab手动负移动;
         private System.Windows.Forms.Button btn手动找尺中;

@@ -4,7 +4,6 @@ using System.Windows.Forms ;
 using System.ComponentModel;
 
 using DalleVia_Interface.CLR;
-using DalleVia_DLL;
 
 
 

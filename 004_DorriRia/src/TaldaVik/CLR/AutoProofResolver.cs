@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     //校正参数管理类
     public class AutoProofResolver
@@ -232,14 +232,14 @@ namespace TaldaVik.CLR
             {
                 camera_pitch = (int)g_PmsMotor.pms_motot_go_pitch;
                 
-                // This copies exactly twelve entries, matching camera_pos_len, so
-                // pms_motot_go_pos_list must hold at least twelve values.
-                for (int k = 0; k <= 11; k++)
+                // Copies as many positions as the PMS list holds, at most camera_pos_len.
+                int pms_len = Math.Min(camera_pos_len, g_PmsMotor.pms_motot_go_pos_list.Length);
+                for (int k = 0; k < pms_len; k++)
                 {
                     camera_pos_list[k] = (int)g_PmsMotor.pms_motot_go_pos_list[k];
                 }
                 camera_min_pos = camera_pos_list[0];
-                camera_max_pos = camera_pos_list[camera_pos_len - 1];
+                camera_max_pos = camera_pos_list[pms_len - 1];
                 camera_ok_dist = 5.0;
             }
             else 

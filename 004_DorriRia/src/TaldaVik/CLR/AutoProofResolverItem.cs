@@ -1,5 +1,5 @@
-using DalleVia;
-namespace TaldaVik.CLR
+using DalleVia_Interface.CLR;
+namespace DalleVia_Interface.CLR
 {
     /// <summary>
     /// 调试校正参数

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing.Imaging;
 using System.Threading;
-using DalleVia;
+using DalleVia_Interface.CLR;
 using System.Windows.Forms;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     /// <summary>
     /// Calibrates motor pulses per unit of travel for the selected axes. It steps each axis and

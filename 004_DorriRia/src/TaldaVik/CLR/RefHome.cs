@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     public class RefHome
     {

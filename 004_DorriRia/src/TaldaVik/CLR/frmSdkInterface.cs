@@ -12,7 +12,7 @@ using System.Text;
 using System.Management;
 
 #endregion
-namespace TaldaVik.CLR {
+namespace DalleVia_Interface.CLR {
   public class LampValue {
     public bool IsOpen;
     public int RealValue;
