@@ -19,7 +19,9 @@ namespace DalleVia_Interface.CLR
         // The names the SDK windows (004) use.
         PCI_ETHERNET = Ethernet,
         PCI_CAN = PciCanBus,
-        USB_HID = Usb
+        USB_HID = Usb,
+        // The serial name PulseCompute (004) sends its parameters under: the board's link.
+        RS232 = Ethernet
     }
 
 

@@ -339,9 +339,9 @@ namespace DalleVia_Interface.CLR
             _IsComputeOk = true;
             send_stop_flag = true;
 
-            // The new parameters are sent to the device only over RS232.
+            // The new parameters are sent to the device only over RS232 (the board link).
             var protocol = g_Device.Protocol;
-            if (protocol == DalleVia.CommunicationProtocol.RS232)
+            if (protocol == CommunicationProtocol.RS232)
             {
                 if (this.IsComputeOk == true)
                     g_Device.AccessParameters(false, g_ConPar.par);
