@@ -9,6 +9,10 @@
 // To add a frame: one line in the Frames table (its head bytes and a handler) and the handler method;
 // the longest head that matches a received frame picks the handler. RESP goes out before the handler runs
 // unless the head is listed in NoResp.
+// For 003 DalleVia_Interface it also answers: per-axis constant-speed jog and stop, the arc (G 2 C), the lens
+// parameter block (GeS/Ges), the compensation table (G 0xC8 axis letter), laser compensation points (XD), every
+// LW/Lx/LR light, the probe enable (C 0x0E) and trigger (TriggerProbe: PROB), and the locks: KT reports the time
+// lock (none put unless a test puts one), KP the probe lock; it refuses every unlock key (KU, Kp).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -33,6 +37,16 @@ namespace ControllerStandIn
         public byte Type = (byte)'2';
         public ushort Version = 10;                         // tenths
         public const int TickMs = 10;
+        public byte[] Lens = new byte[20];                  // lens block as GeS carries it: auto step, RefPos, LensRange, ...
+        public readonly Dictionary<string, byte[]> Cmp = new Dictionary<string, byte[]>();   // compensation table
+        public readonly Dictionary<int, int[]> LaserCmp = new Dictionary<int, int[]>();      // point -> laser, z counts
+        public readonly Dictionary<char, int> Lamp = new Dictionary<char, int>();            // LW selector -> word
+        public int CoaxialDownLight;
+        public bool ProbeEnabled;
+        public bool TimeLockPut;                            // no time lock unless a test puts one
+        public uint TotalTimeLock, LockChallenge = 12345678;
+        public bool ProbeLockExist = true, ProbeLockOpen;
+        public uint MachineNo = 1001;
 
         private readonly UdpClient socket;
         private readonly Dictionary<string, Action<byte[]>> Frames;
@@ -59,7 +73,7 @@ namespace ControllerStandIn
                 { "C\x07", f => Home(0) }, { "C\x08", f => Home(1) }, { "C\x09", f => Home(2) },
                 { "GeR", f => Home(3) },
                 { "GeP", f => MoveTo(3, BitConverter.ToInt32(f, 3)) },
-                { "Ges", f => Data(f, 3, 8, BitConverter.GetBytes(MaxCount[3])) },
+                { "Ges", f => Data(f, 3, 3, Slice(Lens, 3, 17)) },
                 { "G\xC8XF", f => Data(f, 4, 4, new[] { RefFlag, RefLibFlag }) },
                 { "para", f => Data(f, 4, 4, Slice(Par, 4, Par.Length - 4)) },
                 { "PARA", f => Array.Copy(f, 4, Par, 4, Math.Min(f.Length, Par.Length) - 4) },
@@ -68,8 +82,21 @@ namespace ControllerStandIn
                 { "LW,", f => LaserLight = Word(f, 3) },
                 { "LWC", f => { UpLight = Word(f, 3); DownLight = Word(f, 5); LaserLight = Word(f, 7); } },
                 { "LX", f => CoaxialLight = Word(f, 2) },
+                { "Lx", f => CoaxialDownLight = Word(f, 2) },
+                { "LW", f => Lamp[(char)f[2]] = Word(f, 3) },
+                { "LR", f => { } },
+                { "G\x02C", f => { for (int a = 0; a < 3; a++) MoveTo(a, BitConverter.ToInt32(f, 18 + 4 * a)); } },
+                { "GeS", f => Array.Copy(f, 3, Lens, 3, 17) },
+                { "G\xC8", CmpFrame },
+                { "XD", f => LaserCmp[f[2] | (f[3] << 8)] = new[] { BitConverter.ToInt32(f, 4), BitConverter.ToInt32(f, 8) } },
+                { "C\x0E", f => ProbeEnabled = f[2] != 0 },
+                { "KT", f => Send(TimeLockFrame()) },
+                { "KU", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
+                { "KP", f => Data(f, 2, 2, ProbeLockCode()) },
+                { "Kp", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
             };
             DefaultParameters();
+            Array.Copy(BitConverter.GetBytes(MaxCount[3]), 0, Lens, 8, 4);
             socket = new UdpClient(new IPEndPoint(address, port));
         }
 
@@ -222,6 +249,8 @@ namespace ControllerStandIn
         private void JogAxis(byte[] f)
         {
             int a = "XYZI".IndexOf((char)f[1]);
+            if (f[2] == 'e' || f[2] == 'E') { Jog[a] = 0; Target[a] = Count[a]; homing[a] = false; return; }
+            if (f[2] == 'V' || f[2] == 'v') { Jog[a] = (f[2] == 'V' ? 1 : -1) * BitConverter.ToInt32(f, 3); homing[a] = false; return; }
             int speed = BitConverter.ToInt32(f, 7);
             Jog[a] = f[2] == 'A' ? speed : -speed;
             homing[a] = false;
@@ -269,6 +298,66 @@ namespace ControllerStandIn
             int[] ints = { 55, 500000, 63, 8000, 67, 5000, 75, 10000, 79, 500, 83, 500, 95, 10 };
             for (int i = 0; i < ints.Length; i += 2)
                 Array.Copy(BitConverter.GetBytes(ints[i + 1]), 0, Par, ints[i], 4);
+        }
+
+        // G 0xC8 axis letter [index] [value]: upper case stores the value, lower case reads it back.
+        private void CmpFrame(byte[] f)
+        {
+            char op = (char)f[3];
+            int idx = char.ToLower(op) == 'm' ? 2 : char.ToLower(op) == 'q' ? 3 : char.ToLower(op) == 'w' ? 1 : 0;
+            string key = (char)f[2] + char.ToLower(op).ToString() + BitConverter.ToString(f, 4, idx);
+            if (op == 'C' || op == 'R')
+            {
+                string clear = (char)f[2] + (op == 'C' ? "m" : "q");
+                foreach (string k in new List<string>(Cmp.Keys)) if (k.StartsWith(clear)) Cmp.Remove(k);
+            }
+            else if (char.IsUpper(op))
+                Cmp[key] = Slice(f, 4 + idx, f.Length - 4 - idx);
+            else
+            {
+                byte[] v;
+                Data(f, 4 + idx, 4 + idx, Cmp.TryGetValue(key, out v) ? v : new byte[4]);
+            }
+        }
+
+        private byte[] TimeLockFrame()
+        {
+            byte[] k = new byte[12];
+            Put(k, 0, "KT");
+            k[2] = (byte)(TimeLockPut ? 1 : 0);
+            Array.Copy(BitConverter.GetBytes(TotalTimeLock), 0, k, 3, 4);
+            Array.Copy(BitConverter.GetBytes(LockChallenge), 0, k, 7, 4);
+            k[11] = (byte)(!TimeLockPut ? 0 : TotalTimeLock == 0 ? 1 : 2);   // 1 locked, 2 warning
+            return k;
+        }
+
+        private byte[] ProbeLockCode()
+        {
+            byte[] p = new byte[13];
+            Array.Copy(BitConverter.GetBytes(MachineNo), 0, p, 0, 4);
+            p[4] = 1; p[5] = 2; p[6] = 3;                   // model, size, card type
+            Array.Copy(BitConverter.GetBytes(LockChallenge), 0, p, 7, 4);
+            p[11] = (byte)(ProbeLockExist ? 1 : 0);
+            p[12] = (byte)(ProbeLockOpen ? 1 : 0);
+            return p;
+        }
+
+        // The probe touches: the latched counts go out as PROB while the probe is enabled.
+        public void TriggerProbe()
+        {
+            lock (sync)
+            {
+                if (!ProbeEnabled) return;
+                byte[] p = CountFrame();
+                Put(p, 0, "PROB");
+                Send(p);
+            }
+        }
+
+        // Puts the time lock (with the total lock time left) and reports it as the board does.
+        public void PutTimeLock(uint total)
+        {
+            lock (sync) { TimeLockPut = true; TotalTimeLock = total; Send(TimeLockFrame()); }
         }
 
         private static int Word(byte[] f, int at) { return f[at] | (f[at + 1] << 8); }
