@@ -13,6 +13,7 @@
 // parameter block (GeS/Ges), the compensation table (G 0xC8 axis letter), laser compensation points (XD), every
 // LW/Lx/LR light, the probe enable (C 0x0E) and trigger (TriggerProbe: PROB), and the locks: KT reports the time
 // lock (none put unless a test puts one), KP the probe lock; it refuses every unlock key (KU, Kp).
+// For 004 DorriRia: open-loop moves by motor pulses (G 1 a for X, Y, Z; G 1 A for the lens).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -94,6 +95,8 @@ namespace ControllerStandIn
                 { "KU", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
                 { "KP", f => Data(f, 2, 2, ProbeLockCode()) },
                 { "Kp", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
+                { "G\u0001a", f => { for (int a = 0; a < 3; a++) OpenMove(a, BitConverter.ToInt32(f, 7 + 4 * a)); } },
+                { "G\u0001A", f => OpenMove(3, BitConverter.ToInt32(f, 7)) },
             };
             DefaultParameters();
             Array.Copy(BitConverter.GetBytes(MaxCount[3]), 0, Lens, 8, 4);
@@ -269,6 +272,16 @@ namespace ControllerStandIn
             Jog[a] = 0;
             homing[a] = false;
             Target[a] = Math.Max(MinCount[a], Math.Min(MaxCount[a], target));
+        }
+
+        // Open-loop move by motor pulses (G 1 a: X, Y, Z; G 1 A: lens): the scale moves by what the pulses
+        // turn into under the parameter block's screw pitch and motor pulses per pitch, in counts.
+        private void OpenMove(int a, int pulses)
+        {
+            double[] resolution = { 0.00001, 0.00005, 0.0001, 0.0005, 0.001, 0.005 };
+            double pitch = BitConverter.ToSingle(Par, 23 + 4 * a), perPitch = BitConverter.ToSingle(Par, 39 + 4 * a);
+            double counts = pulses * pitch / perPitch / (a < 3 ? resolution[Math.Min((int)Par[9], 5)] : 1);
+            MoveTo(a, Count[a] + (int)Math.Round(counts));
         }
 
         private void Home(int a)

@@ -105,7 +105,7 @@ namespace DorriRia
         String[] IniName; String[] Lines;
         private void SelectIniFile(int index)
         {
-            rtxFileValue.Lines = null;
+            rtxFileValue.Lines = new String[0];
             rtxFileValue.Text = "";
 
             // The explained copy ends in _EN only for language 0; every other language reads _CN,
@@ -117,7 +117,7 @@ namespace DorriRia
             try { Lines = File.ReadAllLines(FileName, System.Text.Encoding.Default); }
             catch { }        
 
-            rtxFileValue.Lines = Lines;
+            rtxFileValue.Lines = Lines ?? new String[0];
             rtxFileValue.Focus();
 
             if (langeID == 0)

@@ -386,7 +386,7 @@ namespace DorriRia
                 if( op >= 2 )
                 {
                     strUnLockSatateMsg = langStr[ 0 ];
-                    g_Device.UnlockKey( op, key, time, out op_result );
+                    g_Device.UnlockKey( op, time, key, out op_result );
                     System.Threading.Thread.Sleep( 200 );
                     if( op_result )
                     {
