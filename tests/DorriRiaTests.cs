@@ -587,6 +587,72 @@ public class DorriRiaTests : IDisposable
         File.Delete(Path.Combine(dir, "dorria_a.txt"));
         File.Delete(Path.Combine(dir, "dorria_b.txt"));
     }
+
+    [Fact]
+    public void FormsOfTheMainWindowOpenAndDoTheirWork()
+    {
+        Open();
+        Form main = MainWindow();
+        // Machine control: go to a typed position, shown live.
+        Click(main, "tsm机台控制_Click");
+        frmMachineControl control = frmMachineControl.Instance;
+        TextBox[] go = Get<TextBox[]>(control, "txtGoPos");
+        go[0].Text = "2.5"; go[1].Text = "1"; go[2].Text = "-1";
+        Click(control, "btnGo_Click");
+        Label pos = Get<Label>(control, "labPos");
+        Assert.True(Until(() => pos.Text.Contains("2.5000") && pos.Text.Contains("-1.0000"), 5000), pos.Text);
+        control.Close();
+        // Dynamic test: three moves between two points.
+        Click(main, "tsm马达动态测试_Click");
+        frmDynamiMotorTest dynamic = frmDynamiMotorTest.Instance;
+        TextBox[][] p = Get<TextBox[][]>(dynamic, "txtPos");
+        p[0][0].Text = "0.5"; p[1][0].Text = "-0.5";
+        Get<NumericUpDown>(dynamic, "nudTimes").Value = 3;
+        Click(dynamic, "btnStart_Click");
+        Assert.True(Until(() => Get<Label>(dynamic, "labCount").Text == "3", 10000));
+        Assert.Equal(0.5, dev.real_data[0], 9);
+        dynamic.Close();
+        // Basic command tests (shown by the cmd_test password): a command and a check.
+        Answer(() => Call(main, "MouseRightClick"), "OK", "cmd_test");
+        Call(main, "tsm基本命令测试_Click", Get<ToolStripMenuItem>(main, "tsm马达基本命令测试"), EventArgs.Empty);
+        frmMotorCmdTest motor = frmMotorCmdTest.Instance;
+        Button done = null;
+        foreach (Control c in All(motor)) if (c.Text == "Motor_All_Check_Done") done = (Button)c;
+        done.PerformClick();
+        Assert.Contains("Motor_All_Check_Done : 1", Get<RichTextBox>(motor, "rtxResult").Text);
+        motor.Close();
+        Call(main, "tsm基本命令测试_Click", Get<ToolStripMenuItem>(main, "tsm电子尺基本命令测试"), EventArgs.Empty);
+        Assert.True(frmLineSaceCmdTest.Instance.Visible);
+        frmLineSaceCmdTest.Instance.Close();
+        Call(main, "tsm基本命令测试_Click", Get<ToolStripMenuItem>(main, "tsmZ轴激光命令"), EventArgs.Empty);
+        Assert.True(frmZLaserCmdTest.Instance.Visible);
+        frmZLaserCmdTest.Instance.Close();
+        // The controller compensation table (control_comp password): written and read back.
+        Answer(() => Call(main, "MouseRightClick"), "OK", "control_comp");
+        frmControlComp comp = frmControlComp.Instance;
+        Assert.True(comp.Visible);
+        Get<TextBox>(comp, "txtStep").Text = "3";
+        Click(comp, "btnWrite_Click");
+        DataGridView points = Get<DataGridView>(comp, "dgvPoint");
+        points.Rows[2].Cells[1].Value = "0.0042";
+        Click(comp, "btnWrite_Click");
+        points.Rows[2].Cells[1].Value = "0";
+        Click(comp, "btnRead_Click");
+        Assert.Equal(3, points.Rows.Count);
+        Assert.Equal(0.0042, Convert.ToDouble(points.Rows[2].Cells[1].Value), 9);
+        comp.Close();
+        // The ASCII table, the road lights and the lock warning open from their menus.
+        Click(main, "tsm字母表_Click");
+        Assert.Contains(" 65 41  A", frmASSCII.Instance.Controls[0].Text);
+        frmASSCII.Instance.Close();
+        Click(main, "tsn路光_Click");
+        Assert.True(frmAllLight.Instance.Visible);
+        frmAllLight.Instance.Close();
+        Click(main, "tsmLock预警_Click");
+        Assert.True(frmLockWarning.Instance.Visible);
+        frmLockWarning.Instance.Close();
+        main.Close();
+    }
 }
 
 internal static class FormsExtensions
