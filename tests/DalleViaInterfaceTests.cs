@@ -79,6 +79,7 @@ public class DalleViaInterfaceTests : IDisposable
         Assert.Equal('2', dev.ControlTypeVerInfo.ControllerType);
         Assert.Equal(1.0, dev.ControlTypeVerInfo.ControllerVer);
         Assert.Equal(CommunicationProtocol.Ethernet, dev.Protocol);
+        Assert.True(MachinePar.Instance.par.IsEnable);
         Assert.Equal(2, MachinePar.Instance.par.xyz_linescale_resolution_index);
         Assert.Equal(18330.0, MachinePar.Instance.par.z_motor_pulse, 3);
         dev.Close();
@@ -136,7 +137,8 @@ public class DalleViaInterfaceTests : IDisposable
         Assert.False(c.G02(false, 0, false, 3, 0, 0, 4, 0, 0));
         // I, J, K are offsets from the end point: the same arc back from (2,0) through (1,-1) to (0,0).
         Assert.True(c.G02_IJK(false, 0, false, 1, -1, 0, -1, 1, 0));
-        Assert.Equal(0.0, c.Ox, 9);
+        Assert.Equal(1.0, c.Ox, 9);
+        Assert.Equal(180.0, c.OA, 9);
     }
 
     [Fact]
@@ -199,7 +201,7 @@ public class DalleViaInterfaceTests : IDisposable
         Assert.Equal(0x8000 | 1023, board.Lamp['3']);
         Assert.Equal(0x8000 | 300, board.CoaxialLight);
         Assert.Equal(0x8000 | 2, board.Lamp['F']);     // road 1
-        Assert.Equal(0, board.Lamp['E']);
+        Assert.Equal(1, board.Lamp['E']);             // off, level kept
         Assert.Equal(0x8000 | 1023, board.LaserLight);
     }
 
@@ -326,11 +328,21 @@ public class DalleViaInterfaceTests : IDisposable
         dev.g_LineScale.GetLockProbeState(out exist, out open);
         Assert.False(open);
 
-        int locked = 0;
+        int locked = 0, warned = 0;
         Action onLock = () => Interlocked.Increment(ref locked);
+        Action onWarn = () => Interlocked.Increment(ref warned);
         dev.LockDone += onLock;
+        dev.LockWarningDone += onWarn;
         try
         {
+            // Time left: a warning, shown only with the early lock prompt on.
+            MachinePar.Instance.IsEarlyLockPrompt = false;
+            board.PutTimeLock(3);
+            Assert.True(Until(() => dev.IsPutLock && dev.TotalTimeLock == 3, 2000));
+            MachinePar.Instance.IsEarlyLockPrompt = true;
+            board.PutTimeLock(2);
+            Assert.True(Until(() => warned == 1, 2000));
+            Assert.Equal(0, locked);
             board.PutTimeLock(0);
             Assert.True(Until(() => locked == 1, 2000));
             Assert.True(dev.IsPutLock);
@@ -339,6 +351,8 @@ public class DalleViaInterfaceTests : IDisposable
         finally
         {
             dev.LockDone -= onLock;
+            dev.LockWarningDone -= onWarn;
+            MachinePar.Instance.IsEarlyLockPrompt = false;
         }
     }
 

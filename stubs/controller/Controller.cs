@@ -11,8 +11,9 @@
 // unless the head is listed in NoResp.
 // For 003 DalleVia_Interface it also answers: per-axis constant-speed jog and stop, the arc (G 2 C), the lens
 // parameter block (GeS/Ges), the compensation table (G 0xC8 axis letter), laser compensation points (XD), every
-// LW/Lx/LR light, the probe enable (C 0x0E) and trigger (TriggerProbe: PROB), and the locks: KT reports the time
-// lock (none put unless a test puts one), KP the probe lock; it refuses every unlock key (KU, Kp).
+// LW/Lx/LR light, the probe enable (C 0x0E) and trigger (TriggerProbe: PROB), and the locks: KT takes one unit
+// off a put time lock and reports it (none put unless a test puts one), KP reports the probe lock; it refuses
+// every unlock key (KU, Kp).
 // For 004 DorriRia: open-loop moves by motor pulses (G 1 a for X, Y, Z; G 1 A for the lens).
 using System;
 using System.Collections.Generic;
@@ -86,12 +87,12 @@ namespace ControllerStandIn
                 { "Lx", f => CoaxialDownLight = Word(f, 2) },
                 { "LW", f => Lamp[(char)f[2]] = Word(f, 3) },
                 { "LR", f => { } },
-                { "G\x02C", f => { for (int a = 0; a < 3; a++) MoveTo(a, BitConverter.ToInt32(f, 18 + 4 * a)); } },
+                { "G\u0002C", f => { for (int a = 0; a < 3; a++) MoveTo(a, BitConverter.ToInt32(f, 18 + 4 * a)); } },
                 { "GeS", f => Array.Copy(f, 3, Lens, 3, 17) },
                 { "G\xC8", CmpFrame },
                 { "XD", f => LaserCmp[f[2] | (f[3] << 8)] = new[] { BitConverter.ToInt32(f, 4), BitConverter.ToInt32(f, 8) } },
                 { "C\x0E", f => ProbeEnabled = f[2] != 0 },
-                { "KT", f => Send(TimeLockFrame()) },
+                { "KT", f => { if (TimeLockPut && TotalTimeLock > 0) TotalTimeLock--; Send(TimeLockFrame()); } },
                 { "KU", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
                 { "KP", f => Data(f, 2, 2, ProbeLockCode()) },
                 { "Kp", f => Data(f, 2, 2, new byte[] { 0 }) },                      // unlock refused
@@ -320,7 +321,7 @@ namespace ControllerStandIn
         {
             char op = (char)f[3];
             int idx = char.ToLower(op) == 'm' ? 2 : char.ToLower(op) == 'q' ? 3 : char.ToLower(op) == 'w' ? 1 : 0;
-            string key = (char)f[2] + char.ToLower(op).ToString() + BitConverter.ToString(f, 4, idx);
+            string key = (char)f[2] + char.ToLower(op).ToString() + (idx > 0 ? BitConverter.ToString(f, 4, idx) : "");
             if (op == 'C' || op == 'R')
             {
                 string clear = (char)f[2] + (op == 'C' ? "m" : "q");
