@@ -504,6 +504,8 @@ public class DorriRiaTests : IDisposable
         // Locked: the window stays until an unlock succeeds.
         warning.Close();
         Assert.True(warning.Visible);
+        typeof(frmLockWarning).GetField("IsCloseEnabled", Any).SetValue(warning, true);
+        warning.Close();
 
         frmProbeUnlock probe = frmProbeUnlock.Instance;
         probe.Show();
