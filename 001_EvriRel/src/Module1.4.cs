@@ -5,9 +5,9 @@ internal partial class Module1 {
         if (view_create == 0) {
             return 0;
         }
-        switch (((CZalnotixView*)pView)->m_Operation) {
+        switch (((CEvriRelView*)pView)->m_Operation) {
             case MOUSE_OPERATION.MOUSE_OPER_ZOOMAREA: {
-                int b = ((CZalnotixDoc*)pDoc)->m_Operation;
+                int b = ((CEvriRelDoc*)pDoc)->m_Operation;
                 switch (b) {
                     case 0:
                     case 1:
@@ -23,7 +23,7 @@ internal partial class Module1 {
                         // In zoom-area mode, the cursor depends on the document's current
                         // operation. Returning 1 tells Windows the cursor was set, so the default
                         // arrow does not replace it.
-                        if (((CZalnotixDoc*)pDoc)->m_Hold) {
+                        if (((CEvriRelDoc*)pDoc)->m_Hold) {
                             SetCursor(hmt(AfxGetModuleState()->m_pCurrentWinApp, 214));
                         }
                         else {
@@ -96,12 +96,12 @@ internal partial class Module1 {
             // In WM_MENUSELECT, the low word of wParam is the item ID. These two IDs take the
             // judgement number the view already holds.
             if (b == 32968 || b == 1239) {
-                ((CZalnotixDoc*)pDoc)->m_Hold = false;
-                ((CZalnotixDoc*)pDoc)->m_JudmentMenuNo = ((CZalnotixView*)pView)->m_JudmentMenuNo;
+                ((CEvriRelDoc*)pDoc)->m_Hold = false;
+                ((CEvriRelDoc*)pDoc)->m_JudmentMenuNo = ((CEvriRelView*)pView)->m_JudmentMenuNo;
             }
             else if (b - 1176u <= 29u) {
-                ((CZalnotixDoc*)pDoc)->m_Hold = false;
-                ((CZalnotixDoc*)pDoc)->m_JudmentMenuNo = ((CZalnotixDoc*)pDoc)->mouse_operations[((CZalnotixView*)pView)->MenuCommandTable[b]].MenuCommandTable;
+                ((CEvriRelDoc*)pDoc)->m_Hold = false;
+                ((CEvriRelDoc*)pDoc)->m_JudmentMenuNo = ((CEvriRelDoc*)pDoc)->mouse_operations[((CEvriRelView*)pView)->MenuCommandTable[b]].MenuCommandTable;
             }
         }
         return lch((CWnd*)a, message, wParam, lParam);
@@ -299,7 +299,7 @@ internal partial class Module1 {
         ((CDialog_focus*)a)->AFx_X_Right = 0;
         ((CDialog_focus*)a)->AFx_X_Left = 0;
         Auto_Focus_MaxY = 0;
-        Auto_Focus_MaxY_X = ((CZalnotixView*)pView)->m_FilmPrintDataLength;
+        Auto_Focus_MaxY_X = ((CEvriRelView*)pView)->m_FilmPrintDataLength;
     }
     /// <summary>
     /// This adds one focus-sharpness sample (X = motor position, Y = sharpness) to the curve kept

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using DalleVia_Interface.CLR;
+using static global::Module1;
 
 namespace EvriRel
 {
@@ -461,17 +462,17 @@ namespace EvriRel
         {
             // A layer is added only in record mode 3. The counter is incremented before use, so
             // this never fills slot 0.
-            if (pView.m_record11 == 3)
+            if (pView->m_record11 == 3)
             {
-                pView.m_ulay_read++;
-                ushort layer = pView.m_ulay_read;
-                pView.m_lay_read[layer].m_id = layer;
-                pView.m_lay_read[layer].m_mode = 204;
-                pView.m_lay_read[layer].m_xini = 0;
-                pView.m_lay_read[layer].m_yini = 0;
+                pView->m_ulay_read++;
+                ushort layer = pView->m_ulay_read;
+                pView->m_lay_read[layer].m_id = layer;
+                pView->m_lay_read[layer].m_mode = 204;
+                pView->m_lay_read[layer].m_xini = 0;
+                pView->m_lay_read[layer].m_yini = 0;
             }
 
-            if (pView.m_test_adjust != 0)
+            if (pView->m_test_adjust != 0)
             {
                 glq(pView);
             }
@@ -484,9 +485,9 @@ namespace EvriRel
         {
             // Tooltips are fed only once the view and main frame exist, because early messages
             // arrive before the tooltip window does.
-            if (view_create != 0 && pMainFrame != null && pMainFrame.m_hWnd != 0)
+            if (view_create != 0 && pMainFrame != null && pMainFrame->m_hWnd != 0)
             {
-                kmd(pMainFrame.m_toolTip, pMsg);
+                kmd(pMainFrame->m_toolTip, pMsg);
             }
             return lbm(dialog, pMsg);
         }
@@ -671,9 +672,9 @@ namespace EvriRel
 
         internal static int CDialog_tree_PreTranslateMessage(CDialog_tree dialog, tagMSG pMsg)
         {
-            if (view_create != 0 && pMainFrame != null && pMainFrame.m_hWnd != 0)
+            if (view_create != 0 && pMainFrame != null && pMainFrame->m_hWnd != 0)
             {
-                kmd(pMainFrame.m_toolTip, pMsg);
+                kmd(pMainFrame->m_toolTip, pMsg);
             }
             return lbm(dialog, pMsg);
         }
@@ -708,10 +709,10 @@ namespace EvriRel
                 }
                 else
                 {
-                    int viewMode = pView.m_viewmode;
+                    int viewMode = pView->m_viewmode;
                     if (viewMode == 1)
                     {
-                        iee(dialog, pView.m_step, row, -1);
+                        iee(dialog, pView->m_step, row, -1);
                     }
                     else if (viewMode == 2)
                     {
@@ -779,7 +780,7 @@ namespace EvriRel
         internal static void CDialog_video_OnKeyDown(CDialog_video dialog, uint nChar, uint nRepCnt, uint nFlags)
         {
             // A key press sets m_suppress_zoom on the shared view before kzq runs.
-            pView.m_suppress_zoom = 1;
+            pView->m_suppress_zoom = 1;
             kzq(dialog);
         }
 
@@ -825,12 +826,12 @@ namespace EvriRel
             // maps to 10 and X = 255 to 265. Y = 0 maps to 280 and Y = 255 to 25. The multiply
             // comes before the integer divide to keep precision.
             int num = dialog.m_size.cx - 45;
-            dialog.m_high_point.x = pView.m_high_x * num / 255 + 10;
+            dialog.m_high_point.x = pView->m_high_x * num / 255 + 10;
             int num2 = dialog.m_size.cy;
             int num3 = num2 - 45;
-            dialog.m_high_point.y = num2 - pView.m_high_y * num3 / 255 - 20;
-            dialog.m_low_point.x = pView.m_low_x * num / 255 + 10;
-            dialog.m_low_point.y = num2 - pView.m_low_y * num3 / 255 - 20;
+            dialog.m_high_point.y = num2 - pView->m_high_y * num3 / 255 - 20;
+            dialog.m_low_point.x = pView->m_low_x * num / 255 + 10;
+            dialog.m_low_point.y = num2 - pView->m_low_y * num3 / 255 - 20;
         }
 
 
@@ -1115,7 +1116,7 @@ namespace EvriRel
             if (view_create != 0 && pView != null)
             {
                 // A newly opened document resets the view to operate mode 0.
-                pView.m_operate_mode = 0;
+                pView->m_operate_mode = 0;
             }
             return 1;
         }

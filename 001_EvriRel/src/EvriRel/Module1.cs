@@ -1,4 +1,5 @@
 using System;
+using static global::Module1;
 
 namespace EvriRel
 {
@@ -703,9 +704,9 @@ namespace EvriRel
             return (DalleVia_Interface.CLR.MachinePar)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)root)).Target;
         }
 
-        internal static unsafe DalleVia_Interface.CLR.AutoProofResolver GetAutoProofResolver(eb* root)
+        internal static unsafe TaldaVik.CLR.AutoProofResolver GetAutoProofResolver(eb* root)
         {
-            return (DalleVia_Interface.CLR.AutoProofResolver)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)root)).Target;
+            return (TaldaVik.CLR.AutoProofResolver)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)root)).Target;
         }
 
         internal static unsafe CPoint* InitPoint(CPoint* point, int initX, int initY)
