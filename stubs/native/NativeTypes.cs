@@ -970,19 +970,6 @@ internal unsafe struct tolerance
 	internal int m_no_height;
 	internal int m_flag;
 }
-internal struct CMainFrame { }
-
-internal struct CWnd { }
-
-internal struct HWND__ { }
-
-internal struct HDC__ { }
-
-internal struct CDC { }
-
-internal struct CButtonST { }
-
-internal struct tagRECT { }
 
 internal struct CDialog_Proof { }
 
@@ -992,51 +979,15 @@ internal struct LanguageSupport { }
 
 internal struct CFileDialog { }
 
-internal struct tagPOINT { }
-
-internal struct HMENU__ { }
-
-internal struct HICON__ { }
-
-internal struct HBRUSH__ { }
-
-internal struct CPoint { }
-
-internal struct CPen { }
-
-internal struct CDialog { }
-
-internal struct CDataExchange { }
-
-internal struct tagMSG { }
-
 internal struct _RTL_CRITICAL_SECTION { }
 
 internal struct CToolTipCtrl { }
 
-internal struct CRuntimeClass { }
-
-internal struct CObject { }
-
-internal struct CGdiObject { }
-
-internal struct CDialogEx { }
-
 internal struct CClientDC { }
-
-internal struct AFX_MSGMAP { }
-
-internal struct _SECURITY_ATTRIBUTES { }
 
 internal struct _IplImage { }
 
 internal struct HRGN__ { }
-
-internal struct HINSTANCE__ { }
-
-internal struct CRect { }
-
-internal struct CBrush { }
 
 internal struct tagTRACKMOUSEEVENT { }
 
@@ -1050,23 +1001,13 @@ internal struct _s__ThrowInfo { }
 
 internal struct _SHELLEXECUTEINFOW { }
 
-internal struct HBITMAP__ { }
-
 internal struct EsUsbDirectShow { }
 
 internal struct CvSize { }
 
 internal struct CStatic { }
 
-internal struct CFont { }
-
-internal struct CDumpContext { }
-
 internal struct CDialogImpl { }
-
-internal struct CButton { }
-
-internal struct CArchive { }
 
 internal struct _GUID { }
 
