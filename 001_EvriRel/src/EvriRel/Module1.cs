@@ -704,9 +704,9 @@ namespace EvriRel
             return (DalleVia_Interface.CLR.MachinePar)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)root)).Target;
         }
 
-        internal static unsafe TaldaVik.CLR.AutoProofResolver GetAutoProofResolver(eb* root)
+        internal static unsafe DalleVia_Interface.CLR.AutoProofResolver GetAutoProofResolver(eb* root)
         {
-            return (TaldaVik.CLR.AutoProofResolver)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)root)).Target;
+            return (DalleVia_Interface.CLR.AutoProofResolver)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)root)).Target;
         }
 
         internal static unsafe CPoint* InitPoint(CPoint* point, int initX, int initY)
