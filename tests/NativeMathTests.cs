@@ -2,8 +2,6 @@ extern alias EvriRel;
 
 using System;
 using Xunit;
-using Module1 = EvriRel::Module1;
-using mypoint = EvriRel::mypoint;
 
 // The pure computations of EvriRel's decompiled native half that the measuring jobs rest on, called through the
 // global Module1 as the native code calls them. Points are laid out as the code reads them: x, y, z doubles, 24 bytes
@@ -23,7 +21,7 @@ public unsafe class NativeMathTests
         fixed (double* p = points)
         fixed (double* e = ends)
         {
-            Module1.regress_line((mypoint*)p, n, (mypoint*)e, (mypoint*)(e + 3));
+            EvriRel::Module1.regress_line((EvriRel::mypoint*)p, n, (EvriRel::mypoint*)e, (EvriRel::mypoint*)(e + 3));
         }
         x1 = ends[0]; y1 = ends[1]; x2 = ends[3]; y2 = ends[4];
     }
@@ -65,7 +63,7 @@ public unsafe class NativeMathTests
         double s, l;
         fixed (double* p = points)
         {
-            Module1.get_polygon_parameter((mypoint*)p, n, &s, &l);
+            EvriRel::Module1.get_polygon_parameter((EvriRel::mypoint*)p, n, &s, &l);
         }
         area = s;
         perimeter = l;
@@ -93,24 +91,24 @@ public unsafe class NativeMathTests
         double t0 = double.NaN, t1 = double.NaN;
 
         // t² - 3t + 2 = 0: two roots, the larger first for a positive a.
-        Assert.Equal(2, Module1.solve12(1, -3, 2, &t0, &t1));
+        Assert.Equal(2, EvriRel::Module1.solve12(1, -3, 2, &t0, &t1));
         Assert.Equal(2.0, t0, 12);
         Assert.Equal(1.0, t1, 12);
 
         // A double root still counts as two.
-        Assert.Equal(2, Module1.solve12(1, -4, 4, &t0, &t1));
+        Assert.Equal(2, EvriRel::Module1.solve12(1, -4, 4, &t0, &t1));
         Assert.Equal(2.0, t0, 12);
         Assert.Equal(2.0, t1, 12);
 
         // a ≈ 0: the linear root in both outputs.
-        Assert.Equal(1, Module1.solve12(1e-12, 2, -4, &t0, &t1));
+        Assert.Equal(1, EvriRel::Module1.solve12(1e-12, 2, -4, &t0, &t1));
         Assert.Equal(2.0, t0, 12);
         Assert.Equal(2.0, t1, 12);
 
         // No real root, and no equation at all: nothing is written.
         t0 = t1 = 7;
-        Assert.Equal(0, Module1.solve12(1, 0, 1, &t0, &t1));
-        Assert.Equal(0, Module1.solve12(0, 0, 5, &t0, &t1));
+        Assert.Equal(0, EvriRel::Module1.solve12(1, 0, 1, &t0, &t1));
+        Assert.Equal(0, EvriRel::Module1.solve12(0, 0, 5, &t0, &t1));
         Assert.Equal(7.0, t0);
         Assert.Equal(7.0, t1);
     }
@@ -119,31 +117,31 @@ public unsafe class NativeMathTests
     public void AngleFromPointsIsCounterClockwiseInZeroToTwoPi()
     {
         // From the ray to (x1,y1) to the ray to (x3,y3), both from (x2,y2).
-        Assert.Equal(Math.PI / 2, Module1.GetAngleFromPoints(6, 5, 5, 5, 5, 6), 9);
-        Assert.Equal(3 * Math.PI / 2, Module1.GetAngleFromPoints(5, 6, 5, 5, 6, 5), 9);
-        Assert.Equal(Math.PI, Module1.GetAngleFromPoints(1, 0, 0, 0, -1, 0), 9);
-        Assert.Equal(Math.PI / 4, Module1.GetAngleFromPoints(0, -1, 0, 0, 1, -1), 9);
+        Assert.Equal(Math.PI / 2, EvriRel::Module1.GetAngleFromPoints(6, 5, 5, 5, 5, 6), 9);
+        Assert.Equal(3 * Math.PI / 2, EvriRel::Module1.GetAngleFromPoints(5, 6, 5, 5, 6, 5), 9);
+        Assert.Equal(Math.PI, EvriRel::Module1.GetAngleFromPoints(1, 0, 0, 0, -1, 0), 9);
+        Assert.Equal(Math.PI / 4, EvriRel::Module1.GetAngleFromPoints(0, -1, 0, 0, 1, -1), 9);
 
         // The four-argument form measures from the point's direction back to +X.
-        Assert.Equal(7 * Math.PI / 4, Module1.GetAngleFromPoints(1, 1, 0, 0), 9);
-        Assert.Equal(Math.PI / 2, Module1.GetAngleFromPoints(0, -3, 0, 0), 9);
+        Assert.Equal(7 * Math.PI / 4, EvriRel::Module1.GetAngleFromPoints(1, 1, 0, 0), 9);
+        Assert.Equal(Math.PI / 2, EvriRel::Module1.GetAngleFromPoints(0, -3, 0, 0), 9);
     }
 
     [Fact]
     public void RgbHlsRoundTrip()
     {
         // Pure red (COLORREF 0x0000FF): saturation 255, lightness 127, hue 360° packed as 255.
-        Assert.Equal(0xFF7FFFu, Module1.RGB2HLS(0x0000FF));
-        Assert.Equal(0x0000FEu, Module1.HLS2RGB(0xFF7FFF));
+        Assert.Equal(0xFF7FFFu, EvriRel::Module1.RGB2HLS(0x0000FF));
+        Assert.Equal(0x0000FEu, EvriRel::Module1.HLS2RGB(0xFF7FFF));
 
         // A grey has no saturation and comes back exactly.
-        Assert.Equal(0x008000u, Module1.RGB2HLS(0x808080));
-        Assert.Equal(0x808080u, Module1.HLS2RGB(0x008000));
+        Assert.Equal(0x008000u, EvriRel::Module1.RGB2HLS(0x808080));
+        Assert.Equal(0x808080u, EvriRel::Module1.HLS2RGB(0x008000));
 
         // Colours come back within the rounding of the bytes.
         foreach (uint rgb in new uint[] { 0x00FF00, 0xFF0000, 0x996633, 0x336699, 0xEEFFC0, 0x102030 })
         {
-            uint back = Module1.HLS2RGB(Module1.RGB2HLS(rgb));
+            uint back = EvriRel::Module1.HLS2RGB(EvriRel::Module1.RGB2HLS(rgb));
             for (int shift = 0; shift < 24; shift += 8)
             {
                 Assert.InRange((int)((back >> shift) & 0xFF) - (int)((rgb >> shift) & 0xFF), -3, 3);
