@@ -651,7 +651,7 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void OffsetRect(tagRECT* p0, int p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void OnInitCameraPos(CDialog* p0, CComboBox* p1);
@@ -916,7 +916,7 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _unlock_file(uint p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void draw_graph(CDC* p0, short p1, int p2, int p3, headpoint* p4, double* p5, int p6);
@@ -931,7 +931,7 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void free(void* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void g_SetDialogStrings(CDialog* p0, uint p1);
@@ -2731,7 +2731,7 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void wglMakeCurrent(int p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int zn_mul_point_circle(mypoint* p0, int p1, mypoint* p2, double* p3, int p4);
