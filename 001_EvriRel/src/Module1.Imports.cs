@@ -6,9 +6,6 @@ using System.Security;
 // The native functions that the decompiled native half of EvriRel calls and the decompiler did not bring: Win32, MFC,
 // CRT, GDI+ and OpenGL entry points, and the module's own native functions (imports of EvriRelNative.dll, native code
 // that is not in the repo). Declarations only: none of them can run under Mono.
-// The tests call the native half's pure computations through Module1.
-[assembly: InternalsVisibleTo("Tests")]
-
 internal unsafe partial class Module1
 {
 	[DllImport("mfc100u.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
