@@ -278,7 +278,7 @@ namespace BELVOVEX.Convert
         public bool CheckIsExist(string productNo, string serialNo)
         {
             bool result = false;
-            BELVOVEX.DB.e2p instance = BELVOVEX.DB.e2p.Instance;
+            e2p instance = e2p.Instance;
             try
             {
                 result = BELVOVEX.DB.Api.e2d_data_IsExist(productNo, instance.workProcessNo, serialNo);
@@ -296,7 +296,7 @@ namespace BELVOVEX.Convert
         public bool Upload()
         {
             bool result = true;
-            BELVOVEX.DB.e2p instance = BELVOVEX.DB.e2p.Instance;
+            e2p instance = e2p.Instance;
 
             UpdataDB_Item updataDB_Item = null;
             for (int i = 0; i < MemDB.Count; i++)
@@ -330,8 +330,8 @@ namespace BELVOVEX.Convert
                     dataTable.Columns.Add(columnName);
                 }
                 DataRow dataRow = dataTable.Rows.Add();
-                dataRow[0] = instance.workProcessNo;
-                dataRow[1] = productNo;
+                dataRow[0] = productNo;
+                dataRow[1] = instance.workProcessNo;
                 dataRow[2] = updataDB_Item.serialNo;
                 dataRow[3] = instance.machineNo;
                 dataRow[4] = instance.OperateWorkerNo;
