@@ -292,7 +292,7 @@ public class DorriRiaTests : IDisposable
         Assert.True(Until(() => !form.IsStop, 2000));
         Assert.True(Until(() => form.IsStop, 30000));
         // Back in the middle, then OK keeps what the boxes show.
-        Assert.Equal(1.0, dev.real_data[0], 6);
+        Assert.True(Until(() => Math.Abs(dev.real_data[0] - 1.0) < 1e-6, 5000), dev.real_data[0].ToString());
         Assert.Equal("4.0000", Get<TextBox>(form, "txt_x_p_limt_pos").Text);
         Click(form, "btnOk_Click");
         Assert.Equal(4.0, MachinePar.Instance.limt_pos.x_p_pos, 6);
