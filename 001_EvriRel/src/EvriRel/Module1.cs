@@ -1,4 +1,5 @@
 using System;
+using static global::Module1;
 
 namespace EvriRel
 {

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing.Imaging;
 using System.Threading;
-using DalleVia;
+using DalleVia_Interface.CLR;
 using System.Windows.Forms;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     /// <summary>
     /// Calibrates motor pulses per unit of travel for the selected axes. It steps each axis and
@@ -339,9 +339,9 @@ namespace TaldaVik.CLR
             _IsComputeOk = true;
             send_stop_flag = true;
 
-            // The new parameters are sent to the device only over RS232.
+            // The new parameters are sent to the device only over RS232 (the board link).
             var protocol = g_Device.Protocol;
-            if (protocol == DalleVia.CommunicationProtocol.RS232)
+            if (protocol == CommunicationProtocol.RS232)
             {
                 if (this.IsComputeOk == true)
                     g_Device.AccessParameters(false, g_ConPar.par);
