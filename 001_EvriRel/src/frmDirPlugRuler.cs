@@ -287,7 +287,7 @@ internal class PlugRulerLibItem
 }
 
 
-class PlugRulerLib
+partial class PlugRulerLib
 {
 	public bool IsExist;
 	public bool IsDirectComp;	// 直接比较值是否补偿

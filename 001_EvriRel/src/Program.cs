@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using DalleVia_Interface.CLR;
+using TaldaVik.CLR;
+
+[assembly: InternalsVisibleTo("Tests")]
+
+/// <summary>
+/// The start of EvriRel. It does what the native host did before its frame came up: read the
+/// settings, open the controller, create the managed parts it held, then run the main window.
+/// </summary>
+internal static class Program
+{
+    internal static Home g_Home;
+    internal static DalleVia g_DalleVia;
+    internal static ZalnotixLogo g_Logo;
+
+    [STAThread]
+    static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+
+        MainFrame frm = Start(Application.StartupPath);
+        Application.Run(frm);
+
+        ControlDevice.Instance.Close();
+    }
+
+    /// <summary>
+    /// Everything up to the main window, with the program's folder as path.
+    /// </summary>
+    internal static MainFrame Start(string path)
+    {
+        //SETTINGS
+        ControlDevice.Instance.Open();
+        SdkGUI.Instance.Lock();
+
+        KeybordControlMotor.Instance.InitMoveSpeedList();
+        g_Home = new Home();
+        g_Home.home_dir = new int[4];
+        g_DalleVia = new DalleVia();
+        g_Logo = new ZalnotixLogo();
+        g_Logo.path = path;
+        g_Logo.SerializeInit(false);
+        PlugRulerLib.Instance.path = Path.Combine(path, "PlugRuler");
+        PlugRulerLib.Instance.Load();
+
+        return new MainFrame(new (string, Action)[]
+        {
+            ("SDK", () => SdkGUI.Instance.ShowMainGUI(true)),
+            ("Home", () => g_Home.GoHome(0)),
+            ("Plug gauge", () => { frmPlugRuler f = frmPlugRuler.Instance; f.Show(); f.Focus(); }),
+        });
+    }
+}
