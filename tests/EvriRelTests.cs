@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DalleVia_Interface.CLR;
+using DorriRia;
 using Xunit;
 
 // EvriRel (001): the start against the controller stand-in, its main window and the managed jobs of 001.
@@ -93,8 +94,8 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Assert.Equal(new[] { "SDK", "Home", "Plug gauge" },
             start.Frame.MainMenuStrip.Items.Cast<ToolStripItem>().Take(3).Select(i => i.Text));
         Menu("SDK");
-        Assert.True(TaldaVik.CLR.SdkGUI.Instance.ShowMainGUI().Visible);
-        TaldaVik.CLR.SdkGUI.Instance.ShowMainGUI().Close();
+        Assert.True(SdkGUI.Instance.ShowMainGUI().Visible);
+        SdkGUI.Instance.ShowMainGUI().Close();
     }
 
     [Fact]
@@ -103,10 +104,11 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Program.g_Home.home_dir[1] = 1;
         Module1.g_IsHomeDoing = true;
         Menu("Home");
-        Assert.True(TaldaVik.CLR.frmHome.Instance.Visible);
+        Assert.True(frmHome.Instance.Visible);
+        Assert.Equal(15, frmHome.Instance.HomeAxis);
         Assert.False(Module1.g_IsHomeDoing);
         Assert.Equal(new int[4], Program.g_Home.home_dir);
-        TaldaVik.CLR.frmHome.Instance.Close();
+        frmHome.Instance.Close();
     }
 
     [Fact]

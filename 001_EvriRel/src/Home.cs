@@ -1,3 +1,4 @@
+using DorriRia;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 

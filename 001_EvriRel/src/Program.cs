@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DalleVia_Interface.CLR;
-using TaldaVik.CLR;
+using DorriRia;
 
 [assembly: InternalsVisibleTo("Tests")]
 
@@ -51,7 +51,7 @@ internal static class Program
         return new MainFrame(new (string, Action)[]
         {
             ("SDK", () => SdkGUI.Instance.ShowMainGUI(true)),
-            ("Home", () => g_Home.GoHome(0)),
+            ("Home", () => g_Home.GoHome(15)),
             ("Plug gauge", () => { frmPlugRuler f = frmPlugRuler.Instance; f.Show(); f.Focus(); }),
         });
     }
