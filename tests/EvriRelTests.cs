@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ControllerStandIn;
 using DalleVia_Interface.CLR;
 using DorriRia;
 using Xunit;
@@ -13,22 +16,42 @@ using Xunit;
 public sealed class EvriRelStart : IDisposable
 {
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "EvriRelTests_" + Guid.NewGuid().ToString("N"));
-    public readonly MainFrame Frame;
+    public readonly Controller Board;
+    internal readonly MainFrame Frame;
+    private readonly string settingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
+    private readonly string savedSetting;
 
+    // The controller stand-in on a free loopback port and the shipped settings pointed at it, then the start.
     public EvriRelStart()
     {
         Directory.CreateDirectory(Dir);
-        //CONTROLLER
+        Board = new Controller(IPAddress.Loopback, FreePort());
+        Board.Start();
+        savedSetting = File.ReadAllText(settingIni);
+        IniFile ini = new IniFile(settingIni);
+        ini.WriteInt("Communication", "SocketBusPort", Board.EndPoint.Port);
+        ini.WriteInt("Communication", "PcPort", FreePort());
+        // A new run of the program: the init form of an earlier Open is gone.
+        typeof(ControlDevice).Assembly.GetType("frmHide").GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+
         Frame = Program.Start(Dir);
         Frame.Show();
+        EvriRelTests.WaitFor(() => ControlDevice.Instance.ControlTypeVerInfo.IsReay && ControlDevice.Instance.g_Motor.Motor_All_Check_Done() == 1, 8000);
     }
 
     public void Dispose()
     {
         Frame.Close();
         ControlDevice.Instance.Close();
-        //CONTROLLER STOP
+        Board.Dispose();
+        File.WriteAllText(settingIni, savedSetting);
         try { Directory.Delete(Dir, true); } catch (IOException) { }
+    }
+
+    private static int FreePort()
+    {
+        using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            return ((IPEndPoint)u.Client.LocalEndPoint).Port;
     }
 }
 
@@ -57,7 +80,7 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Application.DoEvents();
     }
 
-    private static bool WaitFor(Func<bool> cond, int ms = 5000)
+    internal static bool WaitFor(Func<bool> cond, int ms = 5000)
     {
         DateTime end = DateTime.Now.AddMilliseconds(ms);
         while (DateTime.Now < end)

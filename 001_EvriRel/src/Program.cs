@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DalleVia_Interface.CLR;
-using DorriRia;
 
 [assembly: InternalsVisibleTo("Tests")]
 
