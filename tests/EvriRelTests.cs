@@ -20,6 +20,7 @@ public sealed class EvriRelStart : IDisposable
     internal readonly MainFrame Frame;
     private readonly string settingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
     private readonly string savedSetting;
+    private readonly int[] lockHandlers;
 
     // The controller stand-in on a free loopback port and the shipped settings pointed at it, then the start.
     public EvriRelStart()
@@ -34,6 +35,7 @@ public sealed class EvriRelStart : IDisposable
         // A new run of the program: the init form of an earlier Open is gone.
         typeof(ControlDevice).Assembly.GetType("frmHide").GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
+        lockHandlers = LockHandlerLists().Select(l => l.Count).ToArray();
         Frame = Program.Start(Dir);
         Frame.Show();
         EvriRelTests.WaitFor(() => ControlDevice.Instance.ControlTypeVerInfo.IsReay && ControlDevice.Instance.g_Motor.Motor_All_Check_Done() == 1, 8000);
@@ -45,6 +47,10 @@ public sealed class EvriRelStart : IDisposable
         ControlDevice.Instance.Close();
         Board.Dispose();
         File.WriteAllText(settingIni, savedSetting);
+        // The run is over: the lock handlers the start added (SdkGUI.Lock) go with it.
+        List<Action>[] lists = LockHandlerLists();
+        for (int i = 0; i < lists.Length; i++)
+            lists[i].RemoveRange(lockHandlers[i], lists[i].Count - lockHandlers[i]);
         try { Directory.Delete(Dir, true); } catch (IOException) { }
     }
 
@@ -52,6 +58,12 @@ public sealed class EvriRelStart : IDisposable
     {
         using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             return ((IPEndPoint)u.Client.LocalEndPoint).Port;
+    }
+
+    private static List<Action>[] LockHandlerLists()
+    {
+        return new[] { "ls_OnLockDone", "ls_OnLockWarningDone" }.Select(n => (List<Action>)typeof(ControlDevice)
+            .GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ControlDevice.Instance)).ToArray();
     }
 }
 
