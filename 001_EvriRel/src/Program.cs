@@ -1,3 +1,9 @@
+extern alias AVerMedia;
+extern alias MvGige;
+extern alias SDK2500;
+extern alias DalriFen;
+extern alias SV2000E;
+
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -52,6 +58,16 @@ internal static class Program
             ("SDK", () => SdkGUI.Instance.ShowMainGUI(true)),
             ("Home", () => g_Home.GoHome(15)),
             ("Plug gauge", () => { frmPlugRuler f = frmPlugRuler.Instance; f.Show(); f.Focus(); }),
+            ("AVerMedia", () => AVerMedia::frmAVerMedia.Instance.Show()),
+            ("Dahua GigE", () => DravaNo.frmDahuaGige.Instance.Show()),
+            ("MvGige", () => MvGige::frmMvGige.Instance.Show()),
+            ("SDK2500", () => SDK2500::frmSDK2500.Instance.Show()),
+            ("HDMI", () => DalriFen::DalriFen.frmHDMI.Instance.Show()),
+            ("SDI", () => DalriFen::frmSDI.Instance.Show()),
+            ("SV2000E", () => SV2000E::frmSV2000E.Instance.Show()),
+            ("Control box", () => AlveTia.CoBx.Instance.GUI.Show()),
+            ("DAM0404", () => DrariRen.DAM0404.Instance.ShowGUI()),
+            ("Circle fit", () => FitCircle.Fit.Debug()),
         });
     }
 }

@@ -21,6 +21,8 @@ internal class MainFrame : Form
             Action open = entry.Open;
             menu.Items.Add(new ToolStripMenuItem(entry.Text, null, (s, e) => open()));
         }
+        // Entries wrap onto further rows as the list grows.
+        menu.LayoutStyle = ToolStripLayoutStyle.Flow;
         Controls.Add(menu);
         MainMenuStrip = menu;
         Text = "EvriRel";
