@@ -167,6 +167,23 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Assert.True(WaitFor(() => real[0] < x1 - 0.001 && real[1] < y0 - 0.001));
         Key(start.Frame, Keys.Home, false);
         Assert.True(WaitFor(() => motor.Motor_Axis_Check_Done(0) == 1 && motor.Motor_Axis_Check_Done(1) == 1));
+
+        // Stepping instead of jogging: a press goes the selected distance (index 5: 1 mm), a release does nothing.
+        KeybordControlMotor kb = KeybordControlMotor.Instance;
+        kb.IsKeyPoingGo = true;
+        kb.KeyGoDisIndex = 5;
+        try
+        {
+            double z0 = real[2];
+            Key(start.Frame, Keys.S, true);
+            Key(start.Frame, Keys.S, false);
+            Assert.True(WaitFor(() => Math.Abs(real[2] - (z0 + 1.0)) < 1e-6 && motor.Motor_Axis_Check_Done(2) == 1));
+        }
+        finally
+        {
+            kb.IsKeyPoingGo = false;
+            kb.KeyGoDisIndex = 0;
+        }
     }
 
     [Fact]
