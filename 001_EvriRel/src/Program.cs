@@ -39,13 +39,15 @@ internal static class Program
     /// </summary>
     internal static MainFrame Start(string path)
     {
-        //SETTINGS
+        // Open reads the shipped settings (DalleVia_Interface.ini beside the library) and opens the
+        // link; the board's version and parameters follow on FindDone. Lock shows its lock warnings.
         ControlDevice.Instance.Open();
         SdkGUI.Instance.Lock();
 
         KeybordControlMotor.Instance.InitMoveSpeedList();
         g_Home = new Home();
         g_Home.home_dir = new int[4];
+        // Its calls post to the native view and frame, which do not run here: nothing is hooked to it.
         g_DalleVia = new DalleVia();
         g_Logo = new ZalnotixLogo();
         g_Logo.path = path;
