@@ -47,6 +47,42 @@ public class BELVOVEXTests
     }
 
     [Fact]
+    public void EvriRel_start_hands_the_e2p_events_on_with_IndustryV4s_flags_and_program_file()
+    {
+        e2p g = Connect();
+        const System.Reflection.BindingFlags f = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        System.Reflection.FieldInfo up = typeof(e2p).GetField("UploadEvent", f), down = typeof(e2p).GetField("DownloadEvent", f);
+        object savedUp = up.GetValue(g), savedDown = down.GetValue(g);
+        up.SetValue(g, null);
+        down.SetValue(g, null);
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bv_evrirel_" + Run);
+        System.IO.Directory.CreateDirectory(dir);
+        try
+        {
+            Program.JoinIndustryV4();
+            IndustryV4 v4 = IndustryV4.Instance;
+            byte[] part = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13 };
+            v4.FilePathName = System.IO.Path.Combine(dir, "part.e2p");
+            System.IO.File.WriteAllBytes(v4.FilePathName, part);
+            g.workProcessNo = "EV-" + Run;
+            g.ManagerNo = Manager;
+            typeof(e2p).GetMethod("DoUpload", f).Invoke(g, null);
+            Assert.True(v4.is_e2p_UpLoad_ok);
+            Assert.False(v4.is_e2p_UpLoad_run);
+
+            v4.FilePathName = System.IO.Path.Combine(dir, "down.e2p");
+            typeof(e2p).GetMethod("DoDownload", f).Invoke(g, null);
+            Assert.True(v4.is_e2p_DownLoad_ok && v4.is_e2p_downlooad_done);
+            Assert.Equal(part, System.IO.File.ReadAllBytes(v4.FilePathName));
+        }
+        finally
+        {
+            up.SetValue(g, savedUp);
+            down.SetValue(g, savedDown);
+        }
+    }
+
+    [Fact]
     public void Init_connects_and_loses_the_server_when_it_is_down()
     {
         e2p g = Connect();

@@ -21,6 +21,7 @@ public sealed class EvriRelStart : IDisposable
     private readonly string settingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
     private readonly string savedSetting;
     private readonly int[] lockHandlers;
+    private readonly object[] industryHandlers;
 
     // The controller stand-in on a free loopback port and the shipped settings pointed at it, then the start.
     public EvriRelStart()
@@ -36,6 +37,7 @@ public sealed class EvriRelStart : IDisposable
         typeof(ControlDevice).Assembly.GetType("frmHide").GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
         lockHandlers = LockHandlerLists().Select(l => l.Count).ToArray();
+        industryHandlers = IndustryEvents().Select(e => e.Item2.GetValue(e.Item1)).ToArray();
         Frame = Program.Start(Dir);
         Frame.Show();
         EvriRelTests.WaitFor(() => ControlDevice.Instance.ControlTypeVerInfo.IsReay && ControlDevice.Instance.g_Motor.Motor_All_Check_Done() == 1, 8000);
@@ -51,6 +53,10 @@ public sealed class EvriRelStart : IDisposable
         List<Action>[] lists = LockHandlerLists();
         for (int i = 0; i < lists.Length; i++)
             lists[i].RemoveRange(lockHandlers[i], lists[i].Count - lockHandlers[i]);
+        // So do its Industry 4.0 handlers (Program.JoinIndustryV4).
+        var events = IndustryEvents();
+        for (int i = 0; i < events.Length; i++)
+            events[i].Item2.SetValue(events[i].Item1, industryHandlers[i]);
         try { Directory.Delete(Dir, true); } catch (IOException) { }
     }
 
@@ -58,6 +64,14 @@ public sealed class EvriRelStart : IDisposable
     {
         using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             return ((IPEndPoint)u.Client.LocalEndPoint).Port;
+    }
+
+    private static (object, FieldInfo)[] IndustryEvents()
+    {
+        const BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+        return new[] { (BELVOVEX.Convert.e2p.Instance as object, typeof(BELVOVEX.Convert.e2p).GetField("UploadEvent", f)),
+            (BELVOVEX.Convert.e2p.Instance, typeof(BELVOVEX.Convert.e2p).GetField("DownloadEvent", f)),
+            (BELVOVEX.Convert.e2d.Instance, typeof(BELVOVEX.Convert.e2d).GetField("UploadEvent", f)) };
     }
 
     private static List<Action>[] LockHandlerLists()
@@ -129,8 +143,15 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Assert.Equal(new[] { "SDK", "Home", "Plug gauge" },
             start.Frame.MainMenuStrip.Items.Cast<ToolStripItem>().Take(3).Select(i => i.Text));
         Menu("SDK");
-        Assert.True(SdkGUI.Instance.ShowMainGUI().Visible);
-        SdkGUI.Instance.ShowMainGUI().Close();
+        Form main = SdkGUI.Instance.ShowMainGUI();
+        Assert.True(main.Visible);
+        // 100 ms after it loads, the SDK window checks the home and opens frmHome modally when an axis has none.
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) => { if (frmHome.Instance.Modal && frmHome.Instance.Visible) frmHome.Instance.Close(); };
+        timer.Start();
+        WaitFor(() => false, 600);
+        timer.Dispose();
+        main.Close();
     }
 
     [Fact]

@@ -9,6 +9,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DalleVia_Interface.CLR;
+using BELVOVEX.Convert;
 
 [assembly: InternalsVisibleTo("Tests")]
 
@@ -30,6 +31,9 @@ internal static class Program
 
         MainFrame frm = Start(Application.StartupPath);
         Application.Run(frm);
+
+        DrariRen.DAM0404.Instance.Close();
+        AlveTia.CoBx.Instance.Close();
 
         ControlDevice.Instance.Close();
     }
@@ -54,6 +58,11 @@ internal static class Program
         g_Logo.SerializeInit(false);
         PlugRulerLib.Instance.path = Path.Combine(path, "PlugRuler");
         PlugRulerLib.Instance.Load();
+        JoinIndustryV4();
+        // Mono's SerialPort throws on ReceivedBytesThreshold, after ComBox.INI is read (README: serial ports).
+        try { AlveTia.CoBx.Instance.Open(); } catch (NotImplementedException) { }
+        DrariRen.DAM0404.Instance.Open();
+        int lang = MachinePar.Instance.LanguageID;
 
         return new MainFrame(new (string, Action)[]
         {
@@ -70,6 +79,48 @@ internal static class Program
             ("Control box", () => AlveTia.CoBx.Instance.GUI.Show()),
             ("DAM0404", () => DrariRen.DAM0404.Instance.ShowGUI()),
             ("Circle fit", () => FitCircle.Fit.Debug()),
+            ("Industry 4.0", () => e2p.Instance.ShowIndustroy_GUI(lang)),
+            ("Download e2p", () => e2p.Instance.ShowDownload_e2p_GUI(lang)),
+            ("Upload e2p", () => { OpenFileDialog ofd = new OpenFileDialog(); if (ofd.ShowDialog() == DialogResult.OK) { IndustryV4.Instance.FilePathName = ofd.FileName; e2p.Instance.ShowUpload_e2p_GUI(lang); } }),
+            ("Upload e2d", () => e2p.Instance.ShowManuallyUpload_e2d_GUI(lang)),
         });
+    }
+
+    /// <summary>
+    /// Industry 4.0 (005): Init, then the e2p/e2d events handed on to Download/Upload with IndustryV4's
+    /// run and ok flags and its FilePathName (the measuring program), as the native host did.
+    /// </summary>
+    internal static void JoinIndustryV4()
+    {
+        e2p g_e2p = e2p.Instance;
+        e2d g_e2d = e2d.Instance;
+        IndustryV4 v4 = IndustryV4.Instance;
+        g_e2p.Init();
+        g_e2p.DownloadEvent += () =>
+        {
+            byte[] buf;
+            v4.is_e2p_DownLoad_run = true;
+            v4.is_e2p_DownLoad_ok = g_e2p.Download(out buf);
+            if (v4.is_e2p_DownLoad_ok && !string.IsNullOrEmpty(v4.FilePathName))
+            {
+                File.WriteAllBytes(v4.FilePathName, buf);
+            }
+            v4.is_e2p_DownLoad_run = false;
+            v4.is_e2p_downlooad_done = true;
+        };
+        g_e2p.UploadEvent += () =>
+        {
+            v4.is_e2p_UpLoad_run = true;
+            v4.is_e2p_UpLoad_ok = g_e2p.Upload(File.ReadAllBytes(v4.FilePathName));
+            v4.is_e2p_UpLoad_run = false;
+        };
+        g_e2d.UploadEvent += () =>
+        {
+            v4.is_e2d_UpLoad_run = true;
+            v4.is_e2d_UpLoad_ok = g_e2d.Upload();
+            v4.is_e2d_UpLoad_run = false;
+            g_e2d.IsUploadDoneOk = v4.is_e2d_UpLoad_ok;
+            g_e2d.IsUploadDoing = false;
+        };
     }
 }
