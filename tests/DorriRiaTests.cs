@@ -218,16 +218,16 @@ public class DorriRiaTests : IDisposable
         Open();
         Form main = MainWindow();
         Image shown = null;
-        WhenModal(() => Click(main, "menu关于_Click"), f => { shown = f.BackgroundImage; f.Close(); });
-        Assert.NotNull(shown);
+        string seen = "";
+        WhenModal(() => Click(main, "menu关于_Click"), f => { seen = f.GetType().Name; shown = f.BackgroundImage; f.Close(); });
+        Assert.True(shown != null, seen);
         // The welcome window's right click asks for a password; cmd_mac saves this machine's MAC list.
         Lock l = Lock.GetInstance("");
         string file = l.GetMacFileName();
         File.Delete(file);
         Answer(() => Call(main, "MouseRightClick"), "OK", "cmd_mac");
         string[] saved = File.ReadAllLines(file);
-        Assert.Single(saved);
-        Assert.Equal(string.Join("_", l.GetMacList()), saved[0]);
+        Assert.Equal(new[] { string.Join("_", l.GetMacList()) }, saved);
         File.Delete(file);
         main.Close();
     }
@@ -339,7 +339,7 @@ public class DorriRiaTests : IDisposable
     public void LightsComeFromTheirSettingsAndReachTheBoard()
     {
         Open();
-        string machine = Path.Combine(Application.StartupPath, "machine");
+        string machine = Path.Combine(Application.StartupPath, "Machine");
         Directory.CreateDirectory(machine);
         string light44 = Path.Combine(machine, "Light45Value.INI"), lightAll = Path.Combine(machine, "LightAllValue.INI");
         File.Delete(light44);
@@ -650,6 +650,7 @@ public class DorriRiaTests : IDisposable
         Click(main, "tsn路光_Click");
         Assert.True(frmAllLight.Instance.Visible);
         frmAllLight.Instance.Close();
+        File.Delete(Path.Combine(Application.StartupPath, "Machine", "LightAllValue.INI"));
         Click(main, "tsmLock预警_Click");
         Assert.True(frmLockWarning.Instance.Visible);
         frmLockWarning.Instance.Close();

@@ -1338,14 +1338,14 @@ namespace DorriRia
 
         /// <summary>
         /// Reads (IsRead true) or writes the mode, the window position and every zone's flag and
-        /// value in section LightValue of machine\Light45Value.INI under the start-up folder. It
+        /// value in section LightValue of Machine\Light45Value.INI under the start-up folder. It
         /// does nothing in either direction when light_type is −1 or lower. On read, brightness is
         /// clamped to 0..1023 and the label value to 0..255. A flag counts as open only when it
         /// reads 1.
         /// </summary>
         public static void LightValueSerialize(bool IsRead)
         {
-            string filePath = Application.StartupPath + @"\machine\" + "Light45Value.INI";
+            string filePath = Application.StartupPath + @"\Machine\" + "Light45Value.INI";
             IniFile INI = new IniFile(filePath);
 
             int ReadINI_Data = 0;

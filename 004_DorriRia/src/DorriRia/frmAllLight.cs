@@ -9,7 +9,7 @@ namespace DorriRia
     /// <summary>
     /// The road lights of the 2B/2C machines (is_uart_8_to_4): seven channels, each switched and
     /// set 0..1023, sent together through ILamp.Set_All_LightEx. The values are static, kept in
-    /// machine\LightAllValue.INI by LightValueSerialize.
+    /// Machine\LightAllValue.INI by LightValueSerialize.
     /// </summary>
     public class frmAllLight : Form
     {
@@ -123,12 +123,12 @@ namespace DorriRia
 
         /// <summary>
         /// Reads (IsRead true) or writes each channel's flag and value in section LightValue of
-        /// machine\LightAllValue.INI under the start-up folder. Values read are clamped to
+        /// Machine\LightAllValue.INI under the start-up folder. Values read are clamped to
         /// 0..1023; a flag counts as open only when it reads 1.
         /// </summary>
         public static void LightValueSerialize(bool IsRead)
         {
-            string filePath = Application.StartupPath + @"\machine\" + "LightAllValue.INI";
+            string filePath = Application.StartupPath + @"\Machine\" + "LightAllValue.INI";
             IniFile INI = new IniFile(filePath);
             int ReadINI_Data = 0;
             for (int i = 0; i < Val.Length; i++)
