@@ -142,15 +142,29 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Assert.True(start.Frame.Visible);
         Assert.Equal(new[] { "SDK", "Home", "Plug gauge" },
             start.Frame.MainMenuStrip.Items.Cast<ToolStripItem>().Take(3).Select(i => i.Text));
+        // 100 ms after it loads, the SDK window checks the home and opens frmHome modally when an axis has none
+        // (it may open within the menu click): closed from another thread, as a user would.
+        FieldInfo home = typeof(frmHome).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static);
+        bool closed = false;
+        Thread closer = new Thread(() =>
+        {
+            while (!closed)
+            {
+                Form f = (Form)home.GetValue(null);
+                if (f != null && f.IsHandleCreated && f.Modal && f.Visible)
+                {
+                    f.BeginInvoke(new Action(f.Close));
+                    closed = true;
+                }
+                Thread.Sleep(50);
+            }
+        }) { IsBackground = true };
+        closer.Start();
         Menu("SDK");
         Form main = SdkGUI.Instance.ShowMainGUI();
         Assert.True(main.Visible);
-        // 100 ms after it loads, the SDK window checks the home and opens frmHome modally when an axis has none.
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) => { if (frmHome.Instance.Modal && frmHome.Instance.Visible) frmHome.Instance.Close(); };
-        timer.Start();
-        WaitFor(() => false, 600);
-        timer.Dispose();
+        WaitFor(() => closed && home.GetValue(null) == null, 3000);
+        closed = true;
         main.Close();
     }
 
