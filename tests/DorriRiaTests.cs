@@ -146,7 +146,9 @@ public class DorriRiaTests : IDisposable
     private Form MainWindow()
     {
         Form main = SdkGUI.Instance.ShowMainGUI(true);
-        Assert.True(Until(() => main.Visible, 2000));
+        // 100 ms after it loads, the window runs its home check through Invoke: it must still be open then.
+        DateTime shown = DateTime.Now;
+        Assert.True(Until(() => main.Visible && DateTime.Now > shown.AddMilliseconds(500), 2000));
         return main;
     }
 
