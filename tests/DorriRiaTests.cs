@@ -292,7 +292,8 @@ public class DorriRiaTests : IDisposable
         Assert.True(Until(() => form.Visible, 1000));
         Answer(() => Click(form, "btnAutoImport_Click"), "Yes");
         Assert.True(Until(() => !form.IsStop, 2000));
-        Assert.True(Until(() => form.IsStop, 30000));
+        // Ended: the last refresh, Invoked after IsStop, turns the buttons back on.
+        Assert.True(Until(() => form.IsStop && Get<Button>(form, "btnOk").Enabled, 30000));
         // Back in the middle, then OK keeps what the boxes show.
         Assert.True(Until(() => Math.Abs(dev.real_data[0] - 1.0) < 1e-6, 5000), dev.real_data[0].ToString());
         Assert.Equal("4.0000", Get<TextBox>(form, "txt_x_p_limt_pos").Text);
