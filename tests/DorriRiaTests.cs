@@ -147,8 +147,7 @@ public class DorriRiaTests : IDisposable
     {
         Form main = SdkGUI.Instance.ShowMainGUI(true);
         // 100 ms after it loads, the window runs its home check through Invoke: it must still be open then.
-        DateTime shown = DateTime.Now;
-        Assert.True(Until(() => main.Visible && DateTime.Now > shown.AddMilliseconds(500), 2000));
+        Assert.True(Until(() => main.Visible && Get<bool>(main, "x_have_home"), 2000));
         return main;
     }
 
@@ -537,11 +536,13 @@ public class DorriRiaTests : IDisposable
         SetRefFlags(0x0D, 0);
         mp.par.m_worktable_model = 0;
         Assert.Equal(3, home.StartFirstCheckHome(have, lib));
+        Assert.Equal(new[] { true, false, true, true }, have);
         mp.par.m_worktable_model = 2;
         Assert.Equal(2, home.StartFirstCheckHome(have, lib));
         // A library bit wins over the missing home; without absolute scales it is not read.
         SetRefFlags(0x0D, 0x4);
         Assert.Equal(1, home.StartFirstCheckHome(have, lib));
+        Assert.Equal(new[] { true, true, false, true }, lib);
         bool abs = mp.par.x_abs_flag, yabs = mp.par.y_abs_flag, zabs = mp.par.z_abs_flag;
         mp.par.x_abs_flag = mp.par.y_abs_flag = mp.par.z_abs_flag = false;
         Assert.Equal(2, home.StartFirstCheckHome(have, lib));

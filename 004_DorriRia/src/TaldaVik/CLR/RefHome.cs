@@ -1364,7 +1364,8 @@ namespace DalleVia_Interface.CLR
         /// <summary>
         /// Startup check. It returns 0 when the controller is not ready or nothing needs homing,
         /// and 1 when a reference library bit fails. It returns 2 when homing is needed on
-        /// worktable model 2 or higher, and 3 on model 0 or 1. Both arrays need four entries.
+        /// worktable model 2 or higher, and 3 on model 0 or 1. Both arrays need four entries; they
+        /// receive each axis's home and library state (X, Y, Z, camera).
         /// </summary>
         public int StartFirstCheckHome(bool[] have_home, bool[] ref_Lib_ok)
         {
@@ -1461,6 +1462,8 @@ namespace DalleVia_Interface.CLR
                 iHome = true;
                 iLibOk = true;
             }
+            have_home[0] = xHome; have_home[1] = yHome; have_home[2] = zHome; have_home[3] = iHome;
+            ref_Lib_ok[0] = xLibOk; ref_Lib_ok[1] = yLibOk; ref_Lib_ok[2] = zLibOk; ref_Lib_ok[3] = iLibOk;
             bool allHome = (xHome && yHome && zHome) && iHome;
             bool allLibOk = (xLibOk && yLibOk && zLibOk) && iLibOk;
             // A library failure takes precedence over a missing home.
