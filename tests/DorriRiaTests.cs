@@ -1,12 +1,9 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
-using ControllerStandIn;
 using DalleVia_Interface.CLR;
 using DorriRia;
 using Xunit;
@@ -14,68 +11,31 @@ using Xunit;
 // 004 DorriRia: the SDK window and the forms and helpers it opens, as frmSdkDebugApp joins them, over
 // ControlDevice.Instance against the controller stand-in (stubs/controller) on a free loopback port.
 [Collection("ControlDevice")]
-public class DorriRiaTests : IDisposable
+public class DorriRiaTests : ControllerTest
 {
     private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-    private readonly Controller board;
-    private readonly ControlDevice dev = ControlDevice.Instance;
-    private readonly string settingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
-    private readonly string savedSetting;
-    private static int findDone;
 
     public DorriRiaTests()
     {
-        board = new Controller(IPAddress.Loopback, FreePort());
         // Homed and reference library good: the SDK window's start-up home check has nothing to ask.
         board.RefFlag = 0x0F;
-        board.Start();
-        savedSetting = File.ReadAllText(settingIni);
-        IniFile ini = new IniFile(settingIni);
-        ini.WriteInt("Communication", "SocketBusPort", board.EndPoint.Port);
-        ini.WriteInt("Communication", "PcPort", FreePort());
-        ini.WriteDouble("Communication", "waite_time", 2.0);
         MachinePar.Instance.LanguageID = 0;
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         RefHome.Instance.Stop(0);
         PulseCompute.Instance.Stop(0);
         foreach (Form f in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast()))
             f.Dispose();
-        dev.Close();
-        board.Dispose();
-        File.WriteAllText(settingIni, savedSetting);
-    }
-
-    private static int FreePort()
-    {
-        using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            return ((IPEndPoint)u.Client.LocalEndPoint).Port;
+        base.Dispose();
     }
 
     // Open as the program calls it, then the SDK's own Open.
-    private void Open()
+    protected override void Open()
     {
-        typeof(ControlDevice).Assembly.GetType("frmHide").GetField("_Instance", Any).SetValue(null, null);
-        if (findDone == 0)
-            dev.FindDone += () => Interlocked.Increment(ref findDone);
-        int before = findDone;
-        dev.Open();
-        Assert.True(Until(() => findDone > before, 8000), "FindDone");
-        Assert.True(Until(() => dev.g_Motor.Motor_All_Check_Done() == 1 && board.Streaming, 2000));
+        base.Open();
         SdkGUI.Instance.Open();
-    }
-
-    private static bool Until(Func<bool> cond, int ms)
-    {
-        for (int t = 0; t < ms; t += 10)
-        {
-            if (cond()) return true;
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
-        return cond();
     }
 
     private static T Get<T>(object o, string name)

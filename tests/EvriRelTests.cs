@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,6 +10,7 @@ using ControllerStandIn;
 using DalleVia_Interface.CLR;
 using DorriRia;
 using Xunit;
+using static ControllerTest;
 
 // EvriRel (001): the start against the controller stand-in, its main window and the managed jobs of 001.
 public sealed class EvriRelStart : IDisposable
@@ -40,7 +40,7 @@ public sealed class EvriRelStart : IDisposable
         industryHandlers = IndustryEvents().Select(e => e.Item2.GetValue(e.Item1)).ToArray();
         Frame = Program.Start(Dir);
         Frame.Show();
-        EvriRelTests.WaitFor(() => ControlDevice.Instance.ControlTypeVerInfo.IsReay && ControlDevice.Instance.g_Motor.Motor_All_Check_Done() == 1, 8000);
+        Until(() => ControlDevice.Instance.ControlTypeVerInfo.IsReay && ControlDevice.Instance.g_Motor.Motor_All_Check_Done() == 1, 8000);
     }
 
     public void Dispose()
@@ -58,12 +58,6 @@ public sealed class EvriRelStart : IDisposable
         for (int i = 0; i < events.Length; i++)
             events[i].Item2.SetValue(events[i].Item1, industryHandlers[i]);
         try { Directory.Delete(Dir, true); } catch (IOException) { }
-    }
-
-    private static int FreePort()
-    {
-        using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            return ((IPEndPoint)u.Client.LocalEndPoint).Port;
     }
 
     private static (object, FieldInfo)[] IndustryEvents()
@@ -104,18 +98,6 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         MenuStrip menu = (MenuStrip)start.Frame.MainMenuStrip;
         menu.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
         Application.DoEvents();
-    }
-
-    internal static bool WaitFor(Func<bool> cond, int ms = 5000)
-    {
-        DateTime end = DateTime.Now.AddMilliseconds(ms);
-        while (DateTime.Now < end)
-        {
-            if (cond()) return true;
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        return cond();
     }
 
     // Clicks a button whose handler asks for a line of text, and answers the prompt.
@@ -163,7 +145,7 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Menu("SDK");
         Form main = SdkGUI.Instance.ShowMainGUI();
         Assert.True(main.Visible);
-        WaitFor(() => closed && home.GetValue(null) == null, 3000);
+        Until(() => closed && home.GetValue(null) == null, 3000);
         closed = true;
         main.Close();
     }
@@ -188,10 +170,10 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         double[] real = ControlDevice.Instance.real_data;
         double x0 = real[0];
         Key(start.Frame, Keys.Right, true);
-        Assert.True(WaitFor(() => real[0] > x0 + 0.001));
+        Assert.True(Until(() => real[0] > x0 + 0.001));
         Assert.Equal(0, motor.Motor_Axis_Check_Done(0));
         Key(start.Frame, Keys.Right, false);
-        Assert.True(WaitFor(() => motor.Motor_Axis_Check_Done(0) == 1));
+        Assert.True(Until(() => motor.Motor_Axis_Check_Done(0) == 1));
         double x1 = real[0];
         Thread.Sleep(200);
         Assert.Equal(x1, real[0]);
@@ -199,9 +181,9 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         // A diagonal key drives two axes; Y runs negative for the up keys.
         double y0 = real[1];
         Key(start.Frame, Keys.Home, true);
-        Assert.True(WaitFor(() => real[0] < x1 - 0.001 && real[1] < y0 - 0.001));
+        Assert.True(Until(() => real[0] < x1 - 0.001 && real[1] < y0 - 0.001));
         Key(start.Frame, Keys.Home, false);
-        Assert.True(WaitFor(() => motor.Motor_Axis_Check_Done(0) == 1 && motor.Motor_Axis_Check_Done(1) == 1));
+        Assert.True(Until(() => motor.Motor_Axis_Check_Done(0) == 1 && motor.Motor_Axis_Check_Done(1) == 1));
 
         // Stepping instead of jogging: a press goes the selected distance (index 5: 1 mm), a release does nothing.
         KeybordControlMotor kb = KeybordControlMotor.Instance;
@@ -212,7 +194,7 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
             double z0 = real[2];
             Key(start.Frame, Keys.S, true);
             Key(start.Frame, Keys.S, false);
-            Assert.True(WaitFor(() => Math.Abs(real[2] - (z0 + 1.0)) < 1e-6 && motor.Motor_Axis_Check_Done(2) == 1));
+            Assert.True(Until(() => Math.Abs(real[2] - (z0 + 1.0)) < 1e-6 && motor.Motor_Axis_Check_Done(2) == 1));
         }
         finally
         {

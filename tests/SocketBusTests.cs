@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using BribeTix;
 using ControllerStandIn;
 using Xunit;
+using static ControllerTest;
 
 // 012 BribeTix SocketBus over UdpSocketBus against the controller stand-in (stubs/controller) on a free
 // loopback port. Each test is one run of the program: fresh singletons, Open, the job, Close.
@@ -40,12 +41,6 @@ public class SocketBusTests : IDisposable
         board.Dispose();
         if (savedSetting == null) File.Delete(settingIni);
         else File.WriteAllText(settingIni, savedSetting);
-    }
-
-    private static int FreePort()
-    {
-        using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            return ((IPEndPoint)u.Client.LocalEndPoint).Port;
     }
 
     // A new run of the program: the singletons start over, then Open as the program calls it.
