@@ -130,10 +130,7 @@ internal partial class Module1
 		}
 		else if (n >= 20 && buf[0] == (byte)'C' && buf[1] == (byte)'N' && buf[2] == (byte)'T' && buf[3] == (byte)'R')
 		{
-			dev.my_real_data[0] = BitConverter.ToInt32(buf, 4) * Module1.m_linescale_resolution;
-			dev.my_real_data[1] = BitConverter.ToInt32(buf, 8) * Module1.m_linescale_resolution;
-			dev.my_real_data[2] = BitConverter.ToInt32(buf, 12) * Module1.m_linescale_resolution;
-			dev.my_real_data[3] = BitConverter.ToInt32(buf, 16);
+			Module1.ReadPositions(buf, dev.my_real_data);
 		}
 		else if (n >= 6 && buf[0] == (byte)'D' && buf[1] == (byte)'A' && buf[2] == (byte)'T' && buf[3] == (byte)'A')
 		{
@@ -142,10 +139,7 @@ internal partial class Module1
 		else if (n >= 20 && buf[0] == (byte)'P' && buf[1] == (byte)'R' && buf[2] == (byte)'O' && buf[3] == (byte)'B')
 		{
 			// Probe trigger: the latched position, in the same counts as CNTR.
-			dev.my_probe_data[0] = BitConverter.ToInt32(buf, 4) * Module1.m_linescale_resolution;
-			dev.my_probe_data[1] = BitConverter.ToInt32(buf, 8) * Module1.m_linescale_resolution;
-			dev.my_probe_data[2] = BitConverter.ToInt32(buf, 12) * Module1.m_linescale_resolution;
-			dev.my_probe_data[3] = BitConverter.ToInt32(buf, 16);
+			Module1.ReadPositions(buf, dev.my_probe_data);
 			dev.OnProbeTrigger();
 		}
 		else if (n >= 8 && buf[0] == (byte)'J' && buf[1] == (byte)'O' && buf[2] == (byte)'Y' && buf[3] == (byte)'S')
@@ -184,6 +178,18 @@ internal partial class Module1
 				}
 			}
 		}
+	}
+
+	/// <summary>
+	/// X, Y and Z in scale counts (turned into units) and the lens in steps, from byte 4 of a frame.
+	/// </summary>
+	private static void ReadPositions(byte[] buf, double[] data)
+	{
+		for (int i = 0; i < 3; i++)
+		{
+			data[i] = BitConverter.ToInt32(buf, 4 + 4 * i) * Module1.m_linescale_resolution;
+		}
+		data[3] = BitConverter.ToInt32(buf, 16);
 	}
 
 	// CH365 PCI card (PCI CAN link): the vendor's wrapper library.
