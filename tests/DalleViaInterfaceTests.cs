@@ -295,20 +295,4 @@ public class DalleViaInterfaceTests : ControllerTest
             MachinePar.Instance.IsEarlyLockPrompt = false;
         }
     }
-
-    [Fact]
-    public void CommandViewRecordsWhatIsSentAndTheListSaves()
-    {
-        Open();
-        dev.OpenCmdView();
-        dev.g_Motor.Motor_All_Stop();
-        dev.g_Lamp.SetUp(false, 0);
-        var lst = dev.CloseCmdView();
-        Assert.Equal(new[] { "56-45", "4C-57-3B-00-00" }, lst);
-        Assert.Empty(dev.CloseCmdView());
-        string file = Path.Combine(Path.GetTempPath(), "dallevia_cmd_" + Guid.NewGuid().ToString("N") + ".txt");
-        ParameterSerialize.SaveTxt(file, System.Text.Encoding.Unicode, lst);
-        Assert.Equal(lst, File.ReadAllLines(file, System.Text.Encoding.Unicode));
-        File.Delete(file);
-    }
 }

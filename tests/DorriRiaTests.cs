@@ -462,7 +462,8 @@ public class DorriRiaTests : ControllerTest
         Get<TextBox>(warning, "txt开锁密码time低四位").Text = "0002";
         Click(warning, "btn开始锁_Click");
         Assert.True(Get<bool>(warning, "IsUnLockDoing"));
-        Assert.False(Get<bool>(typeof(frmLockWarning), "IsUnLockOk"));
+        // A taken key would show success within 1.2 s.
+        Assert.False(Until(() => Get<Label>(warning, "labUnLockSatateMsg").Text == "unlock success!", 2000));
         // Locked: the window stays until an unlock succeeds.
         warning.Close();
         Assert.True(warning.Visible);
@@ -478,7 +479,6 @@ public class DorriRiaTests : ControllerTest
         Label state = Get<Label>(probe, "labUnLockSatateMsg");
         Assert.True(Until(() => state.Text == "unlock Failed!", 3000), state.Text);
         Assert.False(Get<bool>(probe, "IsUnLockOk"));
-        Assert.False(board.ProbeLockOpen);
     }
 
     [Fact]

@@ -145,7 +145,7 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Menu("SDK");
         Form main = SdkGUI.Instance.ShowMainGUI();
         Assert.True(main.Visible);
-        Until(() => closed && home.GetValue(null) == null, 3000);
+        Assert.True(Until(() => closed && home.GetValue(null) == null, 3000));
         closed = true;
         main.Close();
     }

@@ -6,7 +6,7 @@ using System.Security;
 /// <summary>
 /// The module's own native parts that its managed code names: the CRT start-up state, the exit
 /// list, the module lock, the MFC message maps and the camera-property globals. Native functions
-/// are declarations only (PLAN stand-in 5); they cannot run under Mono.
+/// are declarations only (stubs/native); they cannot run under Mono.
 /// </summary>
 internal partial class Module1
 {

@@ -1,5 +1,5 @@
 // Stand-in for the controller board (motion, scales, lens, lamps) on Ethernet, for runs and tests on this
-// machine: a plain UDP device on ADDRESS:PORT (command line, default 127.0.0.1 8080), not the board itself.
+// machine: a plain UDP device on ADDRESS:PORT (command line, default 127.0.0.1 8001), not the board itself.
 // It answers the frames that 012 BribeTix SocketBus/UdpSocketBus send, as their code parses the replies:
 // pairing (SEIP, GVMK -> VERS), RESP to every command, STUS/CNTR status after VS, DATA answers to para,
 // Ges and G 0xC8 X F. It keeps what it is sent: the PARA parameter block, the axis counts (a move runs
@@ -107,7 +107,7 @@ namespace ControllerStandIn
         public static void Main(string[] args)
         {
             IPAddress address = IPAddress.Parse(args.Length > 0 ? args[0] : "127.0.0.1");
-            int port = args.Length > 1 ? int.Parse(args[1]) : 8080;
+            int port = args.Length > 1 ? int.Parse(args[1]) : 8001;
             Controller board = new Controller(address, port);
             board.Start();
             Console.WriteLine("controller stand-in on " + board.EndPoint);

@@ -1,4 +1,4 @@
-// Stand-in for EvriRel's native MFC main frame and view (CMainFrame, CEvriRelView; PLAN.md stand-in 7).
+// Stand-in for EvriRel's native MFC main frame and view (CMainFrame, CEvriRelView).
 // The native frame cannot run under Mono, so the start shows this plain window: a menu whose entries
 // open the managed parts through their own entries, and the view's keys handed to KeybordControlMotor.
 // Nothing else.

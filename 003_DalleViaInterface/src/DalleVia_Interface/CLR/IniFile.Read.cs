@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 
 namespace DalleVia_Interface.CLR
 {
@@ -41,15 +40,6 @@ namespace DalleVia_Interface.CLR
             return b;
         }
 
-        public bool ReadUint(string section, string KeyName, uint KeyDefaultValue, out uint KeyValue)
-        {
-            string str;
-            bool b = ReadString(section, KeyName, "" + KeyDefaultValue, out str);
-            try { KeyValue = Convert.ToUInt32(str); }
-            catch { KeyValue = 0; }
-            return b;
-        }
-
         public bool ReadDouble(string section, string KeyName, double KeyDefaultValue, out double KeyValue)
         {
             string str;
@@ -68,19 +58,6 @@ namespace DalleVia_Interface.CLR
             bool b = ReadString(section, KeyName, KeyDefaultValue ? "1" : "0", out str);
             KeyValue = str == "1";
             return b;
-        }
-
-        public void DeleteIniFile()
-        {
-            try
-            {
-                FileInfo fileInfo = new FileInfo(this.m_IniFileName);
-                File.SetAttributes(this.m_IniFileName, fileInfo.Attributes & ~FileAttributes.Hidden & ~FileAttributes.ReadOnly);
-                File.Delete(this.m_IniFileName);
-            }
-            catch
-            {
-            }
         }
     }
 }
