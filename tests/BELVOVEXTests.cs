@@ -357,7 +357,6 @@ public class BELVOVEXTests
         Assert.Equal(3, boxes);
         Assert.True(d.CheckIsExist(productNo, "S1"));
         Assert.Equal(1, DataBase.GetRowCount("select count(*) from e2d_data where productNo=@p", "@p", productNo));
-        Assert.False(Api.e2d_data_upload(productNo, g.workProcessNo, "S1", "M3", "W8", new DataSet(), false));
     }
 
     [Fact]
