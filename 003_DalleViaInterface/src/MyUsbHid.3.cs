@@ -4,23 +4,23 @@ using DalleVia_Interface.CLR;
 partial class MyUsbHid
 {
     /// <summary>
-    /// The STM32 controller: ready once its HID device is open.
+    /// The STM32 controller: ready once its HID device (product string "STM32") is open.
     /// </summary>
     internal unsafe void STM32_FindCard()
     {
         this.STM32_VerInfo = new ControllerTypeVerInfo();
-        this.IsSTM32Ready = USBHID.Instance.DeviceFileStream != null;
+        this.IsSTM32Ready = USBHID.Instance.Open("STM32");
         this.STM32_VerInfo.IsReay = this.IsSTM32Ready;
         this.IsSTM32_FindOk = true;
     }
 
     /// <summary>
-    /// The C2515 CAN adapter on USB: ready once its HID device is open.
+    /// The C2515 CAN adapter on USB: ready once its HID device (product string "C2515") is open.
     /// </summary>
     internal void C2515_UsbFindCard()
     {
         this.C2515_VerInfo = new ControllerTypeVerInfo();
-        this.IsC2515Ready = USBHID.Instance.DeviceFileStream != null;
+        this.IsC2515Ready = USBHID.Instance.Open("C2515");
         this.C2515_VerInfo.IsReay = this.IsC2515Ready;
         this.IsC2515_FindOk = true;
     }

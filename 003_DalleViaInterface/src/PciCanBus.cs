@@ -169,8 +169,6 @@ internal partial class PciCanBus
         // from a not-ready state. Open returns without waiting for the thread.
         this.tim = null;
 
-        Module1.g_CH365Warp = Module1.CreateCH365Warp();
-
         this.joystick_ready = false;
         this.IsCrc16 = false;
         this.IsReady = false;

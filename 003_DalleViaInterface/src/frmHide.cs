@@ -228,6 +228,9 @@ partial class frmHide : System.Windows.Forms.Form
         //设置相机电机，每50ms读一下位置
         if (Module1.i_motor_type == 0 && m_Machine_Par.par.i_MotorExist)
             m_Motor.camera_motor_tim = new System.Threading.Timer(new System.Threading.TimerCallback(m_Motor.RunCameraMotorTime), null, 0, 50);
+        //PMS相机电机
+        if (Module1.i_motor_type == 2)
+            PmsMotor.Instance.Open();
         if (Module1.g_CommunicationProtocol == DalleVia_Interface.CLR.CommunicationProtocol.PciCanBus)
             m_Line_Par.UpdateRefFlag();
 

@@ -243,4 +243,30 @@ internal partial class Module1
 	[DllImport("CDComm.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe CDComm* yj(int port);
+
+	// USB link: the HID devices present, looked up through SetupAPI, opened as files and named by
+	// their product string.
+	[DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe void HidD_GetHidGuid(Guid* p0);
+
+	[DllImport("hid.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe byte HidD_GetProductString(void* p0, char* p1, uint p2);
+
+	[DllImport("setupapi.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe void* SetupDiGetClassDevsW(Guid* p0, char* p1, void* p2, uint p3);
+
+	[DllImport("setupapi.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe int SetupDiEnumDeviceInterfaces(void* p0, void* p1, Guid* p2, uint p3, byte* p4);
+
+	[DllImport("setupapi.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe int SetupDiGetDeviceInterfaceDetailW(void* p0, byte* p1, byte* p2, uint p3, uint* p4, void* p5);
+
+	[DllImport("setupapi.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe int SetupDiDestroyDeviceInfoList(void* p0);
+
+	[DllImport("KERNEL32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe void* CreateFileW(char* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+
+	[DllImport("KERNEL32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	internal static extern unsafe int CloseHandle(void* p0);
 }

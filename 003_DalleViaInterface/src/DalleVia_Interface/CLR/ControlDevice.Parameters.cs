@@ -364,6 +364,8 @@ namespace DalleVia_Interface.CLR
                         par.z_go_error = data[93];
                         // Stop time travels in hundredths: 0.1 is sent as 10 and read back as 0.1.
                         par.go_stop_time = BitConverter.ToInt32(data, 95) / 100.0;
+                        // The camera motor type (0 board motor, 2 PMS) picks the lens motor.
+                        Module1.i_motor_type = par.m_camera_motor_type;
                     }
 
                 }

@@ -71,8 +71,9 @@ namespace DalleVia_Interface.CLR
 
         public void Go(double pos)
 		{
-            // The position is truncated toward zero, so 12.7 becomes 12.
-            global::Module1.yq(g_dev, PmsMotorAxis, (int)pos);
+            // Sent only to an opened motor. The position is truncated toward zero, so 12.7 becomes 12.
+            if (this.pms_device_ok)
+                global::Module1.yq(g_dev, PmsMotorAxis, (int)pos);
 		}
 
 		public void Stop()
