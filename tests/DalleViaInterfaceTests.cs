@@ -142,7 +142,21 @@ public class DalleViaInterfaceTests : ControllerTest
         Assert.Equal(0x8000 | 300, board.CoaxialLight);
         Assert.Equal(0x8000 | 2, board.Lamp['F']);     // road 1
         Assert.Equal(1, board.Lamp['E']);             // off, level kept
-        Assert.Equal(0x8000 | 1023, board.LaserLight);
+        Assert.Equal(0x8000 | 6, board.LaserLight);
+    }
+
+    [Fact]
+    public void LaserValueFollowsTheZMove()
+    {
+        Open();
+        ILaserCompensation laser = dev.g_LaserCompensation;
+        dev.g_MotorLine.G01_Closed_Cycle(0, 0, 1.5, false);
+        Assert.True(Until(() => Math.Abs(laser.LaserValue - 1.5) < 1e-9 && dev.g_Motor.Motor_All_Check_Done() == 1, 5000), laser.LaserValue.ToString());
+        Assert.False(laser.IsOver);
+        // Beyond the laser's range (5 units) it reads its end and says so.
+        dev.g_MotorLine.G01_Closed_Cycle(0, 0, -6, false);
+        Assert.True(Until(() => laser.IsOver && dev.g_Motor.Motor_All_Check_Done() == 1, 5000));
+        Assert.Equal(-5.0, laser.LaserValue, 9);
     }
 
     [Fact]

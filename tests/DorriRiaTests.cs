@@ -336,6 +336,37 @@ public class DorriRiaTests : ControllerTest
     }
 
     [Fact]
+    public void LightWindowRoadModeReachesItsInnerCellsAndTheLaser()
+    {
+        Open();
+        Form main = MainWindow();
+        MachinePar.Instance.is_uart_8_to_4 = false;
+        Click(main, "tsm光源整体控制GUI_Click");
+        frm44LightGUI form = frm44LightGUI.Instance;
+        Call(form, "btnSelectMode_Click", Get<Button>(form, "btnRoadMode"), EventArgs.Empty);
+        // The laser button switches the laser, not road 3.
+        frm44LightGUI.LaserRoadValue.IsOpen = false;
+        board.LaserLight = 0;
+        int road3 = board.Lamp.ContainsKey('H') ? board.Lamp['H'] : -1;
+        Call(form, "btnSelectMode_Click", Get<Button>(form, "btnLaser"), EventArgs.Empty);
+        Assert.True(Until(() => board.LaserLight == 0x8000, 2000));
+        Assert.Equal(road3, board.Lamp.ContainsKey('H') ? board.Lamp['H'] : -1);
+        // Row 0, sector 0 (road 4, 'E' + 4) and row 4, sector 4 (road 40) clicked open, then the slider;
+        // the dial has seven bands of width/14 around its centre. All 50 entries go, the laser's (44) too.
+        frm44LightGUI.InSideRoadValue[0][0].IsOpen = frm44LightGUI.InSideRoadValue[4][4].IsOpen = false;
+        int c = Get<PictureBox>(form, "picLight").Width / 2, band = c / 7;
+        Call(form, "picLight_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, c - 11 * band / 2, c - band, 0));
+        Call(form, "picLight_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, c + 3 * band / 2, c + band / 4, 0));
+        Get<TrackBar>(form, "trbValue").Value = 600;
+        Call(form, "trbValue_Scroll", null, EventArgs.Empty);
+        Assert.True(Until(() => board.Lamp.ContainsKey((char)('E' + 49)) && board.Lamp['m'] == (0x8000 | 600) && board.Lamp['I'] == (0x8000 | 600), 5000));
+        Assert.Equal(0x8000, board.LaserLight);
+        form.Close();
+        main.Close();
+        File.Delete(Path.Combine(Application.StartupPath, "Machine", "Light45Value.INI"));
+    }
+
+    [Fact]
     public void ControllerParametersAreReadSavedLoadedAndWritten()
     {
         Open();

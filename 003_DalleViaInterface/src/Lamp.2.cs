@@ -1,11 +1,13 @@
+using System.Linq;
 using System.Runtime.InteropServices;
 using DalleVia_Interface.CLR;
 
 /// <summary>
 /// The rest of the light commands. Every level is clamped to 0..1023 and sent as a little-endian
 /// word with bit 15 as the on flag, as SetRing does. 'L', 'W' selects the light by its third
-/// byte: '1'..'4' region, 'E'..'H' road, '5'..':' ring, ';' up, 'B' down, ',' laser; 'L', 'X' is
-/// the upper coaxial light and 'L', 'x' the lower one.
+/// byte: '1'..'4' then '>'..'A' region 0..7, 'E' + no road no 0..49 (0..3 outer, 4..43 inner
+/// cells), '5'..':' ring, ';' up, 'B' down, ',' laser (road 44); 'L', 'X' is the upper coaxial
+/// light and 'L', 'x' the lower one.
 /// </summary>
 internal partial class Lamp
 {
@@ -123,14 +125,14 @@ internal partial class Lamp
 
     public virtual void SetRoad(int no, [MarshalAs(UnmanagedType.U1)] bool flag, int light)
     {
-        no = no < 0 ? 0 : (no > 3 ? 3 : no);
-        this.SendOne((byte)'W', (byte)('E' + no), flag, light);
+        no = no < 0 ? 0 : (no > 49 ? 49 : no);
+        this.SendOne((byte)'W', (byte)(no == 44 ? ',' : 'E' + no), flag, light);
     }
 
     public virtual void SetInsideRegion(int no, [MarshalAs(UnmanagedType.U1)] bool flag, int light)
     {
-        no = no < 0 ? 0 : (no > 3 ? 3 : no);
-        this.SendOne((byte)'W', (byte)('1' + no), flag, light);
+        no = no < 0 ? 0 : (no > 7 ? 7 : no);
+        this.SendOne((byte)'W', (byte)(no < 4 ? '1' + no : '>' + no - 4), flag, light);
     }
 
     public virtual void SetInsideAllRegion(bool[] flag, int[] light)
@@ -141,33 +143,47 @@ internal partial class Lamp
         }
     }
 
+    /// <summary>
+    /// Roads 0..3 (the outer ones), then regions 0..7.
+    /// </summary>
     public virtual void SetAllRegion(bool[] flag, int[] light)
     {
-        this.SetInsideAllRegion(flag, light);
+        for (int i = 0; i < flag.Length; i++)
+        {
+            if (i < 4)
+            {
+                this.SetRoad(i, flag[i], light[i]);
+            }
+            else
+            {
+                this.SetInsideRegion(i - 4, flag[i], light[i]);
+            }
+        }
     }
 
     public virtual void SetAllRoad(bool[] flag, int[] light)
     {
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < flag.Length; i++)
         {
             this.SetRoad(i, flag[i], light[i]);
         }
     }
 
     /// <summary>
-    /// The Ex forms: the outer up light, the inner set, the down light and the laser.
+    /// The Ex forms: the outer up light, the inner set, the down light and the laser. The outer
+    /// and inner entries go on as one set: the outer roads first.
     /// </summary>
     public virtual void SetAllRegionEx(bool[] up_out_flag, int[] up_out_light, bool[] up_in_flag, int[] up_in_light, bool[] down_flag, int[] down_light, bool[] Laser)
     {
         this.SetUp(up_out_flag[0], up_out_light[0]);
-        this.SetAllRegion(up_in_flag, up_in_light);
+        this.SetAllRegion(up_out_flag.Concat(up_in_flag).ToArray(), up_out_light.Concat(up_in_light).ToArray());
         this.SetAllEx(up_out_flag[0], up_out_light[0], down_flag[0], down_light[0], Laser[0]);
     }
 
     public virtual void SetAllRoadEx(bool[] up_out_flag, int[] up_out_light, bool[] up_in_flag, int[] up_in_light, bool[] down_flag, int[] down_light, bool[] Laser)
     {
         this.SetUp(up_out_flag[0], up_out_light[0]);
-        this.SetAllRoad(up_in_flag, up_in_light);
+        this.SetAllRoad(up_out_flag.Concat(up_in_flag).ToArray(), up_out_light.Concat(up_in_light).ToArray());
         this.SetAllEx(up_out_flag[0], up_out_light[0], down_flag[0], down_light[0], Laser[0]);
     }
 
@@ -180,7 +196,8 @@ internal partial class Lamp
     }
 
     /// <summary>
-    /// op_type picks what the first four entries light: 0 rings, 1 regions, 2 roads.
+    /// op_type picks what the first four entries light: 0 rings, 1 regions, 2 roads. A seventh
+    /// entry is the up light.
     /// </summary>
     public virtual void Set_All_LightEx(bool[] IsOpen, int[] val, int op_type)
     {
@@ -199,9 +216,13 @@ internal partial class Lamp
         }
         else
         {
-            this.SetAllRegion(flag, light);
+            this.SetInsideAllRegion(flag, light);
         }
         this.SetDown(IsOpen[4], val[4]);
-        this.SendOne((byte)'W', (byte)',', IsOpen[5], IsOpen[5] ? 1023 : 0);
+        this.SendOne((byte)'W', (byte)',', IsOpen[5], val[5]);
+        if (IsOpen.Length > 6)
+        {
+            this.SetUp(IsOpen[6], val[6]);
+        }
     }
 }

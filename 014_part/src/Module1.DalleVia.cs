@@ -114,7 +114,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Frames the board sends on the Ethernet link: STUS switch states, CNTR positions, DATA
-	/// replies, PROB probe trigger, JOYS joystick state and KT time lock state.
+	/// replies, PROB probe trigger, LASR laser reading, JOYS joystick state and KT time lock state.
 	/// </summary>
 	internal static void OnSocketBusRecv(byte[] buf)
 	{
@@ -141,6 +141,12 @@ internal partial class Module1
 			// Probe trigger: the latched position, in the same counts as CNTR.
 			Module1.ReadPositions(buf, dev.my_probe_data);
 			dev.OnProbeTrigger();
+		}
+		else if (n >= 9 && buf[0] == (byte)'L' && buf[1] == (byte)'A' && buf[2] == (byte)'S' && buf[3] == (byte)'R')
+		{
+			// Laser reading: the value in line-scale counts, then whether it is over the laser's range.
+			Module1.g_LaserCmpData = BitConverter.ToInt32(buf, 4) * Module1.m_linescale_resolution;
+			Module1.g_LaserCmpOver = buf[8] != 0;
 		}
 		else if (n >= 8 && buf[0] == (byte)'J' && buf[1] == (byte)'O' && buf[2] == (byte)'Y' && buf[3] == (byte)'S')
 		{

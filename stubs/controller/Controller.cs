@@ -49,6 +49,7 @@ namespace ControllerStandIn
         public uint TotalTimeLock, LockChallenge = 12345678;
         public bool ProbeLockExist = true, ProbeLockOpen;
         public uint MachineNo = 1001;
+        public int LaserSurface, LaserRange = 50000;      // Z counts where the laser reads 0; +- its range
 
         private readonly UdpClient socket;
         private readonly Dictionary<string, Action<byte[]>> Frames;
@@ -200,7 +201,7 @@ namespace ControllerStandIn
                             RefLibFlag |= (byte)(1 << a);
                         }
                     }
-                    if (Streaming) { Send(StatusFrame()); Send(CountFrame()); }
+                    if (Streaming) { Send(StatusFrame()); Send(CountFrame()); Send(LaserFrame()); }
                 }
             }
         }
@@ -240,6 +241,18 @@ namespace ControllerStandIn
             for (int a = 0; a < Axes; a++)
                 Array.Copy(BitConverter.GetBytes(Count[a]), 0, c, 4 + 4 * a, 4);
             return c;
+        }
+
+        // LASR goes with STUS/CNTR: the laser reading, Z's height in counts above the surface the laser sees
+        // (LaserSurface), held to the laser's range, then 1 when it is over that range.
+        private byte[] LaserFrame()
+        {
+            byte[] l = new byte[9];
+            Put(l, 0, "LASR");
+            int d = Count[2] - LaserSurface;
+            Array.Copy(BitConverter.GetBytes(Math.Max(-LaserRange, Math.Min(LaserRange, d))), 0, l, 4, 4);
+            l[8] = (byte)(Math.Abs(d) > LaserRange ? 1 : 0);
+            return l;
         }
 
         // DATA, then the request's first n bytes, then value at offset at (offsets count from after DATA).

@@ -385,13 +385,15 @@ namespace DorriRia
         }
 
         /// <summary>
-        /// Stops the thread-pool timer before disposing it so SendCmdRun is not scheduled again.
+        /// Saves the zone values, then stops the thread-pool timer before disposing it so SendCmdRun is
+        /// not scheduled again.
         /// Clearing _Instance makes Instance build a fresh form next time. Zone values are static
         /// and survive the close.
         /// </summary>
         private void frm44LightGUI_FormClosing(object sender, FormClosingEventArgs e)
         {
             IsGUI = false;
+            LightValueSerialize(false);
             timerUpdataLight.Change(-1, -1);
             timerUpdataLight.Dispose();
             timerUpdataLight = null;
@@ -1688,8 +1690,8 @@ namespace DorriRia
                             {
                                 // Buffer layout: slots 0..3 hold the outer quadrants and slots
                                 // 4..43 hold the inner grid row by row, at slot = 4 + row*8 +
-                                // sector (row 2, sector 5 gives slot 25). Slots 44..49 stay false
-                                // and 0.
+                                // sector (row 2, sector 5 gives slot 25). Slot 44 is the laser;
+                                // slots 45..49 stay false and 0.
                                 bool[] tempBool = new bool[50];
                                 int[] tempI8 = new int[50];
                                 bool tempIsSetLc = false;
@@ -1712,6 +1714,7 @@ namespace DorriRia
                                         k++;
                                     }
                                 }
+                                tempBool[44] = LaserRoadValue.IsOpen;
 
                                 // Sends only when at least one outer quadrant or inner cell has
                                 // been selected since the last mode button. Otherwise the filled

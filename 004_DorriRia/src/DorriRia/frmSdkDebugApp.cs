@@ -684,6 +684,7 @@ namespace DorriRia
                 {
                     firstOpenLight = false;
                     frm44LightGUI.LightValueSerialize(true);
+                    Application.ApplicationExit += (s, ev) => frm44LightGUI.LightValueSerialize(false);
                     frm44LightGUI.SetAllLamp();
                 }
 

@@ -103,6 +103,9 @@ namespace DalleVia_Interface.CLR
                 Module1.SendCmd(new byte[] { (byte)'V', (byte)'E' });
                 Module1.SendCmd(new byte[] { (byte)'V', (byte)'S' });
                 AccessParameters(true, MachinePar.Instance.par);
+                // The probe lock state (K P), which GetLockProbeState reports.
+                uint no;
+                m_LineScale.GetProbeUnlockCode(out no, out no, out no, out no, out no);
                 // The time lock runs in units of 10 minutes (the lock warning counts 144 a day):
                 // every 10 minutes K T takes one off, and the board answers with the lock state.
                 SocketBus bus = SocketBus.Instance;
