@@ -84,6 +84,7 @@ public class DalleViaInterfaceTests : ControllerTest
     [Fact]
     public void ReferenceSearchSetsTheFlagsThatUpdateRefFlagReads()
     {
+        board.Par[12] = 0x06;   // X an incremental scale: its search sets its library bit
         Open();
         dev.g_MotorLine.G01_Closed_Cycle(0.3, 0, 0, false);
         Assert.True(Until(() => dev.real_data[0] > 0.29, 3000));

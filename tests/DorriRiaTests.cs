@@ -214,6 +214,31 @@ public class DorriRiaTests : ControllerTest
     }
 
     [Fact]
+    public void HomeFindsAllFourAxesFromTheShippedSettingsTwice()
+    {
+        // The home speeds, distances and times come from the shipped Machine\Machine.ini.
+        board.RefFlag = 0;
+        Open();
+        frmHome home = frmHome.Instance;
+        home.HomeAxis = 0xF;
+        home.Show();
+        Label result = Get<Label>(home, "labResult");
+        for (int run = 0; run < 2; run++)
+        {
+            Click(home, "btnStart_Click");
+            // The camera first; then X and Y are armed at their marks and the operator moves the table off.
+            Assert.True(Until(() => (board.RefFlag & 0x3) == 0, 20000));
+            Assert.True(Until(() => (board.RefFlag & 0x3) == 0x3, 20000));
+            board.Target[0] = 30000;
+            board.Target[1] = -30000;
+            Assert.True(Until(() => result.Text != "...", 20000), result.Text);
+            Assert.Equal("Find ref OK", result.Text);
+            Assert.Equal(0x07, board.RefFlag & 0x07);
+        }
+        home.Close();
+    }
+
+    [Fact]
     public void PulseComputeMeasuresTheMotorPulsesOfTheChosenAxis()
     {
         Open();

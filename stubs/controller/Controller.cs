@@ -197,7 +197,7 @@ namespace ControllerStandIn
                         {
                             homing[a] = false;
                             RefFlag |= (byte)(1 << a);
-                            RefLibFlag |= (byte)(1 << a);
+                            if ((Par[12] & (1 << a)) == 0) RefLibFlag |= (byte)(1 << a);   // an absolute scale's library stays good
                         }
                     }
                     if (Streaming) { Send(StatusFrame()); Send(CountFrame()); }

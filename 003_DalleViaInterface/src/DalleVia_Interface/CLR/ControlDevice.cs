@@ -42,13 +42,14 @@ namespace DalleVia_Interface.CLR
         internal bool m_IsLinkHooked;
 
         /// <summary>
-        /// Reads the communication settings and opens the selected link. Returns at once; FindDone
-        /// is raised once the board was searched for, found or not.
+        /// Reads the communication and machine settings and opens the selected link. Returns at
+        /// once; FindDone is raised once the board was searched for, found or not.
         /// </summary>
         public virtual void Open()
         {
             MachinePar mp = MachinePar.Instance;
             mp.AccessSetting(Path.Combine(g_Path, "DalleVia_Interface.ini"));
+            mp.AccessMachineSetting(Path.Combine(g_Path, "Machine", "Machine.ini"));
             Module1.g_CommunicationProtocol = mp.Protocol;
             m_TypeVerInfo.IsReay = false;
             frmHide hide = frmHide.Instance;
