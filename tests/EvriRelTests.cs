@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -168,10 +169,17 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
     {
         IMotor motor = ControlDevice.Instance.g_Motor;
         double[] real = ControlDevice.Instance.real_data;
+        KeybordControlMotor kb = KeybordControlMotor.Instance;
+        // Picked from the speed list: 1 mm/s, about 1 mm a second.
+        kb.AddSpeedToMoveSpeedList(1);
         double x0 = real[0];
         Key(start.Frame, Keys.Right, true);
         Assert.True(Until(() => real[0] > x0 + 0.001));
         Assert.Equal(0, motor.Motor_Axis_Check_Done(0));
+        double xa = real[0];
+        Stopwatch watch = Stopwatch.StartNew();
+        Thread.Sleep(1000);
+        Assert.InRange((real[0] - xa) / watch.Elapsed.TotalSeconds, 0.7, 1.2);
         Key(start.Frame, Keys.Right, false);
         Assert.True(Until(() => motor.Motor_Axis_Check_Done(0) == 1));
         double x1 = real[0];
@@ -186,7 +194,6 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         Assert.True(Until(() => motor.Motor_Axis_Check_Done(0) == 1 && motor.Motor_Axis_Check_Done(1) == 1));
 
         // Stepping instead of jogging: a press goes the selected distance (index 5: 1 mm), a release does nothing.
-        KeybordControlMotor kb = KeybordControlMotor.Instance;
         kb.IsKeyPoingGo = true;
         kb.KeyGoDisIndex = 5;
         try
@@ -200,6 +207,7 @@ public class EvriRelTests : IClassFixture<EvriRelStart>
         {
             kb.IsKeyPoingGo = false;
             kb.KeyGoDisIndex = 0;
+            kb.AddSpeedToMoveSpeedList(5);
         }
     }
 

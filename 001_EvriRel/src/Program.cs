@@ -32,6 +32,9 @@ internal static class Program
         MainFrame frm = Start(Application.StartupPath);
         Application.Run(frm);
 
+        // A running Home's threads would keep the process: they end on its stop.
+        RefHome.Instance.Stop(0);
+
         DrariRen.DAM0404.Instance.Close();
         AlveTia.CoBx.Instance.Close();
 

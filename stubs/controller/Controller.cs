@@ -256,8 +256,8 @@ namespace ControllerStandIn
         {
             int a = "XYZI".IndexOf((char)f[1]);
             if (f[2] == 'e' || f[2] == 'E') { Jog[a] = 0; Target[a] = Count[a]; homing[a] = false; return; }
-            if (f[2] == 'V' || f[2] == 'v') { Jog[a] = (f[2] == 'V' ? 1 : -1) * BitConverter.ToInt32(f, 3); homing[a] = false; return; }
-            int speed = BitConverter.ToInt32(f, 7);
+            if (f[2] == 'V' || f[2] == 'v') { Jog[a] = (f[2] == 'V' ? 1 : -1) * Counts(a, BitConverter.ToInt32(f, 3)); homing[a] = false; return; }
+            int speed = Counts(a, BitConverter.ToInt32(f, 7));
             Jog[a] = f[2] == 'A' ? speed : -speed;
             homing[a] = false;
         }
@@ -279,10 +279,15 @@ namespace ControllerStandIn
         // turn into under the parameter block's screw pitch and motor pulses per pitch, in counts.
         private void OpenMove(int a, int pulses)
         {
+            MoveTo(a, Count[a] + Counts(a, pulses));
+        }
+
+        // Motor pulses (or pulses/s, a jog's speed) in scale counts (or counts/s).
+        private int Counts(int a, int pulses)
+        {
             double[] resolution = { 0.00001, 0.00005, 0.0001, 0.0005, 0.001, 0.005 };
             double pitch = BitConverter.ToSingle(Par, 23 + 4 * a), perPitch = BitConverter.ToSingle(Par, 39 + 4 * a);
-            double counts = pulses * pitch / perPitch / (a < 3 ? resolution[Math.Min((int)Par[9], 5)] : 1);
-            MoveTo(a, Count[a] + (int)Math.Round(counts));
+            return (int)Math.Round(pulses * pitch / perPitch / (a < 3 ? resolution[Math.Min((int)Par[9], 5)] : 1));
         }
 
         private void Home(int a)

@@ -1,7 +1,7 @@
 // Stand-in for EvriRel's native MFC main frame and view (CMainFrame, CEvriRelView; PLAN.md stand-in 7).
 // The native frame cannot run under Mono, so the start shows this plain window: a menu whose entries
-// open the managed parts through their own entries, and the view's keys handed to KeybordControlMotor.
-// Nothing else.
+// open the managed parts through their own entries, the view's keys handed to KeybordControlMotor, and its
+// jog speed and step to choose. Nothing else.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -25,10 +25,43 @@ internal class MainFrame : Form
         menu.LayoutStyle = ToolStripLayoutStyle.Flow;
         Controls.Add(menu);
         MainMenuStrip = menu;
+        // The jog choice of KeybordControlMotor along the bottom: the speed (mm/s) picked from its list, or added
+        // from the field and deleted; stepping, and its distance (mm).
+        KeybordControlMotor kb = KeybordControlMotor.Instance;
+        ComboBox speeds = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        ComboBox distances = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        TextBox speed = new TextBox();
+        Button add = new Button { Text = "Add" }, del = new Button { Text = "Delete" };
+        CheckBox step = new CheckBox { Text = "Step", Checked = kb.IsKeyPoingGo };
+        Action fill = () => { int i = kb.KeyMoveSpeedInex; speeds.Items.Clear(); foreach (double v in kb.KeyMoveSpeedList) speeds.Items.Add(v); speeds.SelectedIndex = i; };
+        fill();
+        foreach (double v in kb.KeyGoDisdList) distances.Items.Add(v);
+        distances.SelectedIndex = kb.KeyGoDisIndex;
+        speeds.SelectedIndexChanged += (s, e) => kb.KeyMoveSpeedInex = speeds.SelectedIndex;
+        add.Click += (s, e) => { kb.AddSpeedToMoveSpeedList(double.Parse(speed.Text)); fill(); };
+        del.Click += (s, e) => { kb.DelSpeedFromMoveSpeedList(); fill(); };
+        step.CheckedChanged += (s, e) => kb.IsKeyPoingGo = step.Checked;
+        distances.SelectedIndexChanged += (s, e) => kb.KeyGoDisIndex = distances.SelectedIndex;
+        FlowLayoutPanel jog = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+        jog.Controls.AddRange(new Control[] { new Label { Text = "Speed (mm/s)", AutoSize = true }, speeds, speed, add, del, step, distances });
+        Controls.Add(jog);
         Text = "EvriRel";
         Width = 800;
         Height = 600;
         KeyPreview = true;
+    }
+
+    // Under Mono a click on the window or its activation alone leaves the keys in the window that had them.
+    protected override void OnActivated(EventArgs e)
+    {
+        base.OnActivated(e);
+        Focus();
+    }
+
+    protected override void OnClick(EventArgs e)
+    {
+        base.OnClick(e);
+        Focus();
     }
 
     // The view took every key itself, arrows included.
@@ -45,6 +78,8 @@ internal class MainFrame : Form
         {
             KeybordControlMotor.Instance.MotorMiniPreTranslateMessage(e.KeyValue, true);
         }
+        // The keys are the view's: the jog choice's lists don't move with them.
+        e.Handled = true;
     }
 
     protected override void OnKeyUp(KeyEventArgs e)
@@ -54,5 +89,6 @@ internal class MainFrame : Form
         {
             KeybordControlMotor.Instance.MotorMiniPreTranslateMessage(e.KeyValue, false);
         }
+        e.Handled = true;
     }
 }
