@@ -2,7 +2,7 @@
 // machine: a plain UDP device on ADDRESS:PORT (command line, default 127.0.0.1 8001), not the board itself.
 // It answers the frames that 012 BribeTix SocketBus/UdpSocketBus send, as their code parses the replies:
 // pairing (SEIP, GVMK -> VERS), RESP to every command, STUS/CNTR status after VS, DATA answers to para,
-// Ges and G 0xC8 X F. It keeps what it is sent: the PARA parameter block, the axis counts (a move runs
+// Ges and G 0xC8 X F, and the laser reading LASR with STUS/CNTR. It keeps what it is sent: the PARA parameter block, the axis counts (a move runs
 // to its target at the parameter speed, a jog until stopped or at a travel limit), reference flags,
 // lamp words. Start: mono Controller.exe [ADDRESS] [PORT]
 //
