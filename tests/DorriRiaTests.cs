@@ -233,7 +233,7 @@ public class DorriRiaTests : ControllerTest
             board.Target[1] = -30000;
             Assert.True(Until(() => result.Text != "...", 20000), result.Text);
             Assert.Equal("Find ref OK", result.Text);
-            Assert.Equal(0x07, board.RefFlag & 0x07);
+            Assert.Equal(0x0F, board.RefFlag & 0x0F);
         }
         home.Close();
     }

@@ -73,7 +73,7 @@ namespace ControllerStandIn
                 { "Ve", f => StopAll() },
                 { "VX", JogAxis }, { "VY", JogAxis }, { "VZ", JogAxis }, { "VI", JogAxis },
                 { "G\x01P", GoPos },
-                { "C\x07", f => Home(0) }, { "C\x08", f => Home(1) }, { "C\x09", f => Home(2) },
+                { "C\x07", f => Home(0) }, { "C\x08", f => Home(1) }, { "C\x09", f => Home(2) }, { "C\x0A", f => Home(3) },
                 { "GeR", f => Home(3) },
                 { "GeP", f => MoveTo(3, BitConverter.ToInt32(f, 3)) },
                 { "Ges", f => Data(f, 3, 3, Slice(Lens, 3, 17)) },

@@ -38,7 +38,7 @@ internal class MainFrame : Form
         foreach (double v in kb.KeyGoDisdList) distances.Items.Add(v);
         distances.SelectedIndex = kb.KeyGoDisIndex;
         speeds.SelectedIndexChanged += (s, e) => kb.KeyMoveSpeedInex = speeds.SelectedIndex;
-        add.Click += (s, e) => { kb.AddSpeedToMoveSpeedList(double.Parse(speed.Text)); fill(); };
+        add.Click += (s, e) => { double v; if (double.TryParse(speed.Text, out v)) { kb.AddSpeedToMoveSpeedList(v); fill(); } };
         del.Click += (s, e) => { kb.DelSpeedFromMoveSpeedList(); fill(); };
         step.CheckedChanged += (s, e) => kb.IsKeyPoingGo = step.Checked;
         distances.SelectedIndexChanged += (s, e) => kb.KeyGoDisIndex = distances.SelectedIndex;
