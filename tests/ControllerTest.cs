@@ -19,26 +19,33 @@ public abstract class ControllerTest : IDisposable
 {
     protected readonly Controller board;
     protected readonly ControlDevice dev = ControlDevice.Instance;
-    private readonly string settingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
+    internal static readonly string SettingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
     private readonly string savedSetting;
     private static int findDone;
 
     protected ControllerTest()
     {
-        board = new Controller(IPAddress.Loopback, FreePort());
-        board.Start();
-        savedSetting = File.ReadAllText(settingIni);
-        IniFile ini = new IniFile(settingIni);
-        ini.WriteInt("Communication", "SocketBusPort", board.EndPoint.Port);
-        ini.WriteInt("Communication", "PcPort", FreePort());
-        ini.WriteDouble("Communication", "waite_time", 2.0);
+        board = StartBoard(out savedSetting);
+        new IniFile(SettingIni).WriteDouble("Communication", "waite_time", 2.0);
     }
 
     public virtual void Dispose()
     {
         dev.Close();
         board.Dispose();
-        File.WriteAllText(settingIni, savedSetting);
+        File.WriteAllText(SettingIni, savedSetting);
+    }
+
+    // The stand-in on a free loopback port and the shipped settings file pointed at it; savedSetting is the file as it was.
+    internal static Controller StartBoard(out string savedSetting)
+    {
+        Controller board = new Controller(IPAddress.Loopback, FreePort());
+        board.Start();
+        savedSetting = File.ReadAllText(SettingIni);
+        IniFile ini = new IniFile(SettingIni);
+        ini.WriteInt("Communication", "SocketBusPort", board.EndPoint.Port);
+        ini.WriteInt("Communication", "PcPort", FreePort());
+        return board;
     }
 
     internal static int FreePort()

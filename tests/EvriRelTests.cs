@@ -19,7 +19,6 @@ public sealed class EvriRelStart : IDisposable
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "EvriRelTests_" + Guid.NewGuid().ToString("N"));
     public readonly Controller Board;
     internal readonly MainFrame Frame;
-    private readonly string settingIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleVia_Interface.ini");
     private readonly string savedSetting;
     private readonly int[] lockHandlers;
     private readonly object[] industryHandlers;
@@ -28,12 +27,7 @@ public sealed class EvriRelStart : IDisposable
     public EvriRelStart()
     {
         Directory.CreateDirectory(Dir);
-        Board = new Controller(IPAddress.Loopback, FreePort());
-        Board.Start();
-        savedSetting = File.ReadAllText(settingIni);
-        IniFile ini = new IniFile(settingIni);
-        ini.WriteInt("Communication", "SocketBusPort", Board.EndPoint.Port);
-        ini.WriteInt("Communication", "PcPort", FreePort());
+        Board = StartBoard(out savedSetting);
         // A new run of the program: the init form of an earlier Open is gone.
         typeof(ControlDevice).Assembly.GetType("frmHide").GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
@@ -49,7 +43,7 @@ public sealed class EvriRelStart : IDisposable
         Frame.Close();
         ControlDevice.Instance.Close();
         Board.Dispose();
-        File.WriteAllText(settingIni, savedSetting);
+        File.WriteAllText(SettingIni, savedSetting);
         // The run is over: the lock handlers the start added (SdkGUI.Lock) go with it.
         List<Action>[] lists = LockHandlerLists();
         for (int i = 0; i < lists.Length; i++)
