@@ -238,6 +238,37 @@ public class DorriRiaTests : ControllerTest
         home.Close();
     }
 
+    [Theory]
+    [InlineData(0x00)]  // incremental scales: each axis to its deceleration switch, then back across its mark
+    [InlineData(0x07)]  // absolute scales: X, Y and Z off their marks in one move
+    public void MotorisedTableHomesAllFourAxesWithoutTheTableMovedByHand(byte absFlags)
+    {
+        // A motorised table in the Machine.ini beside the program; the axes start off their marks.
+        string ini = Path.Combine(Path.GetDirectoryName(SettingIni), "Machine", "Machine.ini");
+        string saved = File.ReadAllText(ini);
+        new IniFile(ini).WriteInt("Machine", "m_worktable_model", 2);
+        try
+        {
+            board.Par[12] = absFlags;
+            board.RefFlag = 0;
+            for (int a = 0; a < 3; a++) { board.MinCount[a] = -30000; board.MaxCount[a] = 30000; board.Count[a] = board.Target[a] = 15000; }
+            Open();
+            frmHome home = frmHome.Instance;
+            home.HomeAxis = 0xF;
+            home.Show();
+            Click(home, "btnStart_Click");
+            Label result = Get<Label>(home, "labResult");
+            Assert.True(Until(() => result.Text != "...", 30000), result.Text);
+            Assert.Equal("Find ref OK", result.Text);
+            Assert.Equal(0x0F, board.RefFlag & 0x0F);
+            home.Close();
+        }
+        finally
+        {
+            File.WriteAllText(ini, saved);
+        }
+    }
+
     [Fact]
     public void PulseComputeMeasuresTheMotorPulsesOfTheChosenAxis()
     {

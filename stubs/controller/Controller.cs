@@ -4,7 +4,9 @@
 // pairing (SEIP, GVMK -> VERS), RESP to every command, STUS/CNTR status after VS, DATA answers to para,
 // Ges and G 0xC8 X F, and the laser reading LASR with STUS/CNTR. It keeps what it is sent: the PARA parameter block, the axis counts (a move runs
 // to its target at the parameter speed, a jog until stopped or at a travel limit), reference flags,
-// lamp words. Start: mono Controller.exe [ADDRESS] [PORT]
+// lamp words. A reference search (C 7..0x0A, GeR) arms the axis's scale, which then reads 0, and drives the axis to
+// its mark at 0; the mark counts as found when the axis reaches or crosses it by any move. The deceleration
+// switches (STUS bits 0x01, 0x10) are on within a twentieth of the travel of each end. Start: mono Controller.exe [ADDRESS] [PORT]
 //
 // To add a frame: one line in the Frames table (its head bytes and a handler) and the handler method;
 // the longest head that matches a received frame picks the handler. RESP goes out once the handler has run,
@@ -55,7 +57,7 @@ namespace ControllerStandIn
         private readonly Dictionary<string, Action<byte[]>> Frames;
         private static readonly string[] NoResp = { "SEIP", "GVMK" };
         private IPEndPoint pc;
-        private readonly bool[] homing = new bool[Axes];
+        private readonly bool[] homing = new bool[Axes];    // a reference search is on: the scale is armed
         private volatile bool running;
         private readonly object sync = new object();
 
@@ -180,6 +182,7 @@ namespace ControllerStandIn
                 {
                     for (int a = 0; a < Axes; a++)
                     {
+                        int before = Count[a];
                         if (Jog[a] != 0)
                         {
                             int step = Math.Max(1, Math.Abs(Jog[a]) * TickMs / 1000);
@@ -194,7 +197,8 @@ namespace ControllerStandIn
                             long d = (long)Target[a] - Count[a];
                             Count[a] += (int)(Math.Abs(d) <= step ? d : Math.Sign(d) * step);
                         }
-                        if (homing[a] && Count[a] == Target[a])
+                        // An armed scale finds its mark at 0 when the axis reaches or crosses it, by any move.
+                        if (homing[a] && (Count[a] == 0 || Math.Sign(Count[a]) != Math.Sign(before)))
                         {
                             homing[a] = false;
                             RefFlag |= (byte)(1 << a);
@@ -225,10 +229,12 @@ namespace ControllerStandIn
             Put(s, 0, "STUS");
             for (int a = 0; a < Axes; a++)
             {
-                int bits = 0;
+                int bits = 0, zone = (MaxCount[a] - MinCount[a]) / 20;        // deceleration switches this far inside the ends
                 if (Count[a] != Target[a] || Jog[a] != 0) bits |= 0x40;   // busy
                 if (Count[a] >= MaxCount[a]) bits |= 0x02;                // + limit
                 if (Count[a] <= MinCount[a]) bits |= 0x20;                // - limit
+                if (Count[a] >= MaxCount[a] - zone) bits |= 0x01;         // + deceleration switch
+                if (Count[a] <= MinCount[a] + zone) bits |= 0x10;         // - deceleration switch
                 s[4 + a] = (byte)bits;
             }
             return s;
@@ -239,7 +245,7 @@ namespace ControllerStandIn
             byte[] c = new byte[20];
             Put(c, 0, "CNTR");
             for (int a = 0; a < Axes; a++)
-                Array.Copy(BitConverter.GetBytes(Count[a]), 0, c, 4 + 4 * a, 4);
+                Array.Copy(BitConverter.GetBytes(homing[a] ? 0 : Count[a]), 0, c, 4 + 4 * a, 4);   // an armed scale reads 0
             return c;
         }
 
@@ -268,11 +274,10 @@ namespace ControllerStandIn
         private void JogAxis(byte[] f)
         {
             int a = "XYZI".IndexOf((char)f[1]);
-            if (f[2] == 'e' || f[2] == 'E') { Jog[a] = 0; Target[a] = Count[a]; homing[a] = false; return; }
-            if (f[2] == 'V' || f[2] == 'v') { Jog[a] = (f[2] == 'V' ? 1 : -1) * Counts(a, BitConverter.ToInt32(f, 3)); homing[a] = false; return; }
+            if (f[2] == 'e' || f[2] == 'E') { Jog[a] = 0; Target[a] = Count[a]; return; }
+            if (f[2] == 'V' || f[2] == 'v') { Jog[a] = (f[2] == 'V' ? 1 : -1) * Counts(a, BitConverter.ToInt32(f, 3)); return; }
             int speed = Counts(a, BitConverter.ToInt32(f, 7));
             Jog[a] = f[2] == 'A' ? speed : -speed;
-            homing[a] = false;
         }
 
         private void GoPos(byte[] f)
@@ -284,7 +289,6 @@ namespace ControllerStandIn
         private void MoveTo(int a, int target)
         {
             Jog[a] = 0;
-            homing[a] = false;
             Target[a] = Math.Max(MinCount[a], Math.Min(MaxCount[a], target));
         }
 
@@ -316,7 +320,6 @@ namespace ControllerStandIn
             {
                 Jog[a] = 0;
                 Target[a] = Count[a];
-                homing[a] = false;
             }
         }
 

@@ -31,14 +31,17 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// Reads the machine's motion, home, probe and lens settings from its settings file
-        /// (Machine\Machine.ini beside the assembly), section [Machine], keys named as the fields.
+        /// Reads the machine's worktable and lens motor types and its motion, home, probe and lens
+        /// settings from its settings file (Machine\Machine.ini beside the assembly), section
+        /// [Machine], keys named as the fields.
         /// </summary>
         public void AccessMachineSetting(string FileName)
         {
             IniFile file = new IniFile(FileName);
             string s = "Machine";
             file.ReadBool(s, "IsStartRef", false, out IsStartRef);
+            file.ReadInt(s, "m_worktable_model", 0, out par.m_worktable_model);
+            file.ReadInt(s, "m_camera_motor_type", 0, out par.m_camera_motor_type);
             file.ReadInt(s, "home_xy_speed", 0, out home_xy_speed);
             file.ReadInt(s, "home_xy_acc", 0, out home_xy_acc);
             file.ReadDouble(s, "home_xy_distance", 0, out home_xy_distance);
