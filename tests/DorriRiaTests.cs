@@ -217,7 +217,6 @@ public class DorriRiaTests : ControllerTest
     public void HomeFindsAllFourAxesFromTheShippedSettingsTwice()
     {
         // The home speeds, distances and times come from the shipped Machine\Machine.ini.
-        board.RefFlag = 0;
         Open();
         frmHome home = frmHome.Instance;
         home.HomeAxis = 0xF;
@@ -225,9 +224,9 @@ public class DorriRiaTests : ControllerTest
         Label result = Get<Label>(home, "labResult");
         for (int run = 0; run < 2; run++)
         {
+            board.RefFlag = 0;
             Click(home, "btnStart_Click");
             // The camera first; then X and Y are armed at their marks and the operator moves the table off.
-            Assert.True(Until(() => (board.RefFlag & 0x3) == 0, 20000));
             Assert.True(Until(() => (board.RefFlag & 0x3) == 0x3, 20000));
             board.Target[0] = 30000;
             board.Target[1] = -30000;

@@ -5,7 +5,8 @@
 // Ges and G 0xC8 X F, and the laser reading LASR with STUS/CNTR. It keeps what it is sent: the PARA parameter block, the axis counts (a move runs
 // to its target at the parameter speed, a jog until stopped or at a travel limit), reference flags,
 // lamp words. A reference search (C 7..0x0A, GeR) arms the axis's scale, which then reads 0, and drives the axis to
-// its mark at 0; the mark counts as found when the axis reaches or crosses it by any move. The deceleration
+// its mark at 0; the mark counts as found when the axis reaches or crosses it by any move, and an absolute scale
+// reads its position once the axis moves. The deceleration
 // switches (STUS bits 0x01, 0x10) are on within a twentieth of the travel of each end. Start: mono Controller.exe [ADDRESS] [PORT]
 //
 // To add a frame: one line in the Frames table (its head bytes and a handler) and the handler method;
@@ -197,12 +198,14 @@ namespace ControllerStandIn
                             long d = (long)Target[a] - Count[a];
                             Count[a] += (int)(Math.Abs(d) <= step ? d : Math.Sign(d) * step);
                         }
-                        // An armed scale finds its mark at 0 when the axis reaches or crosses it, by any move.
-                        if (homing[a] && (Count[a] == 0 || Math.Sign(Count[a]) != Math.Sign(before)))
+                        // An armed scale finds its mark at 0 when the axis reaches or crosses it, by any move; an
+                        // absolute scale (its Par[12] bit) reads its position as soon as the axis moves.
+                        bool absolute = (Par[12] & (1 << a)) != 0;
+                        if (homing[a] && (Count[a] == 0 || Math.Sign(Count[a]) != Math.Sign(before) || (absolute && Count[a] != before)))
                         {
                             homing[a] = false;
                             RefFlag |= (byte)(1 << a);
-                            if ((Par[12] & (1 << a)) == 0) RefLibFlag |= (byte)(1 << a);   // an absolute scale's library stays good
+                            if (!absolute) RefLibFlag |= (byte)(1 << a);   // an absolute scale's library stays good
                         }
                     }
                     if (Streaming) { Send(StatusFrame()); Send(CountFrame()); Send(LaserFrame()); }
