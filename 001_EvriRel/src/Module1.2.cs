@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int gus(CTabCtrl* tabCtrl, int nItem, tagTCITEMA* pTabCtrlItem)
     {
-        int result = SendMessageA(*(int*)((nint)tabCtrl + 32), 4871u, (uint)nItem, pTabCtrlItem);
+        int result = SendMessageA(*(int*)((nint)tabCtrl + 32), 4869u, (uint)nItem, pTabCtrlItem);
         return result;
     }
 
@@ -109,7 +109,7 @@ internal unsafe partial class Module1
     internal static int gvl(CComboBox* combo)
     {
         int result;
-        result = SendMessageA(*(int*)((nint)combo + 32), 0x146u, 0u, 0);
+        result = SendMessageA(*(int*)((nint)combo + 32), 0x147u, 0u, 0);
         return result;
     }
 
