@@ -90,10 +90,10 @@ internal partial class Module1 {
     /// base handler afterwards.
     /// </summary>
     internal static unsafe int hmo(CDialog_draw* a, uint message, uint wParam, int lParam) {
-        const uint WM_MENUSELECT = 0x011F;
-        if (message == WM_MENUSELECT) {
+        const uint WM_COMMAND = 0x0111;
+        if (message == WM_COMMAND) {
             uint b = (ushort)wParam;
-            // In WM_MENUSELECT, the low word of wParam is the item ID. These two IDs take the
+            // In WM_COMMAND, the low word of wParam is the item ID. These two IDs take the
             // judgement number the view already holds.
             if (b == 32968 || b == 1239) {
                 ((CEvriRelDoc*)pDoc)->m_Hold = false;
