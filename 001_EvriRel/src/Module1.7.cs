@@ -48,6 +48,10 @@ internal unsafe partial class Module1
                     scale = value;
                 }
             }
+            if (scale == 0.0)
+            {
+                return 0;
+            }
             double norm = 0.0;
             for (int i = k; i < m; i++)
             {
