@@ -377,7 +377,7 @@ internal partial class Module1
             {
                 *(int*)((int)lpwndpos + 24) |= 0x01;
                 lkj((CWnd*)*(int*)((int)bar + 176), 0x00000000, 0x02000000, 0x00000000);
-                lkj((CWnd*)a, 0x00C80000, 0x00000000, 0x00000000);
+                lkj((CWnd*)a, 0x00C80200, 0x00000000, 0x00000000);
                 *(int*)((int)a + 268) |= 0xC;
                 // Posted rather than sent, so the bar handles it after this position change is
                 // finished.
