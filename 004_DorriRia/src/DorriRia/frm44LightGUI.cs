@@ -673,7 +673,7 @@ namespace DorriRia
                             }
                         }
                     }
-                    if (LG < 1 * Spacing) { IsDownAllFlag = true; }
+                    if (LG < 1 * Spacing) { IsDownAllFlag = true; DownAllValue.IsOpen = !(DownAllValue.IsOpen); }
                     else { IsDownAllFlag = false; }
                 }
                     break;
