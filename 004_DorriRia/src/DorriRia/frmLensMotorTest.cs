@@ -684,10 +684,16 @@ namespace DorriRia
         {
             // Both raw ends are pulled inward by their contraction distance. For example, raw
             // -3000 and +3000 with 500 each give -2500 and 2500. That makes RefPos 2500 and
-            // LensRange 5000. The raw labels must first be filled by double-click, because
-            // Int32.Parse throws on empty or non-numeric text.
-            int negPos = Int32.Parse(txt负向原始位置.Text) + Int32.Parse(txt负向收缩距离.Text);
-            int posPos = Int32.Parse(txt正向原始位置.Text) - Int32.Parse(txt正向收缩距离.Text);
+            // LensRange 5000. The raw labels must first be filled by double-click; if any of the
+            // four values is empty or non-numeric, nothing is calculated.
+            int negRaw, negShrink, posRaw, posShrink;
+            if (!Int32.TryParse(txt负向原始位置.Text, out negRaw) || !Int32.TryParse(txt负向收缩距离.Text, out negShrink)
+                || !Int32.TryParse(txt正向原始位置.Text, out posRaw) || !Int32.TryParse(txt正向收缩距离.Text, out posShrink))
+            {
+                return;
+            }
+            int negPos = negRaw + negShrink;
+            int posPos = posRaw - posShrink;
 
             g_LensMotor.RefPos = Math.Abs(negPos);
             g_LensMotor.LensRange = posPos - negPos;
@@ -722,11 +728,18 @@ namespace DorriRia
         {
             // Only the exact value 1 turns automatic initialization on. Any other number turns it
             // off.
-            g_LensMotor.IsLenAutoStep = (1 == Int32.Parse(txt自动初始化.Text)) ;
-            g_LensMotor.RefPos = Int32.Parse(txt尺中位置.Text);
-            g_LensMotor.LensRange = Int32.Parse(txt总行程.Text);
-            g_LensMotor.PosOverTanvel = Int32.Parse(txt定位回退距离.Text);
-            g_LensMotor.RefOverTanvel = Int32.Parse(txt找零回退距离.Text);
+            int autoStep, refPos, lensRange, posOver, refOver;
+            if (!Int32.TryParse(txt自动初始化.Text, out autoStep) || !Int32.TryParse(txt尺中位置.Text, out refPos)
+                || !Int32.TryParse(txt总行程.Text, out lensRange) || !Int32.TryParse(txt定位回退距离.Text, out posOver)
+                || !Int32.TryParse(txt找零回退距离.Text, out refOver))
+            {
+                return;
+            }
+            g_LensMotor.IsLenAutoStep = (1 == autoStep) ;
+            g_LensMotor.RefPos = refPos;
+            g_LensMotor.LensRange = lensRange;
+            g_LensMotor.PosOverTanvel = posOver;
+            g_LensMotor.RefOverTanvel = refOver;
             g_LensMotor.AccessParPcb(false);
 
             g_ConPar.limt_pos.i_p_pos = g_LensMotor.LensRange;
