@@ -317,8 +317,8 @@ namespace DorriRia
  
             bool IsEnabled = false;
             // The lambda captures the locals themselves, not copies, so each Invoke shows the
-            // latest captured positions and the current IsEnabled. Every control stays disabled
-            // until IsEnabled turns true at the end.
+            // latest captured positions and the current IsEnabled. Every control except Stop stays
+            // disabled until IsEnabled turns true at the end or Stop is pressed.
             Action action = () =>
             {
                 txt_x_p_limt_pos.Text = string.Format(strFmt, x_p_pos);
@@ -332,8 +332,9 @@ namespace DorriRia
                 txt_i_n_limt_pos.Text = string.Format("{0,1:F0}", i_n_pos);
                 foreach (Control MyControl in this.Controls)
                 {
-                    MyControl.Enabled = IsEnabled;
+                    MyControl.Enabled = IsEnabled || IsStop;
                 }
+                btnStop.Enabled = true;
             };
 
 
