@@ -179,10 +179,15 @@ namespace DorriRia
                }
                btnEnd.Enabled = true ;
 
-               i_speed = Int32.Parse( txtSpeed.Text ) ;
-               i_x_dir = Int32.Parse( txt_x_move_dir.Text ) ;
-               i_y_dir = Int32.Parse( txt_y_move_dir.Text) ;
-               i_z_dir = Int32.Parse( txt_z_move_dir.Text );
+               if (!Int32.TryParse(txtSpeed.Text, out i_speed) || !Int32.TryParse(txt_x_move_dir.Text, out i_x_dir)
+                   || !Int32.TryParse(txt_y_move_dir.Text, out i_y_dir) || !Int32.TryParse(txt_z_move_dir.Text, out i_z_dir))
+               {
+                   foreach (System.Windows.Forms.Control ctr in this.Controls)
+                   {
+                       ctr.Enabled = true;
+                   }
+                   return;
+               }
                b_x = chb_x_move.Checked ;
                b_y = chb_y_move.Checked ;
                b_z = chb_z_move.Checked ;
@@ -248,10 +253,17 @@ namespace DorriRia
                }
                btnEnd.Enabled = true;
                tmp_data = g_Device.real_data;
-               i_speed = Int32.Parse(txtSpeed.Text);
-               x_pos = Double.Parse( txt_x_go_pos.Text );
-               y_pos = Double.Parse( txt_y_go_pos.Text );
-               z_pos = Double.Parse( txt_z_go_pos.Text );
+               if (!Int32.TryParse(txtSpeed.Text, out i_speed)
+                   || (!Double.TryParse(txt_x_go_pos.Text, out x_pos) && chb_x_go.Checked)
+                   || (!Double.TryParse(txt_y_go_pos.Text, out y_pos) && chb_y_go.Checked)
+                   || (!Double.TryParse(txt_z_go_pos.Text, out z_pos) && chb_z_go.Checked))
+               {
+                   foreach (System.Windows.Forms.Control ctr in this.Controls)
+                   {
+                       ctr.Enabled = true;
+                   }
+                   return;
+               }
                b_x = chb_x_go.Checked;
                b_y = chb_y_go.Checked;
                b_z = chb_z_go.Checked;
