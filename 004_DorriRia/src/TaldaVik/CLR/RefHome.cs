@@ -144,11 +144,14 @@ namespace DalleVia_Interface.CLR
         {
 
             // home_stop is true when idle, so a call made while a run is active is ignored.
+            // Setting it to false here marks the run in progress before the worker starts, and
+            // every poll loop ends as soon as Stop sets the flag back to true.
             if (!this.home_stop)
 
             {
                 return;
             }
+            this.home_stop = false;
             // The probe is disabled for the whole run, and Done enables it again.
             g_LineScale.EnabledProbe(false);
             if (this.g_ConPar.par.m_camera_motor_type == 2)
@@ -208,9 +211,6 @@ namespace DalleVia_Interface.CLR
             bool yOk = false;
             bool zOk = false;
             bool iOk = false;
-            // This marks a run in progress. Start ignores further calls, and every poll loop below
-            // ends as soon as Stop sets the flag back to true.
-            this.home_stop = false;
             this.g_Motor.Motor_All_Stop();
             Thread.Sleep(100);
             // Axes that were not requested start as found and requested ones as not found. An
@@ -683,7 +683,6 @@ namespace DalleVia_Interface.CLR
             int zPulses = 0;
             double xy_distance = this.g_ConPar.home_xy_distance;
             double z_distance = this.g_ConPar.home_z_distance;
-            this.home_stop = false;
             this.g_Motor.Motor_All_Stop();
             Thread.Sleep(100);
             this._IsAxisFindOk[0] = !this.x_ref_done;
@@ -988,7 +987,6 @@ namespace DalleVia_Interface.CLR
             bool yOk = true;
             bool zOk = true;
             bool iOk = true;
-            this.home_stop = false;
             this.g_Motor.Motor_All_Stop();
             Thread.Sleep(300);
             this._IsAxisFindOk[0] = !this.x_ref_done;
@@ -1307,6 +1305,10 @@ namespace DalleVia_Interface.CLR
                         break;
                     }
                 }
+                this.g_Motor.Motor_All_Decel_Stop(this.g_ConPar.home_xy_acc);
+                Thread.Sleep(200);
+                this.g_Motor.Motor_All_Decel_Stop(this.g_ConPar.home_xy_acc);
+                Thread.Sleep(200);
                 if (this.home_stop)
                 {
                     this._IsFindRefOk = false;
