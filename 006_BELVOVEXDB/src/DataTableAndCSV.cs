@@ -18,7 +18,7 @@ namespace BELVOVEX.DB
             string str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Extended Properties='Excel 8.0;'";
             if (file.EndsWith(".csv"))
             {
-                str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Extended Properties='TEXT;HDR=Yes;FMT=Delimited;'";
+                str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.GetDirectoryName(Path.GetFullPath(file)) + ";Extended Properties='TEXT;HDR=Yes;FMT=Delimited;'";
             }
 
             OleDbConnection conn = new OleDbConnection(str);
@@ -31,7 +31,7 @@ namespace BELVOVEX.DB
             string TableName = dtSheetName.Rows[0]["TABLE_NAME"].ToString();
             if (file.EndsWith(".csv"))
             {
-                TableName = file.Substring(file.LastIndexOf("/"));
+                TableName = Path.GetFileName(file);
             }
             String commandText = "select * from [" + TableName + "]";
             if (file.EndsWith(".csv"))
