@@ -63,6 +63,8 @@ namespace DrariRen
         private bool _IsOpen = false;
         //是否启用
         private bool _IsEnabled = false;
+        //接收事件是否已挂接
+        private bool _IsRecvHooked = false;
         /// <summary>
         /// 设备是否初始化完成
         /// </summary>
@@ -336,6 +338,7 @@ namespace DrariRen
                 {
                 }
             }),null,System.Threading.Timeout.Infinite,System.Threading.Timeout.Infinite);
+            if (!this._IsRecvHooked)
             serialPort.DataReceived+=new SerialDataReceivedEventHandler((sender,e)=>{
                 try
                 {
@@ -361,6 +364,7 @@ namespace DrariRen
                 {
                 }
             });
+            this._IsRecvHooked = true;
             //执行设备开启代码
             if (this._IsEnabled)
             {
@@ -454,6 +458,7 @@ namespace DrariRen
 
             //关闭设备串口
             this._IsRadey = false;
+            this._IsOpen = false;
             try
             {
                 this.serialPort.Close();
