@@ -81,6 +81,7 @@ namespace BribeTix
         public void Open(IPEndPoint LocalPoint, IPEndPoint RemotePoint, double waite_time)
         {
             IsVersOk = false;
+            SocketBus_Ready = false;
             this.LocalPoint = LocalPoint;
             this.RemotePoint = RemotePoint;
             // The pairing packet goes to the pairing address of the settings (the limited broadcast
@@ -393,7 +394,7 @@ namespace BribeTix
                         max_time++;
                         // The link becomes ready after 100 version replies or when byte 7 exceeds
                         // 1. VerBuf is replaced only at that moment.
-                        if ((max_time >= 100) || (recv_buf[7] > 1))
+                        if ((max_time >= 100) || ((recv_len >= 8) && (recv_buf[7] > 1)))
                         {
                             SocketBus_Ready = true;
                             ver_buf = new byte[recv_len];
