@@ -578,7 +578,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ATL.ag* StringAssign(ATL.ag* p0, char* p1);
 
-	[DllImport("KERNEL32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "ReleaseCapture", SetLastError = true)]
+	[DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "ReleaseCapture", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int ReleaseCapture();
@@ -1996,7 +1996,7 @@ internal partial class Module1
 							// If the large grow fails, a smaller one is tried. If that also fails,
 							// the outer catch returns -1 and the stored pointers stay as they
 							// were.
-							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(*__pexit_list_size * 4u + 8u));
+							IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr(*__pexit_list_size * 4u + 16u));
 							end = (delegate*<void>*)((byte*)grown.ToPointer() + ((byte*)end - (byte*)begin));
 							begin = (delegate*<void>*)grown.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4u;
