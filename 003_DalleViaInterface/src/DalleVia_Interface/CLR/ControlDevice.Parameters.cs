@@ -379,6 +379,7 @@ namespace DalleVia_Interface.CLR
                     data[2] = (byte)'R';
                     data[3] = (byte)'A';
                     data[9] = (byte)par.xyz_linescale_resolution_index;
+                    data[10] = (byte)par.i_encoder_resolution_index;
                     Module1.m_linescale_resolution = resolutionvalue[par.xyz_linescale_resolution_index];
 
                     intvar = 0;
