@@ -245,11 +245,12 @@ public class DalleViaInterfaceTests : ControllerTest
             Assert.Equal(123456, read.xy_go_speed);
             Assert.Equal(0.25, read.go_stop_time);
 
-            ControlerPar onBoard = new ControlerPar { xyz_linescale_resolution_index = 1, x_go_error = 7, xyz_go_acc = 12345, x_MotorExist = true };
+            ControlerPar onBoard = new ControlerPar { xyz_linescale_resolution_index = 1, i_encoder_resolution_index = 2, x_go_error = 7, xyz_go_acc = 12345, x_MotorExist = true };
             dev.AccessParameters(false, onBoard);
             ControlerPar back = new ControlerPar();
             dev.AccessParameters(true, back);
             Assert.Equal(1, back.xyz_linescale_resolution_index);
+            Assert.Equal(2, back.i_encoder_resolution_index);
             Assert.Equal(7, back.x_go_error);
             Assert.Equal(12300, back.xyz_go_acc);
             Assert.True(back.x_MotorExist);

@@ -201,12 +201,17 @@ public class DorriRiaTests : ControllerTest
         frmHome home = frmHome.Instance;
         home.HomeAxis = 0x3;            // X and Y
         home.Show();
+        Label result = Get<Label>(home, "labResult");
+        // Stopped as soon as it starts, the run ends without the table moved.
+        Click(home, "btnStart_Click");
+        Click(home, "btnStop_Click");
+        Assert.True(Until(() => result.Text == "XY Find ref failed", 5000), result.Text);
+        board.RefFlag = 0;
         Click(home, "btnStart_Click");
         // A manual table: the scales are armed at their marks, then the operator moves the table off.
         Assert.True(Until(() => (board.RefFlag & 0x3) == 0x3, 5000));
         board.Target[0] = 30000;
         board.Target[1] = -30000;
-        Label result = Get<Label>(home, "labResult");
         Assert.True(Until(() => result.Text.Contains("OK") || result.Text.Contains("fail"), 10000), result.Text);
         Assert.Equal("Find ref OK", result.Text);
         Assert.True(RefHome.Instance.IsFindRefOk);
@@ -304,6 +309,12 @@ public class DorriRiaTests : ControllerTest
         frmLimtPos form = frmLimtPos.Instance;
         form.Show();
         Assert.True(Until(() => form.Visible, 1000));
+        // Stopped on the way out, the form is usable again once the run has ended.
+        Answer(() => Click(form, "btnAutoImport_Click"), "Yes");
+        Assert.True(Until(() => !form.IsStop, 2000));
+        Click(form, "btnStop_Click");
+        Until(() => false, 500);
+        Assert.True(Get<Button>(form, "btnOk").Enabled);
         Answer(() => Click(form, "btnAutoImport_Click"), "Yes");
         Assert.True(Until(() => !form.IsStop, 2000));
         // Ended: the last refresh, Invoked after IsStop, turns the buttons back on.
@@ -410,6 +421,10 @@ public class DorriRiaTests : ControllerTest
         // the dial has seven bands of width/14 around its centre. All 50 entries go, the laser's (44) too.
         frm44LightGUI.InSideRoadValue[0][0].IsOpen = frm44LightGUI.InSideRoadValue[4][4].IsOpen = false;
         int c = Get<PictureBox>(form, "picLight").Width / 2, band = c / 7;
+        // The centre spot switches the lamp below.
+        frm44LightGUI.DownAllValue.IsOpen = false;
+        Call(form, "picLight_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, c, c, 0));
+        Assert.True(frm44LightGUI.DownAllValue.IsOpen);
         Call(form, "picLight_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, c - 11 * band / 2, c - band, 0));
         Call(form, "picLight_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, c + 3 * band / 2, c + band / 4, 0));
         Get<TrackBar>(form, "trbValue").Value = 600;

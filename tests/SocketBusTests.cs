@@ -246,8 +246,10 @@ public class SocketBusTests : IDisposable
             file.WriteInt("MotorExist ", "i_motor_exist", 0);
             Click(form, "btn加载INI文件", ini);
             Assert.Equal(250000, write.xy_go_speed);
+            write.i_encoder_resolution_index = 2;
             Click(form, "btn写入INI文件");
             Assert.Equal(250000, BitConverter.ToInt32(board.Par, 55));
+            Assert.Equal(2, board.Par[10]);
             Assert.Equal(3, board.Par[91]);
             Assert.Equal(0x07, board.Par[18]);
 
