@@ -6,7 +6,7 @@ internal unsafe partial class Module1
     /// Sends TCM_GETITEMA to the tab control's window handle, which MFC keeps at offset 32 of the
     /// CWnd; the result is nonzero on success.
     /// </summary>
-    internal static int gus(CTabCtrl* tabCtrl, int nItem, tagTCITEMA* pTabCtrlItem)
+    internal static int TabCtrlGetItem(CTabCtrl* tabCtrl, int nItem, tagTCITEMA* pTabCtrlItem)
     {
         int result = SendMessageA(*(int*)((nint)tabCtrl + 32), 4869u, (uint)nItem, pTabCtrlItem);
         return result;
@@ -16,7 +16,7 @@ internal unsafe partial class Module1
     /// Limits are narrowed to 16 bits for UDM_SETRANGE; for example, nLower 0 and nUpper 100 give
     /// lParam 0x00000064, so values outside the short range are cut to their low 16 bits.
     /// </summary>
-    internal static void gut(CSpinButtonCtrl* spinCtrl, short nLower, short nUpper)
+    internal static void SpinButtonCtrlSetRange(CSpinButtonCtrl* spinCtrl, short nLower, short nUpper)
     {
         // UDM_SETRANGE expects the maximum in the low word and the minimum in the high word, which
         // is why nUpper is the unshifted half.
@@ -27,7 +27,7 @@ internal unsafe partial class Module1
     /// Sets or clears the spin control's buddy window with UDM_SETBUDDY and wraps the previous
     /// buddy handle as a CWnd.
     /// </summary>
-    internal static CWnd* guu(CSpinButtonCtrl* spinCtrl, CWnd* pWndBuddy)
+    internal static CWnd* SpinButtonCtrlSetBuddy(CSpinButtonCtrl* spinCtrl, CWnd* pWndBuddy)
     {
         HWND__* buddyHandle;
         // A null CWnd becomes a null HWND, so passing null detaches the current buddy rather than
@@ -36,7 +36,7 @@ internal unsafe partial class Module1
             buddyHandle = null;
         else
             buddyHandle = (HWND__*)*(int*)((nint)pWndBuddy + 32);
-        CWnd* result = laj(SendMessageA(*(int*)((nint)spinCtrl + 32), 1129u, buddyHandle, 0));
+        CWnd* result = WndFromHandle(SendMessageA(*(int*)((nint)spinCtrl + 32), 1129u, buddyHandle, 0));
         return result;
     }
 
@@ -95,18 +95,18 @@ internal unsafe partial class Module1
 
     internal static void gvh(CDialog_set* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void gvi(CDialog_set* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     /// <summary>
     /// Returns the combo box selection via CB_GETCURSEL; -1 (CB_ERR) means nothing is selected.
     /// </summary>
-    internal static int gvl(CComboBox* combo)
+    internal static int ComboBoxGetCurSel(CComboBox* combo)
     {
         int result;
         result = SendMessageA(*(int*)((nint)combo + 32), 0x147u, 0u, 0);
@@ -148,40 +148,40 @@ internal unsafe partial class Module1
     /// Selects the bitmap into the device context, whose HDC MFC keeps at offset 4; a null bitmap
     /// selects a null handle.
     /// </summary>
-    internal static unsafe CBitmap* gqa(CDC* dc, CBitmap* pBitmap)
+    internal static unsafe CBitmap* DcSelectObject(CDC* dc, CBitmap* pBitmap)
     {
         void* bitmapHandle;
         if (pBitmap == null)
             bitmapHandle = null;
         else
             bitmapHandle = (void*)*(int*)((nint)pBitmap + 4);
-        CBitmap* result = (CBitmap*)lap(*(int*)((nint)dc + 4), bitmapHandle);
+        CBitmap* result = (CBitmap*)DcSelectGdiObject(*(int*)((nint)dc + 4), bitmapHandle);
         return result;
     }
 
-    internal static int gvz(CBitmap* bitmap, CDC* pDC, int nWidth, int nHeight)
+    internal static int BitmapCreateCompatibleBitmap(CBitmap* bitmap, CDC* pDC, int nWidth, int nHeight)
     {
-        return kzh((CGdiObject*)bitmap, (void*)CreateCompatibleBitmap(*(int*)((nint)pDC + 4), nWidth, nHeight));
+        return GdiObjectAttach((CGdiObject*)bitmap, (void*)CreateCompatibleBitmap(*(int*)((nint)pDC + 4), nWidth, nHeight));
     }
 
-    internal static unsafe CDC* gwb(CWnd* wnd)
+    internal static unsafe CDC* WndGetDC(CWnd* wnd)
     {
         HDC__* deviceContext = GetDC(*(int*)((nint)wnd + 32));
-        return kzl(deviceContext);
+        return DcFromHandle(deviceContext);
     }
 
     /// <summary>
     /// Creates a memory DC compatible with pDC and attaches it to dc; a null pDC makes it
     /// compatible with the screen.
     /// </summary>
-    internal static int gwa(CDC* dc, CDC* pDC)
+    internal static int DcCreateCompatibleDC(CDC* dc, CDC* pDC)
     {
         HDC__* dcHandle;
         if (pDC == null)
             dcHandle = null;
         else
             dcHandle = (HDC__*)*(int*)((nint)pDC + 4);
-        int result = laq(dc, CreateCompatibleDC(dcHandle));
+        int result = DcAttach(dc, CreateCompatibleDC(dcHandle));
         return result;
     }
 
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int gwl(CDialog_start* dialog)
     {
-        kzt((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         g_SetDialogStrings((CDialog*)dialog, 0xF0u);
         return 1;
     }
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
 
     internal static void gws(_GV_ITEM* item)
     {
-        kys((ATL.bm*)((nint)item + 100));
+        StringDestroy((ATL.bm*)((nint)item + 100));
     }
 
     /// <summary>
@@ -346,12 +346,12 @@ internal unsafe partial class Module1
     {
         if (bActive == 0)
             PostMessageA(*(int*)((nint)dialog + 32), 0x10u, 0u, 0);
-        return kzq((CWnd*)dialog);
+        return WndDefault((CWnd*)dialog);
     }
 
     internal static int gxx(CUndoDlg* dialog)
     {
-        kzt((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         return 1;
     }
 
@@ -375,7 +375,7 @@ internal unsafe partial class Module1
     internal static void gyh(CUndoList* undoList, uint nFlags, CPoint point)
     {
         gyj(undoList);
-        kzq((CWnd*)undoList);
+        WndDefault((CWnd*)undoList);
     }
 
     /// <summary>
@@ -437,16 +437,16 @@ internal unsafe partial class Module1
         hrd((CDialog_fullview*)((nint)pMainFrame + 13104));
         // The list is a child of the undo dialog, so WM_CLOSE is posted to its parent to dismiss
         // it.
-        PostMessageA(*(int*)((nint)laj(GetParent(*(int*)((nint)undoList + 32))) + 32), 16u, 0u, 0);
+        PostMessageA(*(int*)((nint)WndFromHandle(GetParent(*(int*)((nint)undoList + 32))) + 32), 16u, 0u, 0);
     }
 
     /// <summary>
     /// Wraps the font returned by WM_GETFONT; the result may be a temporary object, so it should
     /// not be held across messages.
     /// </summary>
-    internal static CFont* gyl(CWnd* wnd)
+    internal static CFont* WndGetFont(CWnd* wnd)
     {
-        return (CFont*)lax(SendMessageA(*(int*)((nint)wnd + 32), 49u, 0u, 0));
+        return (CFont*)FontFromHandle(SendMessageA(*(int*)((nint)wnd + 32), 49u, 0u, 0));
     }
 
     internal static void gyp(
@@ -476,15 +476,15 @@ internal unsafe partial class Module1
     internal static void gyt(CDialog_array* dialog, uint nIDEvent)
     {
         gyu(dialog);
-        kzq((CWnd*)dialog);
+        WndDefault((CWnd*)dialog);
     }
 
     internal static void gyx(CDialog_array* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
-    internal static int gza(
+    internal static int ComboBoxSetItemData(
     CComboBox* combo,
     int nIndex,
     uint dwItemData)
@@ -552,12 +552,12 @@ internal unsafe partial class Module1
         // control below is disabled.
         if (*(int*)((nint)dialog + 408) != 0)
         {
-            kxm(lag((CWnd*)dialog, 1344), 1);
-            kxm(lag((CWnd*)dialog, 1346), 1);
-            kxm(lag((CWnd*)dialog, 1348), 1);
-            kxm(lag((CWnd*)dialog, 1145), 1);
-            kxm(lag((CWnd*)dialog, 1146), 1);
-            kxm(lag((CWnd*)dialog, 1148), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1344), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1346), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1348), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1145), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1146), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1148), 1);
             check1408 = *(int*)((nint)dialog + 488);
             enable1338 = *(int*)((nint)dialog + 492);
             enable1343 = *(int*)((nint)dialog + 496);
@@ -584,91 +584,91 @@ internal unsafe partial class Module1
             // Control 1345 is always enabled in mode 0; in other modes it follows the check at
             // offset 488.
             if (mode == 0 || check1408 != 0)
-                kxm(lag((CWnd*)dialog, 1345), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1345), 1);
             else
-                kxm(lag((CWnd*)dialog, 1345), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1345), 0);
             if (enable1338 != 0)
-                kxm(lag((CWnd*)dialog, 1338), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1338), 1);
             else
-                kxm(lag((CWnd*)dialog, 1338), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1338), 0);
             if (enable1343 != 0)
-                kxm(lag((CWnd*)dialog, 1343), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1343), 1);
             else
-                kxm(lag((CWnd*)dialog, 1343), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1343), 0);
             if (enable1341 != 0)
-                kxm(lag((CWnd*)dialog, 1341), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1341), 1);
             else
-                kxm(lag((CWnd*)dialog, 1341), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1341), 0);
             if (enable1347 != 0)
-                kxm(lag((CWnd*)dialog, 1347), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1347), 1);
             else
-                kxm(lag((CWnd*)dialog, 1347), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1347), 0);
             if (enable1342 != 0)
-                kxm(lag((CWnd*)dialog, 1342), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1342), 1);
             else
-                kxm(lag((CWnd*)dialog, 1342), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1342), 0);
             if (*(int*)((nint)dialog + 380) != 0)
             {
-                kxm(lag((CWnd*)dialog, 1339), 1);
-                kxm(lag((CWnd*)dialog, 1340), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1339), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1340), 1);
             }
             else
             {
-                kxm(lag((CWnd*)dialog, 1339), 0);
-                kxm(lag((CWnd*)dialog, 1340), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1339), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1340), 0);
             }
         }
         else
         {
-            kxm(lag((CWnd*)dialog, 1344), 0);
-            kxm(lag((CWnd*)dialog, 1346), 0);
-            kxm(lag((CWnd*)dialog, 1348), 0);
-            kxm(lag((CWnd*)dialog, 1145), 0);
-            kxm(lag((CWnd*)dialog, 1146), 0);
-            kxm(lag((CWnd*)dialog, 1148), 0);
-            kxm(lag((CWnd*)dialog, 1345), 0);
-            kxm(lag((CWnd*)dialog, 1338), 0);
-            kxm(lag((CWnd*)dialog, 1343), 0);
-            kxm(lag((CWnd*)dialog, 1341), 0);
-            kxm(lag((CWnd*)dialog, 1347), 0);
-            kxm(lag((CWnd*)dialog, 1342), 0);
-            kxm(lag((CWnd*)dialog, 1339), 0);
-            kxm(lag((CWnd*)dialog, 1340), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1344), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1346), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1348), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1145), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1146), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1148), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1345), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1338), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1343), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1341), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1347), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1342), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1339), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1340), 0);
         }
         // These checks are disabled first and then selectively re-enabled, so a control is enabled
         // only if one of the rules below allows it.
-        kxm(lag((CWnd*)dialog, 1408), 0);
-        kxm(lag((CWnd*)dialog, 1412), 0);
-        kxm(lag((CWnd*)dialog, 1417), 0);
-        kxm(lag((CWnd*)dialog, 1413), 0);
-        kxm(lag((CWnd*)dialog, 1418), 0);
-        kxm(lag((CWnd*)dialog, 1414), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1408), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1412), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1417), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1413), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1418), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1414), 0);
         if (*(int*)((nint)dialog + 408) != 0)
         {
             if (*(int*)((nint)dialog + 380) != 0)
             {
-                kxm(lag((CWnd*)dialog, 1408), 1);
-                kxm(lag((CWnd*)dialog, 1417), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1408), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1417), 1);
             }
             else
             {
-                kxm(lag((CWnd*)dialog, 1408), 0);
-                kxm(lag((CWnd*)dialog, 1417), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1408), 0);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1417), 0);
             }
-            kxm(lag((CWnd*)dialog, 1412), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1412), 1);
             mode = *(int*)((nint)dialog + 380);
             // Checks 1413, 1418 and 1414 are offered only in modes 0 and 2.
             if (mode == 0 || mode == 2)
             {
-                kxm(lag((CWnd*)dialog, 1413), 1);
-                kxm(lag((CWnd*)dialog, 1418), 1);
-                kxm(lag((CWnd*)dialog, 1414), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1413), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1418), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1414), 1);
             }
         }
-        kxm(lag((CWnd*)dialog, 1117), 0);
-        kxm(lag((CWnd*)dialog, 1118), 0);
-        kxm(lag((CWnd*)dialog, 1415), 0);
-        kxm(lag((CWnd*)dialog, 1416), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1117), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1118), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1415), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1416), 0);
         if (*(int*)((nint)dialog + 408) != 0)
         {
             mode = *(int*)((nint)dialog + 380);
@@ -676,21 +676,21 @@ internal unsafe partial class Module1
             // offset 416 equal to 1 also enables 1117, 1118, 1415 and 1416.
             if ((mode == 0 || mode == 2) && *(int*)((nint)dialog + 508) != 0)
             {
-                kxm(lag((CWnd*)dialog, 1356), 1);
-                kxm(lag((CWnd*)dialog, 1357), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1356), 1);
+                WndEnableWindow(GetDlgItem((CWnd*)dialog, 1357), 1);
                 if (*(int*)((nint)dialog + 416) == 1)
                 {
-                    kxm(lag((CWnd*)dialog, 1117), 1);
-                    kxm(lag((CWnd*)dialog, 1118), 1);
-                    kxm(lag((CWnd*)dialog, 1415), 1);
-                    kxm(lag((CWnd*)dialog, 1416), 1);
+                    WndEnableWindow(GetDlgItem((CWnd*)dialog, 1117), 1);
+                    WndEnableWindow(GetDlgItem((CWnd*)dialog, 1118), 1);
+                    WndEnableWindow(GetDlgItem((CWnd*)dialog, 1415), 1);
+                    WndEnableWindow(GetDlgItem((CWnd*)dialog, 1416), 1);
                 }
                 // Returns early so the group is not disabled again by the fallback below.
                 return;
             }
         }
-        kxm(lag((CWnd*)dialog, 1356), 0);
-        kxm(lag((CWnd*)dialog, 1357), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1356), 0);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1357), 0);
     }
 
     /// <summary>
@@ -699,73 +699,73 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void gzi(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzm(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzn(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzo(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzp(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzq(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzr(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzs(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzt(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzu(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzv(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
     internal static void gzw(CDialog_autoplay* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         gzh(dialog);
     }
 
@@ -785,13 +785,13 @@ internal unsafe partial class Module1
 
     internal static void hag(CDialog_auto_proof* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         hbf(dialog);
     }
 
     internal static void hah(CDialog_auto_proof* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         hbf(dialog);
     }
 
@@ -802,133 +802,133 @@ internal unsafe partial class Module1
     internal static void hai(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void haj(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hak(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hal(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void ham(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void han(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hao(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hap(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void haq(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void har(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void has(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hat(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hau(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hav(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void haw(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hax(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hay(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void haz(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hba(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hbb(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hbc(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     internal static void hbd(CDialog_auto_proof* dialog)
     {
         *(int*)((nint)dialog + 388) = 1;
-        kxm(lag((CWnd*)dialog, 1), 1);
+        WndEnableWindow(GetDlgItem((CWnd*)dialog, 1), 1);
     }
 
     /// <summary>
@@ -966,15 +966,15 @@ internal unsafe partial class Module1
             if (*(int*)((nint)pMsg + 8) == 17)
                 *(int*)((nint)dialog + 396) = 0;
         }
-        return lbh((CDialog*)dialog, pMsg);
+        return DialogPreTranslateMessage((CDialog*)dialog, pMsg);
     }
 
     internal static void hbo(CDialog_auto_proof* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
-    internal static int hbu(
+    internal static int SpinButtonCtrlSetPos(
     CSpinButtonCtrl* spinCtrl,
     int nPos)
     {
@@ -983,14 +983,14 @@ internal unsafe partial class Module1
         return (short)SendMessageA(*(int*)((nint)spinCtrl + 32), 1127u, 0u, (ushort)nPos);
     }
 
-    internal static int hbv(CComboBox* combo, int nIndex, sbyte* lpszString)
+    internal static int ComboBoxInsertString(CComboBox* combo, int nIndex, sbyte* lpszString)
     {
         // Inserts a string at nIndex with CB_INSERTSTRING; -1 appends it, and the list is not
         // sorted again.
         return SendMessageA(*(int*)((nint)combo + 32), 330u, (uint)nIndex, lpszString);
     }
 
-    internal static void hbw(
+    internal static void WndMoveWindow(
     CWnd* wnd,
     tagRECT* lpRect,
     int bRepaint)
@@ -1002,7 +1002,7 @@ internal unsafe partial class Module1
         left = *(int*)lpRect;
         // The rectangle becomes a width and height; for example left 10, top 20, right 110, bottom
         // 70 gives width 100 and height 50.
-        hbw(wnd, left, top, *(int*)((nint)lpRect + 8) - left, *(int*)((nint)lpRect + 12) - top, bRepaint);
+        WndMoveWindow(wnd, left, top, *(int*)((nint)lpRect + 8) - left, *(int*)((nint)lpRect + 12) - top, bRepaint);
     }
 
     internal static void hbz(
@@ -1032,7 +1032,7 @@ internal unsafe partial class Module1
             // shown in control 1390.
             position = SendMessageA(sliderHandle, 0x400u, 0u, 0);
             *(int*)((nint)dialog + 264) = position;
-            lbg((CWnd*)dialog, 1390, (uint)LoadDownLightScale(position), 1);
+            WndSetDlgItemInt((CWnd*)dialog, 1390, (uint)LoadDownLightScale(position), 1);
             LoadDownLight(*(int*)((nint)dialog + 264));
             // Waits 200 ms after each change, which blocks the dialog for that time on every
             // scroll message.
@@ -1061,15 +1061,15 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Sets the defaults to radio index 2 and 1 after the base initialisation, then pushes them to
-    /// the controls; FALSE for kyx writes fields to controls.
+    /// the controls; FALSE for UpdateData writes fields to controls.
     /// </summary>
     internal static int hcj(CDialog_auto_save_file* dialog)
     {
-        kzt((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         g_SetDialogStrings((CDialog*)dialog, 0x150u);
         *(int*)((nint)dialog + 156) = 2;
         *(int*)((nint)dialog + 160) = 1;
-        kyx((CWnd*)dialog, 0);
+        UpdateData((CWnd*)dialog, 0);
         return 1;
     }
 
@@ -1078,37 +1078,37 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void hcl(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void hcm(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void hcn(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void hco(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void hcp(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void hcq(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static void hcr(CDialog_auto_save_file* dialog)
     {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
     }
 
     internal static CRuntimeClass* hcu()

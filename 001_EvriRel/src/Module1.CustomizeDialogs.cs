@@ -28,7 +28,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe int hdf(CDialog_auxi_video* dialog) {
-        kzt((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         return 1;
     }
 
@@ -53,13 +53,13 @@ internal partial class Module1 {
         }
 
         // The base timer handler runs for every timer ID, including ones not handled above.
-        kzq((CWnd*)dialog);
+        WndDefault((CWnd*)dialog);
     }
 
     internal static unsafe void hdi(CDialog_auxi_video* dialog, uint nFlags, CPoint point) {
         g_is_auxi_video_focus = false;
         SwitchAuxiVideoControlBar();
-        kzq((CWnd*)dialog);
+        WndDefault((CWnd*)dialog);
     }
 
     internal static unsafe CRuntimeClass* hdj() {
@@ -99,12 +99,12 @@ internal partial class Module1 {
     }
 
     internal static unsafe void hdz(CDialog_Calculator* dialog) {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         hdw(dialog);
     }
 
     internal static unsafe void hea(CDialog_Calculator* dialog) {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         hdw(dialog);
     }
 
@@ -113,7 +113,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void hec(CGridCell* cell, sbyte* szText) {
-        kxk((ATL.bm*)((nint)cell + 8), szText);
+        StringAssign((ATL.bm*)((nint)cell + 8), szText);
     }
 
     internal static unsafe void hed(CGridCell* cell, int nImage) {
@@ -163,13 +163,13 @@ internal partial class Module1 {
 
     internal static unsafe tagGV_DISPINFO* heq(tagGV_DISPINFO* info) {
         _GV_ITEM* item = (_GV_ITEM*)((nint)info + 12);
-        kyn((ATL.bm*)((nint)item + 100));
+        StringConstruct((ATL.bm*)((nint)item + 100));
         return info;
     }
 
     internal static unsafe void her(tagGV_DISPINFO* info) {
         _GV_ITEM* item = (_GV_ITEM*)((nint)info + 12);
-        kys((ATL.bm*)((nint)item + 100));
+        StringDestroy((ATL.bm*)((nint)item + 100));
     }
 
     internal static unsafe CRuntimeClass* hes() {
@@ -222,9 +222,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe void hgk(CDialog_count* dialog) {
-        kgt((CLabel*)((nint)dialog + 404), g_real_data_label_font_size);
-        kgt((CLabel*)((nint)dialog + 624), g_real_data_label_font_size);
-        kgt((CLabel*)((nint)dialog + 844), g_real_data_label_font_size);
+        LabelSetFontSize((CLabel*)((nint)dialog + 404), g_real_data_label_font_size);
+        LabelSetFontSize((CLabel*)((nint)dialog + 624), g_real_data_label_font_size);
+        LabelSetFontSize((CLabel*)((nint)dialog + 844), g_real_data_label_font_size);
     }
 
     internal static unsafe void hgp(CDialog_count* dialog) {
@@ -237,9 +237,9 @@ internal partial class Module1 {
         // Tooltips are relayed only after the view is created and the main frame window handle is
         // set. Otherwise the message goes straight to the base PreTranslateMessage.
         if (view_create != 0 && pMainFrame != null && *(int*)((nint)pMainFrame + 32) != 0)
-            kmd((CPPToolTip*)((nint)pMainFrame + 276), pMsg);
+            PPToolTipRelayEvent((CPPToolTip*)((nint)pMainFrame + 276), pMsg);
 
-        return lbm((CDialogEx*)dialog, pMsg);
+        return DialogExPreTranslateMessage((CDialogEx*)dialog, pMsg);
     }
 
     internal static unsafe void hgt(CDialog_count* dialog) {
@@ -249,18 +249,18 @@ internal partial class Module1 {
             return;
 
         if (pView != null) {
-            jqa((CButtonST*)((nint)dialog + 2456), 0, 1);
-            jqa((CButtonST*)((nint)dialog + 3176), 0, 1);
-            jqa((CButtonST*)((nint)dialog + 3896), 0, 1);
-            jqa((CButtonST*)((nint)dialog + 4616), 0, 1);
-            jqa((CButtonST*)((nint)dialog + 5336), 0, 1);
-            jqa((CButtonST*)((nint)dialog + 6056), 0, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 2456), 0, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 3176), 0, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 3896), 0, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 4616), 0, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 5336), 0, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 6056), 0, 1);
             // Button 1709's state is the inverse of the view flag at +332: a flag of 0 shows as 1.
             int state = ((*(int*)((nint)pView + 332) == 0) ? 1 : 0);
-            jqa((CButtonST*)((nint)dialog + 1736), state, 1);
-            jqa((CButtonST*)((nint)dialog + 6776), *(int*)((nint)pView + 173440), 1);
-            jqa((CButtonST*)((nint)dialog + 7496), *(int*)((nint)pView + 173444), 1);
-            kxt((CWnd*)pView);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 1736), state, 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 6776), *(int*)((nint)pView + 173440), 1);
+            ButtonSTSetCheck((CButtonST*)((nint)dialog + 7496), *(int*)((nint)pView + 173444), 1);
+            WndSetFocus((CWnd*)pView);
         }
     }
 
@@ -278,7 +278,7 @@ internal partial class Module1 {
 
     internal static unsafe void hhg(CDialog_count* dialog, uint nIDEvent) {
         if (nIDEvent != 1 || view_create != 0)
-            kzq((CWnd*)dialog);
+            WndDefault((CWnd*)dialog);
     }
 
     internal static unsafe void hhh(CDialog_count* dialog) {
@@ -303,13 +303,13 @@ internal partial class Module1 {
     }
 
     internal static unsafe void hhx(CDialog_cross_set* dialog) {
-        kyx((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 1);
         byte* flag = (byte*)((nint)pView + 169544);
         *flag = (byte)((*flag == 0) ? 1 : 0);
-        CWnd* button = lag((CWnd*)dialog, 1625);
+        CWnd* button = GetDlgItem((CWnd*)dialog, 1625);
         int checkState = ((*(byte*)((nint)pView + 169544) != 0) ? 1 : 0);
         SendMessageA(*(int*)((nint)button + 32), 241u, (uint)checkState, 0);
-        kyx((CWnd*)dialog, 0);
+        UpdateData((CWnd*)dialog, 0);
     }
 
     internal static unsafe CRuntimeClass* hhy() {
@@ -325,7 +325,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe int hig(CDialog_Customize_01* dialog) {
-        kzt((CDialog*)dialog);
+        DialogOnInitDialog((CDialog*)dialog);
         g_SetDialogStrings((CDialog*)dialog, 515u);
         *(int*)((nint)dialog + 360) = 1;
         CGridCtrl* grid = (CGridCtrl*)((nint)dialog + 188);
@@ -475,37 +475,37 @@ internal partial class Module1 {
         // The add control (1546) stays enabled only while fewer than 498 entries exist, which
         // keeps the count inside the fixed 500-slot arrays.
         if (*(int*)((nint)dialog + 200) < 498) {
-            kxm(lag((CWnd*)dialog, 1546), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1546), 1);
         } else {
-            kxm(lag((CWnd*)dialog, 1546), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1546), 0);
         }
 
         // Controls that act on existing entries are enabled only when at least one entry exists.
         if (*(int*)((nint)dialog + 200) > 0) {
-            kxm(lag((CWnd*)dialog, 1547), 1);
-            kxm(lag((CWnd*)dialog, 1548), 1);
-            kxm(lag((CWnd*)dialog, 1545), 1);
-            kxm(lag((CWnd*)dialog, 1553), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1547), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1548), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1545), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1553), 1);
         } else {
-            kxm(lag((CWnd*)dialog, 1547), 0);
-            kxm(lag((CWnd*)dialog, 1548), 0);
-            kxm(lag((CWnd*)dialog, 1545), 0);
-            kxm(lag((CWnd*)dialog, 1553), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1547), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1548), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1545), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1553), 0);
         }
 
         if (*(int*)((nint)dialog + 200) > 0) {
-            kxm(lag((CWnd*)dialog, 1543), 1);
-            kxm(lag((CWnd*)dialog, 1549), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1543), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1549), 1);
         } else {
-            kxm(lag((CWnd*)dialog, 1543), 0);
-            kxm(lag((CWnd*)dialog, 1549), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1543), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1549), 0);
         }
 
         // Control 1544 depends on the index at +204 being positive, not on the entry count.
         if (*(int*)((nint)dialog + 204) > 0)
-            kxm(lag((CWnd*)dialog, 1544), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1544), 1);
         else
-            kxm(lag((CWnd*)dialog, 1544), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)dialog, 1544), 0);
     }
 
     internal static unsafe void hjq(CDialog_Customize_02* dialog) {
@@ -535,14 +535,14 @@ internal partial class Module1 {
             nint values = i * 8 + (nint)dialog + 2208;
             nint texts = i * 4 + (nint)dialog + 208;
             do {
-                kxk((ATL.bm*)texts, (ATL.bm*)(texts + 4));
+                StringAssign((ATL.bm*)texts, (ATL.bm*)(texts + 4));
                 *(double*)values = *(double*)(values + 8);
                 *(double*)(values + 4000) = *(double*)(values + 4008);
                 *(double*)(values + 8000) = *(double*)(values + 8008);
                 *(double*)(values + 12000) = *(double*)(values + 12008);
                 *(double*)(values + 16000) = *(double*)(values + 16008);
                 *(double*)(values + 20000) = *(double*)(values + 20008);
-                kxk((ATL.bm*)(texts + 26000), (ATL.bm*)(texts + 26004));
+                StringAssign((ATL.bm*)(texts + 26000), (ATL.bm*)(texts + 26004));
                 *(int*)(texts + 28000) = *(int*)(texts + 28004);
                 i++;
                 values += 8;
@@ -609,8 +609,8 @@ internal partial class Module1 {
     internal static unsafe CArchive* hkl(CArchive* archive, ATL.bm* str) {
         // The length prefix is written before the raw characters, so a reader can size the string
         // before reading its bytes. An empty string writes only the prefix.
-        AfxWriteStringLength(archive, (uint)kyu((ATL.bw*)str), 0);
-        lbq(archive, (void*)kyt((ATL.bw*)str), (uint)kyu((ATL.bw*)str));
+        AfxWriteStringLength(archive, (uint)StringGetLength((ATL.bw*)str), 0);
+        lbq(archive, (void*)StringGetChars((ATL.bw*)str), (uint)StringGetLength((ATL.bw*)str));
         return archive;
     }
 
@@ -775,7 +775,7 @@ internal partial class Module1 {
 
     internal static unsafe void hlq(CDialog_Customize_03* dialog, uint nIDEvent) {
         hlp(dialog);
-        kzq((CWnd*)dialog);
+        WndDefault((CWnd*)dialog);
     }
 
     internal static unsafe void hlx(CDialog_draw* dialog, CDataExchange* pDX) {
@@ -795,6 +795,6 @@ internal partial class Module1 {
     internal static unsafe void hmk(CDialog_draw* dialog, uint nFlags, CPoint point) {
         *(int*)((nint)pDoc + 499160) = 1;
         ils(pView);
-        kzq((CWnd*)dialog);
+        WndDefault((CWnd*)dialog);
     }
 }

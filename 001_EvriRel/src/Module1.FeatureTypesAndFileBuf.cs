@@ -80,7 +80,7 @@ internal partial class Module1
 
 	internal unsafe static void jak(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		kzx((CDialog*)self);
 	}
 
@@ -104,49 +104,49 @@ internal partial class Module1
 
 	internal unsafe static void jam(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jan(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jao(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jap(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jaq(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jar(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jas(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
 	internal unsafe static void jat(CMyInputBox* self)
 	{
-		kyx((CWnd*)self, 1);
+		UpdateData((CWnd*)self, 1);
 		jal(self);
 	}
 
@@ -712,7 +712,7 @@ internal partial class Module1
 		{
 			lbi(*(int*)((nint)self + 172), (CControlBar*)self, 0, 0);
 		}
-		kzq((CWnd*)self);
+		WndDefault((CWnd*)self);
 	}
 
 	internal unsafe static int jif(CCoolBar* self)
@@ -746,7 +746,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static CRect* gnx(CRect* a_CRect, tagRECT* lpSrcRect)
+	internal unsafe static CRect* RectConstruct(CRect* a_CRect, tagRECT* lpSrcRect)
 	{
 		CopyRect((tagRECT*)a_CRect, lpSrcRect);
 		return a_CRect;

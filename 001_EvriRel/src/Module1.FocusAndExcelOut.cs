@@ -1,5 +1,5 @@
 internal partial class Module1 {
-    internal static unsafe int hml(CDialog_draw* a, CWnd* pWnd, uint nHitTest, uint message) {
+    internal static unsafe int DrawDialogOnSetCursor(CDialog_draw* a, CWnd* pWnd, uint nHitTest, uint message) {
         // Until the view has been created, pView and pDoc cannot be used. Returning 0 leaves the
         // cursor to the default handling.
         if (view_create == 0) {
@@ -24,10 +24,10 @@ internal partial class Module1 {
                         // operation. Returning 1 tells Windows the cursor was set, so the default
                         // arrow does not replace it.
                         if (((CEvriRelDoc*)pDoc)->m_Hold) {
-                            SetCursor(hmt(AfxGetModuleState()->m_pCurrentWinApp, 214));
+                            SetCursor(WinAppLoadCursor(AfxGetModuleState()->m_pCurrentWinApp, 214));
                         }
                         else {
-                            SetCursor(hmt(AfxGetModuleState()->m_pCurrentWinApp, 139));
+                            SetCursor(WinAppLoadCursor(AfxGetModuleState()->m_pCurrentWinApp, 139));
                         }
                         return 1;
                     }
@@ -54,10 +54,10 @@ internal partial class Module1 {
                     case 285:
                     case 287:
                         // These operations fall back to the base handler's cursor.
-                        return kzq((CWnd*)a);
+                        return WndDefault((CWnd*)a);
                 }
                 // Any other operation shows the same cursor as the Hold state.
-                SetCursor(hmt(AfxGetModuleState()->m_pCurrentWinApp, 214));
+                SetCursor(WinAppLoadCursor(AfxGetModuleState()->m_pCurrentWinApp, 214));
                 return 1;
             }
             case MOUSE_OPERATION.MOUSE_OPER_ZOOMIN:
@@ -80,7 +80,7 @@ internal partial class Module1 {
                 return 1;
             }
         }
-        return kzq((CWnd*)a);
+        return WndDefault((CWnd*)a);
     }
     internal static unsafe void hmn(CDialog_draw* a) {
         ipz(pView);
@@ -89,7 +89,7 @@ internal partial class Module1 {
     /// Choosing a judgement menu item also releases Hold. The message is always passed on to the
     /// base handler afterwards.
     /// </summary>
-    internal static unsafe int hmo(CDialog_draw* a, uint message, uint wParam, int lParam) {
+    internal static unsafe int DrawDialogWindowProc(CDialog_draw* a, uint message, uint wParam, int lParam) {
         const uint WM_COMMAND = 0x0111;
         if (message == WM_COMMAND) {
             uint b = (ushort)wParam;
@@ -104,42 +104,42 @@ internal partial class Module1 {
                 ((CEvriRelDoc*)pDoc)->m_JudmentMenuNo = ((CEvriRelDoc*)pDoc)->mouse_operations[((CEvriRelView*)pView)->MenuCommandTable[b]].MenuCommandTable;
             }
         }
-        return lch((CWnd*)a, message, wParam, lParam);
+        return WndWindowProc((CWnd*)a, message, wParam, lParam);
     }
-    internal static unsafe int hmp(CDialog_draw* a, tagCREATESTRUCTA* lpCreateStruct) {
-        if (kzq((CWnd*)a) == -1) {
+    internal static unsafe int DrawDialogOnCreate(CDialog_draw* a, tagCREATESTRUCTA* lpCreateStruct) {
+        if (WndDefault((CWnd*)a) == -1) {
             return -1;
         }
         // Timer 1 fires every 100 ms for as long as the window lives.
         SetTimer(((CDialog_draw*)a)->m_hWnd, 1, 100, 0);
         return 0;
     }
-    internal static unsafe void hmq(CDialog_draw* a, uint nIDEvent) {
+    internal static unsafe void DrawDialogOnTimer(CDialog_draw* a, uint nIDEvent) {
         hmc(a);
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
-    internal static unsafe int hms(CWnd* a, tagCREATESTRUCTA* lpCreateStruct) {
-        return kzq(a);
+    internal static unsafe int WndOnCreate(CWnd* a, tagCREATESTRUCTA* lpCreateStruct) {
+        return WndDefault(a);
     }
     /// <summary>
     /// This loads a cursor resource by ID. Only the low 16 bits are used, as the resource ID is
     /// passed as an integer resource.
     /// </summary>
-    internal static unsafe HICON__* hmt(CWinApp* a, uint nIDResource) {
+    internal static unsafe HICON__* WinAppLoadCursor(CWinApp* a, uint nIDResource) {
         var h = (ushort)nIDResource;
         return LoadCursorW(AfxFindResourceHandle(h, 12), h);
     }
-    internal static unsafe int hmu(CMenu* a, uint nFlags, uint nIDNewItem, sbyte* lpszNewItem) {
+    internal static unsafe int MenuAppendMenu(CMenu* a, uint nFlags, uint nIDNewItem, sbyte* lpszNewItem) {
         return AppendMenuA(((CMenu*)a)->m_hMenu, nFlags, nIDNewItem, lpszNewItem);
     }
-    internal static unsafe uint hmv(CDC* a, int x, int y) {
+    internal static unsafe uint DcGetPixel(CDC* a, int x, int y) {
         return GetPixel(((CDC*)a)->m_hDC, x, y);
     }
-    internal static unsafe int hmw(CMenu* a) {
-        return lcf(a, CreatePopupMenu());
+    internal static unsafe int MenuCreatePopupMenu(CMenu* a) {
+        return MenuAttach(a, CreatePopupMenu());
     }
-    internal static unsafe CWnd* hna(CWnd* a) {
-        return laj(SetCapture(((CWnd*)a)->m_hWnd));
+    internal static unsafe CWnd* WndSetCapture(CWnd* a) {
+        return WndFromHandle(SetCapture(((CWnd*)a)->m_hWnd));
     }
     internal static unsafe CRuntimeClass* hnb() {
         return lab();
@@ -188,87 +188,87 @@ internal partial class Module1 {
         return hni();
     }
     /// <summary>
-    /// Every option handler below does the same thing. Any change marks the dialog through kyx with
+    /// Every option handler below does the same thing. Any change marks the dialog through UpdateData with
     /// 1, then refreshes through hnk.
     /// </summary>
     internal static unsafe void hnl(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnm(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnn(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hno(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnp(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnq(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnr(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnx(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hny(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hnz(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hoa(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hob(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hoc(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hod(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hoe(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hof(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hog(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hoh(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hoi(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe void hoj(CDialog_excelout* a) {
-        kyx((CWnd*)a, 1);
+        UpdateData((CWnd*)a, 1);
         hnk(a);
     }
     internal static unsafe CRuntimeClass* hom() {
@@ -500,7 +500,7 @@ internal partial class Module1 {
             hoz(a);
         }
 
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
     internal static unsafe void hpd(CDialog_focus* a) {
 
@@ -511,9 +511,9 @@ internal partial class Module1 {
         // pMsg goes only to the dialog.
         if(pMainFrame != null) { 
             if ( ((CMainFrame*)pMainFrame)->m_hWnd != null )
-                kmd( &((CMainFrame*)pMainFrame)->m_ctrlToolTip, pMsg);
+                PPToolTipRelayEvent( &((CMainFrame*)pMainFrame)->m_ctrlToolTip, pMsg);
         }
-        return lbm((CDialogEx*)a, pMsg);
+        return DialogExPreTranslateMessage((CDialogEx*)a, pMsg);
     }
     internal static unsafe ISeries* hpq(hb* a) {
         ISeries* num = *(ISeries**)a;

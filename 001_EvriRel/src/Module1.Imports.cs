@@ -1078,10 +1078,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void guj(CDialog_output* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gup", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int gup(CListCtrl* p0, uint p1, int p2, sbyte* p3, uint p4, uint p5, int p6, int p7);
+	internal static extern int ListCtrlInsertItem(CListCtrl* p0, uint p1, int p2, sbyte* p3, uint p4, uint p5, int p6, int p7);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1163,10 +1163,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hbf(CDialog_auto_proof* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hbw", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void hbw(CWnd* p0, int p1, int p2, int p3, int p4, int p5);
+	internal static extern void WndMoveWindow(CWnd* p0, int p1, int p2, int p3, int p4, int p5);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1683,10 +1683,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern AFX_MSGMAP* jlr();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jlu", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CSizingControlBar* jlu(CSCBMiniDockFrameWnd* p0);
+	internal static extern CSizingControlBar* SizingBarMiniFrameGetSizingControlBar(CSCBMiniDockFrameWnd* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1708,15 +1708,15 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern AFX_MSGMAP* joy();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jpy", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint jpy(CButtonST* p0, HICON__* p1, HICON__* p2);
+	internal static extern uint ButtonSTSetIcon(CButtonST* p0, HICON__* p1, HICON__* p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jpz", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint jpz(CButtonST* p0, HBITMAP__* p1, uint p2, HBITMAP__* p3, uint p4);
+	internal static extern uint ButtonSTSetBitmaps(CButtonST* p0, HBITMAP__* p1, uint p2, HBITMAP__* p3, uint p4);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1748,10 +1748,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kbs(CGridCtrl* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kfz", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kfz(CInPlaceEdit* p0);
+	internal static extern void InPlaceEditEndEdit(CInPlaceEdit* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1843,20 +1843,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kly(tagPPTOOLTIP_INFO* p0, tagPPTOOLTIP_INFO* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kmd", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kmd(CPPToolTip* p0, tagMSG* p1);
+	internal static extern void PPToolTipRelayEvent(CPPToolTip* p0, tagMSG* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kmd", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kmd(int p0, tagMSG p1);
+	internal static extern void PPToolTipRelayEvent(int p0, tagMSG p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kmd", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kmd(int* p0, tagMSG* p1);
+	internal static extern void PPToolTipRelayEvent(int* p0, tagMSG* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1903,20 +1903,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kxb(std.locale.facet* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxk", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxk(ATL.bm* p0, ATL.bm* p1);
+	internal static extern void StringAssign(ATL.bm* p0, ATL.bm* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxk", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxk(ATL.bm* p0, sbyte* p1);
+	internal static extern void StringAssign(ATL.bm* p0, sbyte* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxk", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxk(int p0, ATL.bm* p1);
+	internal static extern void StringAssign(int p0, ATL.bm* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1933,15 +1933,15 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kxl(uint p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxm", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxm(CWnd* p0, int p1);
+	internal static extern void WndEnableWindow(CWnd* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxm", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxm(int p0, int p1);
+	internal static extern void WndEnableWindow(int p0, int p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1953,85 +1953,85 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kxs(CWnd* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxt(CWnd* p0);
+	internal static extern void WndSetFocus(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxt(CEvriRelView* p0);
+	internal static extern void WndSetFocus(CEvriRelView* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxt(int p0);
+	internal static extern void WndSetFocus(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyi", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kyi(CDC* p0, int p1, int p2, int p3, int p4, uint p5);
+	internal static extern void DcFillSolidRect(CDC* p0, int p1, int p2, int p3, int p4, uint p5);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyj", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kyj(CWnd* p0, int p1);
+	internal static extern void WndShowWindow(CWnd* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyk", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kyk(ATL.bm* p0, sbyte* p1);
+	internal static extern int StringCompare(ATL.bm* p0, sbyte* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyk", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kyk(ATL.bm* p0, int p1);
+	internal static extern int StringCompare(ATL.bm* p0, int p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int kyl(CWnd* p0, sbyte* p1, sbyte* p2, uint p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyn", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kyn(ATL.bm* p0);
+	internal static extern void StringConstruct(ATL.bm* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kys", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kys(ATL.bm* p0);
+	internal static extern void StringDestroy(ATL.bm* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kyt(ATL.bw* p0);
+	internal static extern int StringGetChars(ATL.bw* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyu", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint kyu(ATL.bw* p0);
+	internal static extern uint StringGetLength(ATL.bw* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyx", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kyx(CWnd* p0, int p1);
+	internal static extern int UpdateData(CWnd* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyx", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kyx(CDialog_Option_Txt p0, int p1);
+	internal static extern void UpdateData(CDialog_Option_Txt p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyx", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kyx(CDialog_probe p0, int p1);
+	internal static extern void UpdateData(CDialog_probe p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyx", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kyx(CDialog_Tolerance p0, int p1);
+	internal static extern void UpdateData(CDialog_Tolerance p0, int p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2048,65 +2048,65 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kyz(CShockwaveFlash p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzc", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kzc(ATL.bw* p0, int p1);
+	internal static extern int StringGetAt(ATL.bw* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzh", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kzh(CGdiObject* p0, void* p1);
+	internal static extern int GdiObjectAttach(CGdiObject* p0, void* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzh", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kzh(CBitmap p0, void* p1);
+	internal static extern int GdiObjectAttach(CBitmap p0, void* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzi", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzi(CGdiObject* p0);
+	internal static extern void GdiObjectDelete(CGdiObject* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzl", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CDC* kzl(HDC__* p0);
+	internal static extern CDC* DcFromHandle(HDC__* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzp", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kzp(CWnd* p0, tagCREATESTRUCTA* p1);
+	internal static extern int WndPreCreateWindow(CWnd* p0, tagCREATESTRUCTA* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kzq(CWnd* p0);
+	internal static extern int WndDefault(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzq(CDialog_probe p0);
+	internal static extern void WndDefault(CDialog_probe p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzq(CDialog_video p0);
+	internal static extern void WndDefault(CDialog_video p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzt(CDialog* p0);
+	internal static extern void DialogOnInitDialog(CDialog* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzt(CDialog_video p0);
+	internal static extern void DialogOnInitDialog(CDialog_video p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzt(CDlg_tolinput p0);
+	internal static extern void DialogOnInitDialog(CDlg_tolinput p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2123,20 +2123,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lad(CWnd* p0, uint p1, uint p2, CScrollBar* p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lag", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CWnd* lag(CWnd* p0, int p1);
+	internal static extern CWnd* GetDlgItem(CWnd* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lag", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CWnd* lag(CDialog_Option_Txt p0, int p1);
+	internal static extern CWnd* GetDlgItem(CDialog_Option_Txt p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lag", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CWnd* lag(CDialog_probe p0, int p1);
+	internal static extern CWnd* GetDlgItem(CDialog_probe p0, int p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2148,35 +2148,35 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lai(CDialog_toolbar p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "laj", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CWnd* laj(int p0);
+	internal static extern CWnd* WndFromHandle(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lam", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lam(int p0, int p1);
+	internal static extern void WndSetWindowText(int p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lam", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lam(CWnd* p0, int p1);
+	internal static extern void WndSetWindowText(CWnd* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lap", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CBitmap* lap(int p0, void* p1);
+	internal static extern CBitmap* DcSelectGdiObject(int p0, void* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "laq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int laq(CDC* p0, int p1);
+	internal static extern int DcAttach(CDC* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "laq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int laq(CDC* p0, HDC__* p1);
+	internal static extern int DcAttach(CDC* p0, HDC__* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2188,25 +2188,25 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lat(CDialog_toolbar p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lax", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CFont* lax(int p0);
+	internal static extern CFont* FontFromHandle(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbd", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lbd(CWnd* p0, tagMSG* p1);
+	internal static extern int WndPreTranslateMessage(CWnd* p0, tagMSG* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbg", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbg(CWnd* p0, int p1, uint p2, int p3);
+	internal static extern void WndSetDlgItemInt(CWnd* p0, int p1, uint p2, int p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbh", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lbh(CDialog* p0, tagMSG* p1);
+	internal static extern int DialogPreTranslateMessage(CDialog* p0, tagMSG* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2223,20 +2223,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lbj(CDialogEx* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbm", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lbm(CDialogEx* p0, tagMSG* p1);
+	internal static extern int DialogExPreTranslateMessage(CDialogEx* p0, tagMSG* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbm", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lbm(CDialog_program p0, tagMSG p1);
+	internal static extern int DialogExPreTranslateMessage(CDialog_program p0, tagMSG p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbm", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lbm(CDialog_tree p0, tagMSG p1);
+	internal static extern int DialogExPreTranslateMessage(CDialog_tree p0, tagMSG p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2348,30 +2348,30 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lcc(COleDispatchDriver* p0, IDispatch* p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lcf", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lcf(CMenu* p0, int p1);
+	internal static extern int MenuAttach(CMenu* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lcf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lcf(CMenu p0, int p1);
+	internal static extern int MenuAttach(CMenu p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lch", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lch(CWnd* p0, uint p1, uint p2, int p3);
+	internal static extern int WndWindowProc(CWnd* p0, uint p1, uint p2, int p3);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lci(CWnd* p0, int p1, int p2, int p3, int p4, int p5);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lcs", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CMenu* lcs(int p0);
+	internal static extern CMenu* MenuFromHandle(int p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2383,55 +2383,55 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lcv(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldb", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ldb(CToolBar* p0, int p1, uint p2);
+	internal static extern void ToolBarSetButtonStyle(CToolBar* p0, int p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldb", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ldb(CToolBar* p0, int p1, int p2);
+	internal static extern void ToolBarSetButtonStyle(CToolBar* p0, int p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldc", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint ldc(CToolBar* p0, int p1);
+	internal static extern uint ToolBarGetButtonStyle(CToolBar* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldd", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void ldd(CWnd* p0);
+	internal static extern void WndOnDestroy(CWnd* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lde(CWnd* p0, int p1, tagDRAWITEMSTRUCT* p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldh", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int ldh(CWnd* p0);
+	internal static extern int WndDestroyWindow(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldh", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int ldh(CDialog_probe p0);
+	internal static extern int WndDestroyWindow(CDialog_probe p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int ldi(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldz", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int ldz(int p0);
+	internal static extern int WndGetDlgCtrlID(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ldz", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int ldz(CWnd* p0);
+	internal static extern int WndGetDlgCtrlID(CWnd* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2453,10 +2453,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CRuntimeClass lfm();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lfp", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lfp(CView* p0, tagCREATESTRUCTA* p1);
+	internal static extern int ViewPreCreateWindow(CView* p0, tagCREATESTRUCTA* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2468,15 +2468,15 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CRuntimeClass* lfw();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lgl", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lgl(CArchive* p0);
+	internal static extern uint ArchiveReadCount(CArchive* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lgm", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lgm(CArchive* p0, uint p1);
+	internal static extern void ArchiveWriteCount(CArchive* p0, uint p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2493,20 +2493,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lgv(CFrameWnd* p0, uint p1, int p2, int p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lgz", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lgz(CFrameWnd* p0, tagMSG* p1);
+	internal static extern int FrameWndPreTranslateMessage(CFrameWnd* p0, tagMSG* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int lha(CFrameWnd* p0, uint p1, uint p2, CWnd* p3, CCreateContext* p4);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lhd", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lhd(CFrameWnd* p0, tagCREATESTRUCTA* p1);
+	internal static extern int FrameWndPreCreateWindow(CFrameWnd* p0, tagCREATESTRUCTA* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2568,35 +2568,35 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lkg(COleDispatchDriver* p0, COleDispatchDriver* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lkh", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lkh(CDC* p0, tagRECT* p1, int p2, int p3);
+	internal static extern void Draw3dRect(CDC* p0, tagRECT* p1, int p2, int p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lkj", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lkj(CWnd* p0, int p1, int p2, int p3);
+	internal static extern void ModifyStyle(CWnd* p0, int p1, int p2, int p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lkl", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lkl(CFrameWnd* p0, CWnd* p1, uint p2, uint p3);
+	internal static extern int FrameWndOnSetCursor(CFrameWnd* p0, CWnd* p1, uint p2, uint p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lkm", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lkm(CMiniDockFrameWnd* p0, uint p1, CPoint p2);
+	internal static extern void MiniDockFrameOnNcLButtonDown(CMiniDockFrameWnd* p0, uint p1, CPoint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lle", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lle(CWnd* p0, uint p1, sbyte* p2);
+	internal static extern void WndOnSettingChange(CWnd* p0, uint p1, sbyte* p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "llj", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void llj(CControlBar* p0, tagWINDOWPOS* p1);
+	internal static extern void ControlBarOnWindowPosChanging(CControlBar* p0, tagWINDOWPOS* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2608,25 +2608,25 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CRuntimeClass* lln();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "llo", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CFrameWnd* llo(CWnd* p0);
+	internal static extern CFrameWnd* WndGetParentFrame(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "llp", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int llp(CObject* p0, int p1);
+	internal static extern int IsKindOf(CObject* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "llp", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int llp(CObject* p0, CRuntimeClass* p1);
+	internal static extern int IsKindOf(CObject* p0, CRuntimeClass* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "llq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int llq(CControlBar* p0, tagCREATESTRUCTA* p1);
+	internal static extern int ControlBarOnCreate(CControlBar* p0, tagCREATESTRUCTA* p1);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2638,25 +2638,25 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CRuntimeClass* llw();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "llx", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint llx(CWnd* p0);
+	internal static extern uint WndGetStyle(CWnd* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lmb(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lmd", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lmd(CWnd* p0);
+	internal static extern void WndPreSubclassWindow(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lme", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lme(CWnd* p0, uint p1, uint p2, int p3);
+	internal static extern int WndDefWindowProc(CWnd* p0, uint p1, uint p2, int p3);
 
 	[DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

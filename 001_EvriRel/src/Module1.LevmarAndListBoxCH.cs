@@ -265,12 +265,12 @@ internal unsafe partial class Module1
         // element data is read into it.
         if ((1 & (*(((int*)b) + 6))) == 0)
         {
-            lgm((b), (uint)(*(((int*)a) + 2)));
+            ArchiveWriteCount((b), (uint)(*(((int*)a) + 2)));
         }
         else
         {
             uint count;
-            count = lgl(b);
+            count = ArchiveReadCount(b);
             gmg(a, (int)count, -1);
         }
         iud(b, (my3dpointlink*)(*(((int*)a) + 1)), (*(((int*)a) + 2)));
@@ -359,13 +359,13 @@ internal unsafe partial class Module1
         {
             *(((sbyte*)a) + 0xb0) = 1;
         }
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
 
     internal static unsafe void ium(CListBoxCH* a, uint nChar, uint nRepCnt, uint nFlags)
     {
         *(((sbyte*)a) + 0xb0) = 0;
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
 
     internal static unsafe void iup(CListBoxCH* a, int bEnable)
@@ -416,7 +416,7 @@ internal unsafe partial class Module1
     internal static unsafe void iuv(CListBoxCH* a, uint nFlags, CPoint point)
     {
         *(((int*)a) + 30) = 1;
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
 
     internal static unsafe void iuy(CListBoxCH* a, uint nFlags, CPoint point)
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
         {
             ivj(a);
         }
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
 
     internal static unsafe int iva(CListBoxCH* a, uint nKey, uint nIndex)
@@ -467,7 +467,7 @@ internal unsafe partial class Module1
                 iuq(a, ((int)nIndex) + 1);
             }
         }
-        kxt((CWnd*)a);
+        WndSetFocus((CWnd*)a);
         return -2;
     }
 
@@ -658,7 +658,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int ixb(CMainFrame* a, tagCREATESTRUCTA* cs)
     {
-        if (lhd((CFrameWnd*)a, cs) == 0)
+        if (FrameWndPreCreateWindow((CFrameWnd*)a, cs) == 0)
         {
             return 0;
         }
@@ -695,7 +695,7 @@ internal unsafe partial class Module1
                 SetCursor(LoadCursorA(null, (sbyte*)0x7f00));
             }
         }
-        kmd((CPPToolTip*)(((nint)a) + 276), pMsg);
+        PPToolTipRelayEvent((CPPToolTip*)(((nint)a) + 276), pMsg);
         // The tooltip and the open dialog get the message first. The base translation always runs
         // last, and its result is returned.
         if (SPC_Dialog_Visible() != 0)
@@ -711,12 +711,12 @@ internal unsafe partial class Module1
                 SetCursor(LoadCursorA(null, (sbyte*)0x7f00));
             }
         }
-        return lgz((CFrameWnd*)a, pMsg);
+        return FrameWndPreTranslateMessage((CFrameWnd*)a, pMsg);
     }
 
     internal static unsafe void ixo(CMainFrame* a, int x, int y)
     {
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
         ixw(a, 0);
     }
 
@@ -741,7 +741,7 @@ internal unsafe partial class Module1
         lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37468), 0, 0);
         lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 36844), 0, 0);
         lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37780), 0, 0);
-        kyj((CWnd*)a, 0);
+        WndShowWindow((CWnd*)a, 0);
     }
 
     internal static unsafe int ixv(CMainFrame* a, uint wParam, int lParam)
@@ -807,7 +807,7 @@ internal unsafe partial class Module1
         return ((uint)(*(((int*)a) + 0x29)));
     }
 
-    internal static unsafe CSize* gpk(CSize* a, int initCX, int initCY)
+    internal static unsafe CSize* SizeConstruct(CSize* a, int initCX, int initCY)
     {
         *(((int*)a) + 0) = initCX;
         *(((int*)a) + 1) = initCY;
@@ -821,7 +821,7 @@ internal unsafe partial class Module1
 
     internal static unsafe CMenu* iyg(CWnd* a, int bRevert)
     {
-        return lcs(GetSystemMenu((*(((HWND__**)a) + 8)), bRevert));
+        return MenuFromHandle(GetSystemMenu((*(((HWND__**)a) + 8)), bRevert));
     }
 
     /// <summary>

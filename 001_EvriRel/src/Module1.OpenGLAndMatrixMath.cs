@@ -146,7 +146,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int hqt(CDialog_fullview* dlg)
     {
-        kzt((CDialog*)dlg);
+        DialogOnInitDialog((CDialog*)dlg);
         *(int*)((uint)dlg + 184) = 0;
         // +32 is the window handle of the CWnd. Timer id 1 is the one the timer handler checks
         // for.
@@ -173,7 +173,7 @@ internal partial class Module1
                 KillTimer(*(int*)((uint)dlg + 32), 1u);
             }
         }
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     /// <summary>
     /// Maps a point into the full view's pixels. It subtracts the origin kept in pDoc, multiplies
@@ -191,7 +191,7 @@ internal partial class Module1
         *(int*)((uint)pDoc + 499160) = 1;
         ils(pView);
         hrd(dlg);
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     /// <summary>
     /// The centre uses integer division, so odd spans round toward zero. Example: left 0 and right
@@ -244,7 +244,7 @@ internal partial class Module1
     }
     internal static unsafe int hrt(CDialog_image_merge* dlg)
     {
-        kzt((CDialog*)dlg);
+        DialogOnInitDialog((CDialog*)dlg);
         g_SetDialogStrings((CDialog*)dlg, 556u);
         SetTimer(*(int*)((uint)dlg + 32), 1u, 300u, 0);
         return 1;
@@ -281,12 +281,12 @@ internal partial class Module1
         scrollHandle = (uint)((*(int*)((uint)pScrollBar + 32)));
         if ((int)scrollHandle == (*(int*)((uint)dlg + 412)))
         {
-            kyx((CWnd*)dlg, 1);
+            UpdateData((CWnd*)dlg, 1);
             hsi(dlg);
         }
         else if ((int)scrollHandle == (*(int*)((uint)dlg + 296)))
         {
-            kyx((CWnd*)dlg, 1);
+            UpdateData((CWnd*)dlg, 1);
             hsi(dlg);
         }
         lbp((CWnd*)dlg, nSBCode, nPos, pScrollBar);
@@ -306,12 +306,12 @@ internal partial class Module1
     internal static unsafe void hsv(CDialog_magnify* dlg, uint nFlags, CPoint point)
     {
         ixq(pMainFrame, 0u, 0);
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     internal static unsafe void hsw(CDialog_magnify* dlg, uint nFlags, CPoint point)
     {
         ixr(pMainFrame, 0u, 0);
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     internal static unsafe void hsz(CDialog_motor* dlg)
     {
@@ -350,7 +350,7 @@ internal partial class Module1
         {
             htk(dlg);
         }
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     internal static unsafe void htr(CDialog_motor* dlg)
     {
@@ -630,7 +630,7 @@ internal partial class Module1
     }
     internal static unsafe void hvn(CDialog_opengl* dlg, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
     {
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
         khv((CWnd*)dlg, *(int*)((uint)pPopupMenu + 4), khw((CWnd*)dlg), false);
     }
     internal static unsafe void hvo(CDialog_opengl* dlg, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
@@ -650,7 +650,7 @@ internal partial class Module1
         {
             return kib(*(int*)((uint)pMenu + 4), nChar, nFlags);
         }
-        return kzq((CWnd*)dlg);
+        return WndDefault((CWnd*)dlg);
     }
     internal static unsafe AFX_MSGMAP* hvr(CDialog_opengl* dlg)
     {
@@ -795,21 +795,21 @@ internal partial class Module1
         toolBar = (CDialog_opengl*)((uint)dlg + 308);
         do
         {
-            style = ldc((CToolBar*)toolBar, button);
+            style = ToolBarGetButtonStyle((CToolBar*)toolBar, button);
             if (button == ((*(int*)((uint)mode) - 1)))
             {
                 // 65536 is the checked style bit. When the mode button is already checked, it is
                 // left unchanged to avoid redrawing.
                 if ((style & 65536) != 65536)
                 {
-                    ldb((CToolBar*)toolBar, button, style | 65536);
+                    ToolBarSetButtonStyle((CToolBar*)toolBar, button, style | 65536);
                 }
             }
             else if ((style & 65536) == 65536)
             {
                 // Clearing writes style 0, which drops every other style bit on that button along
                 // with the check.
-                ldb((CToolBar*)toolBar, button, 0);
+                ToolBarSetButtonStyle((CToolBar*)toolBar, button, 0);
             }
             button = button + 1;
         }
@@ -818,7 +818,7 @@ internal partial class Module1
     internal static unsafe void hwc(CDialog_opengl* dlg, uint nIDEvent)
     {
         hwf(dlg, 7168u);
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     /// <summary>
     /// Splits a 0x00BBGGRR color into 0..1 floats. Each channel is divided by its own masked
@@ -853,7 +853,7 @@ internal partial class Module1
             }
         }
         DeleteObject(*(int*)((uint)dlg + 608));
-        return ldh((CWnd*)dlg);
+        return WndDestroyWindow((CWnd*)dlg);
     }
     /// <summary>
     /// Ending a drag releases the mouse, clears the drag flag at +580 and sets the mode back to the
@@ -865,12 +865,12 @@ internal partial class Module1
         *(int*)((uint)dlg + 580) = 0;
         *(int*)((uint)dlg + 564) = *(int*)((uint)dlg + 556);
         hvz(dlg);
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     internal static unsafe void hwn(CDialog_opengl* dlg, uint nFlags, CPoint point)
     {
         hwu(dlg);
-        kzq((CWnd*)dlg);
+        WndDefault((CWnd*)dlg);
     }
     /// <summary>
     /// Keeps a 2D bounding box: minX +612, maxX +616, minY +620, maxY +624. Flag 1 sets an inverted

@@ -102,9 +102,9 @@ internal partial class Module1
     /// A failed base creation is returned at once as -1. Otherwise the system setting is read into
     /// the field at 0x10C.
     /// </summary>
-    internal unsafe static int jjv(CSizingControlBar* a, tagCREATESTRUCTA* lpCreateStruct)
+    internal unsafe static int SizingBarOnCreate(CSizingControlBar* a, tagCREATESTRUCTA* lpCreateStruct)
     {
-        if (llq((CControlBar*)a, lpCreateStruct) == -1)
+        if (ControlBarOnCreate((CControlBar*)a, lpCreateStruct) == -1)
             return -1;
 
         // The field is cleared first so that a failed SystemParametersInfoA call leaves 0.
@@ -119,7 +119,7 @@ internal partial class Module1
     {
         int result;
 
-        result = kzq((CWnd*)a);
+        result = WndDefault((CWnd*)a);
 
         // In the four listed dock positions only the base result is returned. Elsewhere the parent
         // frame is updated only when its class check passes.
@@ -131,10 +131,10 @@ internal partial class Module1
             case 59421u:
                 break;
             default:
-                if (llp((CObject*)llo((CWnd*)a), lln()) != 0)
+                if (IsKindOf((CObject*)WndGetParentFrame((CWnd*)a), lln()) != 0)
                 {
-                    lam(*(int*)((int)a + 176), lParam);
-                    CFrameWnd* frame = llo((CWnd*)a);
+                    WndSetWindowText(*(int*)((int)a + 176), lParam);
+                    CFrameWnd* frame = WndGetParentFrame((CWnd*)a);
                     *(int*)((int)frame + 268) |= 0xC;
                 }
                 break;
@@ -143,7 +143,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 0 in any of the four listed positions and 1 anywhere else, including before jke has
+    /// Returns 0 in any of the four listed positions and 1 anywhere else, including before SizingBarOnWindowPosChanging has
     /// stored an ID.
     /// </summary>
     internal unsafe static int jjx(CSizingControlBar* a)
@@ -212,13 +212,13 @@ internal partial class Module1
     /// The flag is forced before the base handler runs so the base sees it. The parent's control ID
     /// is then cached at 272, and jjx, jjy and jjz read that cache.
     /// </summary>
-    internal unsafe static void jke(CSizingControlBar* a, tagWINDOWPOS* lpwndpos)
+    internal unsafe static void SizingBarOnWindowPosChanging(CSizingControlBar* a, tagWINDOWPOS* lpwndpos)
     {
         *(int*)((int)lpwndpos + 24) |= 0x20; // 32
 
-        llj((CControlBar*)a, lpwndpos);
+        ControlBarOnWindowPosChanging((CControlBar*)a, lpwndpos);
 
-        int tagid = ldz(laj(GetParent((HWND__*)*(int*)((int)a + 32))));
+        int tagid = WndGetDlgCtrlID(WndFromHandle(GetParent((HWND__*)*(int*)((int)a + 32))));
         *(int*)((int)a + 272) = tagid;
         switch (tagid)
         {
@@ -238,7 +238,7 @@ internal partial class Module1
     internal unsafe static void jkg(CSizingControlBar* a, uint nFlags, CPoint point)
     {
         if (*(int*)((int)a + 176) == 0)
-            kzq((CWnd*)a);
+            WndDefault((CWnd*)a);
     }
     
     internal unsafe static void jkp(CSizingControlBar* a, CDC* pDC, CRect rcClient)
@@ -249,9 +249,9 @@ internal partial class Module1
     /// The same setting is read again after a settings change, so the field follows the current
     /// system value.
     /// </summary>
-    internal unsafe static void jks(CSizingControlBar* a, uint uFlags, sbyte* lpszSection)
+    internal unsafe static void SizingBarOnSettingChange(CSizingControlBar* a, uint uFlags, sbyte* lpszSection)
     {
-        lle((CWnd*)a, uFlags, lpszSection);
+        WndOnSettingChange((CWnd*)a, uFlags, lpszSection);
 
         CSizingControlBar* dragContent = (CSizingControlBar*)((int)a + 0x10C);
         *(int*)dragContent = 0;
@@ -262,16 +262,16 @@ internal partial class Module1
     /// The child is resized only when bit 0x20 at 184 is set. The video scale is recalculated only
     /// for a child of the ieu() class and while the windows layout is on.
     /// </summary>
-    internal unsafe static void jkt(CSizingControlBar* a, uint nType, int cx, int cy)
+    internal unsafe static void SizingBarOnSize(CSizingControlBar* a, uint nType, int cx, int cy)
     {
         if ((*(int*)((int)a + 184) & 0x20) != 0)
         {
-            CWnd* pChildWnd = laj(GetWindow((HWND__*)*(int*)((int)a + 32), 5));
+            CWnd* pChildWnd = WndFromHandle(GetWindow((HWND__*)*(int*)((int)a + 32), 5));
             if (pChildWnd != null)
             {
-                hbw(pChildWnd, 0, 0, cx, cy, 1);
+                WndMoveWindow(pChildWnd, 0, 0, cx, cy, 1);
 
-                if (llp((CObject*)pChildWnd, ieu()) != 0 && Module1.b_windows_layout != 0)
+                if (IsKindOf((CObject*)pChildWnd, ieu()) != 0 && Module1.b_windows_layout != 0)
                 {
                     CalcVideoScale();
                     if (Module1.g_auxi_video_enabled)
@@ -293,7 +293,7 @@ internal partial class Module1
     {
     }
     
-    internal unsafe static void jle(CSizingControlBar* a, CFrameWnd* pTarget, int bDisableIfNoHndler)
+    internal unsafe static void SizingBarOnUpdateCmdUI(CSizingControlBar* a, CFrameWnd* pTarget, int bDisableIfNoHndler)
     {
     }
     
@@ -332,9 +332,9 @@ internal partial class Module1
     
     /// <summary>
     /// Ignored entirely while the windows layout is off. Caption and close hits go to the base
-    /// frame, and other hits are passed to it only when jlu finds no bar.
+    /// frame, and other hits are passed to it only when SizingBarMiniFrameGetSizingControlBar finds no bar.
     /// </summary>
-    internal unsafe static void jlt(CSCBMiniDockFrameWnd* a, uint nHitTest, CPoint point)
+    internal unsafe static void SizingBarMiniFrameOnNcLButtonDown(CSCBMiniDockFrameWnd* a, uint nHitTest, CPoint point)
     {
         if (Module1.b_windows_layout != 0)
         {
@@ -342,16 +342,16 @@ internal partial class Module1
             {
                 case 2u: // HTCAPTION
 		        case 20u: // HTCLOSE
-                    lkm((CMiniDockFrameWnd*)a, nHitTest, point);
+                    MiniDockFrameOnNcLButtonDown((CMiniDockFrameWnd*)a, nHitTest, point);
                     break;
 		        default:
-                    if (jlu(a) != null)
+                    if (SizingBarMiniFrameGetSizingControlBar(a) != null)
                     {
-                        kzq((CWnd*)a);
+                        WndDefault((CWnd*)a);
                         break;
                     }
 
-                    lkm((CMiniDockFrameWnd*)a, nHitTest, point);
+                    MiniDockFrameOnNcLButtonDown((CMiniDockFrameWnd*)a, nHitTest, point);
                     break;
             }
         }
@@ -361,23 +361,23 @@ internal partial class Module1
     /// <summary>
     /// Returning 0 while the layout is off leaves cursor selection to the default.
     /// </summary>
-    internal unsafe static int jlw(CSCBMiniDockFrameWnd* a,CWnd* pWnd, uint nHitTest, uint message)
+    internal unsafe static int SizingBarMiniFrameOnSetCursor(CSCBMiniDockFrameWnd* a,CWnd* pWnd, uint nHitTest, uint message)
     {
         if (Module1.b_windows_layout == 0)
             return 0;
-        return lkl((CFrameWnd*)a, pWnd, nHitTest, message);
+        return FrameWndOnSetCursor((CFrameWnd*)a, pWnd, nHitTest, message);
     }
     
-    internal unsafe static void jly(CSCBMiniDockFrameWnd* a, tagWINDOWPOS* lpwndpos)
+    internal unsafe static void SizingBarMiniFrameOnWindowPosChanging(CSCBMiniDockFrameWnd* a, tagWINDOWPOS* lpwndpos)
     {
-        if ((llx((CWnd*)a) & 512u) != 0u)
+        if ((WndGetStyle((CWnd*)a) & 512u) != 0u)
         {
-            CSizingControlBar* bar = jlu(a);
+            CSizingControlBar* bar = SizingBarMiniFrameGetSizingControlBar(a);
             if (bar != null)
             {
                 *(int*)((int)lpwndpos + 24) |= 0x01;
-                lkj((CWnd*)*(int*)((int)bar + 176), 0x00000000, 0x02000000, 0x00000000);
-                lkj((CWnd*)a, 0x00C80200, 0x00000000, 0x00000000);
+                ModifyStyle((CWnd*)*(int*)((int)bar + 176), 0x00000000, 0x02000000, 0x00000000);
+                ModifyStyle((CWnd*)a, 0x00C80200, 0x00000000, 0x00000000);
                 *(int*)((int)a + 268) |= 0xC;
                 // Posted rather than sent, so the bar handles it after this position change is
                 // finished.
@@ -385,7 +385,7 @@ internal partial class Module1
                 
             }
         }
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
     }
 
     
@@ -426,7 +426,7 @@ internal partial class Module1
     
     internal unsafe static void jmg(CWnd* a, uint nHitTest, CPoint point)
     {
-        kzq(a);
+        WndDefault(a);
     }
 
     internal unsafe static void jno()
@@ -466,14 +466,14 @@ internal partial class Module1
     {
         if (Module1.b_surface_all_valid != 0)
         {
-            kxm(lag((CWnd*)a, 1542), 1);
-            kxm(lag((CWnd*)a, 1), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)a, 1542), 1);
+            WndEnableWindow(GetDlgItem((CWnd*)a, 1), 1);
             
         }
         else
         {
-            kxm(lag((CWnd*)a, 1542), 0);
-            kxm(lag((CWnd*)a, 1), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)a, 1542), 0);
+            WndEnableWindow(GetDlgItem((CWnd*)a, 1), 0);
         }
     }
 
@@ -484,12 +484,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The check value reaches the global and the field only when kyx returns nonzero. Otherwise
+    /// The check value reaches the global and the field only when UpdateData returns nonzero. Otherwise
     /// nothing changes and joi is not called.
     /// </summary>
     internal unsafe static void joj(CSurfaceDlg* a)
     {
-        if (kyx((CWnd*)a, 1) != 0)
+        if (UpdateData((CWnd*)a, 1) != 0)
         {
             Module1.b_surface_flag = *(int*)((int)a + 0x6C8);
             *(int*)((int)a + 0x558) = Module1.b_surface_flag;
@@ -510,7 +510,7 @@ internal partial class Module1
     
     internal unsafe static void joo(CSurfaceDlg* a)
     {
-        if (kyx((CWnd*)a, 1) != 0)
+        if (UpdateData((CWnd*)a, 1) != 0)
         {
             jol(a);
         }
@@ -518,7 +518,7 @@ internal partial class Module1
     
     internal unsafe static void jop(CSurfaceDlg* a)
     {
-        if (kyx((CWnd*)a, 1) != 0)
+        if (UpdateData((CWnd*)a, 1) != 0)
         {
             jol(a);
         }
@@ -533,7 +533,7 @@ internal partial class Module1
     /// type. Style bit 2 enables check behaviour at 148. Type 1 is recorded at 144 and stored as
     /// type 0.
     /// </summary>
-    internal unsafe static void jpa(CButtonST* a)
+    internal unsafe static void ButtonSTPreSubclassWindow(CButtonST* a)
     {
         int dwStyle;
 
@@ -548,20 +548,20 @@ internal partial class Module1
             *(int*)((int)a + 392) = 0;
         }
         
-        lkj((CWnd*)a, 31, 11, 0x20);
+        ModifyStyle((CWnd*)a, 31, 11, 0x20);
         
-        lmd((CWnd*)a);
+        WndPreSubclassWindow((CWnd*)a);
     }
     
     /// <summary>
     /// Adds 16 to the base code when 144 is set and 32 otherwise.
     /// </summary>
-    internal unsafe static uint jpb(CButtonST* a)
+    internal unsafe static uint ButtonSTOnGetDlgCode(CButtonST* a)
     {
         uint code;
         int flag;
 
-        code = (uint)kzq((CWnd*)a);
+        code = (uint)WndDefault((CWnd*)a);
         if (*(int*)((int)a + 144) == 0)
             flag = 32;
         else
@@ -572,7 +572,7 @@ internal partial class Module1
     /// <summary>
     /// Message 515 is passed on as 513, so both are handled the same way.
     /// </summary>
-    internal unsafe static int jpd(CButtonST* a, uint message, uint wParam, int lParam)
+    internal unsafe static int ButtonSTDefWindowProc(CButtonST* a, uint message, uint wParam, int lParam)
     {
         switch (message)
         {
@@ -581,11 +581,11 @@ internal partial class Module1
                 break;
         }
         
-        return lme((CWnd*)a, message, wParam, lParam);
+        return WndDefWindowProc((CWnd*)a, message, wParam, lParam);
     }
 
     
-    internal unsafe static HBRUSH__* jpe(CButtonST* a, CDC* pDC, uint nCtlColor)
+    internal unsafe static HBRUSH__* ButtonSTCtlColor(CButtonST* a, CDC* pDC, uint nCtlColor)
     {
         return (HBRUSH__*)Module1.GetStockObject(5);
     }
@@ -596,14 +596,14 @@ internal partial class Module1
     {
         lmb((CWnd*)a);
         lfu((CDC*)((int)a + 356));
-        kzi((CGdiObject*)((int)a + 372));
+        GdiObjectDelete((CGdiObject*)((int)a + 372));
     }
     
     /// <summary>
     /// Only check-mode buttons respond. A wParam of 1 or 2 checks, and any other value, 0 included,
     /// unchecks. Always returns 0.
     /// </summary>
-    internal unsafe static int jph(CButtonST* a, uint wParam, int lParam)
+    internal unsafe static int ButtonSTOnSetCheck(CButtonST* a, uint wParam, int lParam)
     {
         if (wParam > 0 && wParam <= 2)
         {
@@ -624,7 +624,7 @@ internal partial class Module1
         return 0;
     }
     
-    internal unsafe static int jpi(CButtonST* a, uint wParam, int lParam)
+    internal unsafe static int ButtonSTOnGetCheck(CButtonST* a, uint wParam, int lParam)
     {
         return *(int*)((int)a + 388);
     }
@@ -634,17 +634,17 @@ internal partial class Module1
     /// When the button is disabled, focus moves to the next tab item, or to the parent if there is
     /// none.
     /// </summary>
-    internal unsafe static void jpj(CButtonST* a, int bEnable)
+    internal unsafe static void ButtonSTOnEnable(CButtonST* a, int bEnable)
     {
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
         if (bEnable == 0)
         {
-            CWnd* cwnd1 = laj(GetParent((HWND__*)*(int*)((int)a + 32)));
-            CWnd* cwnd2 = laj(GetNextDlgTabItem((HWND__*)*(int*)((int)cwnd1 + 32), (HWND__*)*(int*)((int)a + 32), 0));
+            CWnd* cwnd1 = WndFromHandle(GetParent((HWND__*)*(int*)((int)a + 32)));
+            CWnd* cwnd2 = WndFromHandle(GetNextDlgTabItem((HWND__*)*(int*)((int)cwnd1 + 32), (HWND__*)*(int*)((int)a + 32), 0));
             if (cwnd2 != null)
-                kxt(cwnd2);
+                WndSetFocus(cwnd2);
             else
-                kxt(laj(GetParent((HWND__*)*(int*)((int)a + 32))));
+                WndSetFocus(WndFromHandle(GetParent((HWND__*)*(int*)((int)a + 32))));
 
             if (*(int*)((int)a + 120) != 0 && *(int*)((int)a + 124) != 0)
             {
@@ -654,9 +654,9 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static void jpk(CButtonST* a, CWnd* pNewWnd)
+    internal unsafe static void ButtonSTOnKillFocus(CButtonST* a, CWnd* pNewWnd)
     {
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
         if (*(int*)((int)a + 120) != 0 && *(int*)((int)a + 124) != 0)
         {
             *(int*)((int)a + 124) = 0;
@@ -664,9 +664,9 @@ internal partial class Module1
         }
     }
     
-    internal unsafe static void jpl(CButtonST* a, uint nState, CWnd* pWndOther, int bMinimized)
+    internal unsafe static void ButtonSTOnActivate(CButtonST* a, uint nState, CWnd* pWndOther, int bMinimized)
     {
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
 
         if (nState == 0 && *(int*)((int)a + 120) != 0 && *(int*)((int)a + 124) != 0)
         {
@@ -678,7 +678,7 @@ internal partial class Module1
     
     internal unsafe static void jpm(CButtonST* a)
     {
-        kzq((CWnd*)a);
+        WndDefault((CWnd*)a);
         if (*(int*)((int)a + 120) != 0 && *(int*)((int)a + 124) != 0)
         {
             *(int*)((int)a + 124) = 0;
@@ -689,7 +689,7 @@ internal partial class Module1
     /// <summary>
     /// A cursor stored at 208 overrides the default, and returning 1 stops further cursor handling.
     /// </summary>
-    internal unsafe static int jpn(CButtonST* a, CWnd* pWnd, uint nHitTest, uint message)
+    internal unsafe static int ButtonSTOnSetCursor(CButtonST* a, CWnd* pWnd, uint nHitTest, uint message)
     {
         uint cursor;
 
@@ -699,7 +699,7 @@ internal partial class Module1
             Module1.SetCursor(cursor);
             return 1;
         }
-        return kzq((CWnd*)a);
+        return WndDefault((CWnd*)a);
     }
     
     internal unsafe static int jpp(CButtonST* a, uint wParam, int lParam)
@@ -716,7 +716,7 @@ internal partial class Module1
     /// Builds a 1-bit mask in which pixels equal to crTransColor become 1 and all others 0. The
     /// result belongs to the caller, and the mask is null if CreateBitmap fails.
     /// </summary>
-    internal unsafe static HBITMAP__* jpt(CButtonST* a, HBITMAP__* hSourceBitmap, uint dwWidth, uint dwHeight, uint crTransColor)
+    internal unsafe static HBITMAP__* ButtonSTCreateBitmapMask(CButtonST* a, HBITMAP__* hSourceBitmap, uint dwWidth, uint dwHeight, uint crTransColor)
     {
         HDC__* hdcSrc;
         HDC__* hdcDest;
@@ -755,13 +755,13 @@ internal partial class Module1
     /// <summary>
     /// The flag is stored before loading so the overload below sees it.
     /// </summary>
-    internal unsafe static uint jpy(CButtonST* a, int nIconIn, int nIconOut, uint flag)
+    internal unsafe static uint ButtonSTSetIcon(CButtonST* a, int nIconIn, int nIconOut, uint flag)
     {
         *(int*)((int)a + 196) = (int)flag;
-        return jpy(a, nIconIn, nIconOut);
+        return ButtonSTSetIcon(a, nIconIn, nIconOut);
     }
     
-    internal unsafe static uint jpy(CButtonST* a, int nIconIn, int nIconOut)
+    internal unsafe static uint ButtonSTSetIcon(CButtonST* a, int nIconIn, int nIconOut)
     {
         void* hIconOut;
         HINSTANCE__* hInstance;
@@ -783,10 +783,10 @@ internal partial class Module1
             else
                 hIconOut = Module1.LoadImageA(hInstance, (ushort)nIconOut, 1u, 0, 0, 0);
         }
-        return jpy(a, (HICON__*)hIconIn, (HICON__*)hIconOut);
+        return ButtonSTSetIcon(a, (HICON__*)hIconIn, (HICON__*)hIconOut);
     }
     
-    internal unsafe static uint jpz(CButtonST* a, int nBitmapIn, uint crTransColorIn, int nBitmapOut, uint crTransColorOut)
+    internal unsafe static uint ButtonSTSetBitmaps(CButtonST* a, int nBitmapIn, uint crTransColorIn, int nBitmapOut, uint crTransColorOut)
     {
         void* hBitmapIn;
         HINSTANCE__* hInstance;
@@ -799,14 +799,14 @@ internal partial class Module1
             hBitmapOut = Module1.LoadImageA(hInstance, (ushort)nBitmapOut, 0u, 0, 0, 0);
         else
             hBitmapOut = null;
-        return jpz(a, (HBITMAP__*)hBitmapIn, crTransColorIn, (HBITMAP__*)hBitmapOut, crTransColorOut);
+        return ButtonSTSetBitmaps(a, (HBITMAP__*)hBitmapIn, crTransColorIn, (HBITMAP__*)hBitmapOut, crTransColorOut);
     }
 
     /// <summary>
     /// Any nonzero nCheck counts as checked. Buttons that are not in check mode ignore the call but
     /// still return 0.
     /// </summary>
-    internal unsafe static uint jqa(CButtonST* a, int nCheck, int bRepaint)
+    internal unsafe static uint ButtonSTSetCheck(CButtonST* a, int nCheck, int bRepaint)
     {
         if (*(int*)((int)a + 148) != 0)
         {
@@ -822,14 +822,14 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// The field at 132 decides the order in which the two system colours are passed to lkh.
+    /// The field at 132 decides the order in which the two system colours are passed to Draw3dRect.
     /// </summary>
-    internal unsafe static uint jqc(CButtonST* a, CDC* pDC, tagRECT* pRect)
+    internal unsafe static uint ButtonSTOnDrawBorder(CButtonST* a, CDC* pDC, tagRECT* pRect)
     {
         if (*(int*)((int)a + 132) != 0)
-            lkh(pDC, pRect, Module1.GetSysColor(16), Module1.GetSysColor(20));
+            Draw3dRect(pDC, pRect, Module1.GetSysColor(16), Module1.GetSysColor(20));
         else
-            lkh(pDC, pRect, Module1.GetSysColor(20), Module1.GetSysColor(16));
+            Draw3dRect(pDC, pRect, Module1.GetSysColor(20), Module1.GetSysColor(16));
         return 0;
     }
 
@@ -837,7 +837,7 @@ internal partial class Module1
     /// Width is right minus left and height is bottom minus top. Example: {10,20,110,70} gives 100
     /// by 50.
     /// </summary>
-    internal unsafe static CSize* jqe(CRect* a, CSize* b)
+    internal unsafe static CSize* RectSize(CRect* a, CSize* b)
     {
         *(int*)b = *(int*)((int)a + 8) - *(int*)a;
         *(int*)((int)b + 4) = *(int*)((int)a + 12) - *(int*)((int)a + 4);
@@ -979,7 +979,7 @@ internal partial class Module1
         if (jri(a) == 1)
         {
             *(int*)((int)Module1.pView + 0x291CC) = 1;
-            jpy((CButtonST*)((int)Module1.pMainFrame + 0x6814), 221, -2, 2u);
+            ButtonSTSetIcon((CButtonST*)((int)Module1.pMainFrame + 0x6814), 221, -2, 2u);
             glu((CDialog_program*)((int)Module1.pMainFrame + 0x6144));
         }
     }
@@ -992,7 +992,7 @@ internal partial class Module1
         if (jri(a) == 1)
         {
             *(int*)((int)Module1.pView + 0x291CC) = 2;
-            jpy((CButtonST*)((int)Module1.pMainFrame + 0x6814), 222, -2, 2u);
+            ButtonSTSetIcon((CButtonST*)((int)Module1.pMainFrame + 0x6814), 222, -2, 2u);
             glu((CDialog_program*)((int)Module1.pMainFrame + 0x6144));
             *(int*)((int)Module1.pView + 0x291F8) = 1;
             gkp(Module1.pView);
@@ -1004,7 +1004,7 @@ internal partial class Module1
         if (jri(a) == 1)
         {
             *(int*)((int)Module1.pView + 0x291CC) = 2;
-            jpy((CButtonST*)((int)Module1.pMainFrame + 0x6814), 222, -2, 2u);
+            ButtonSTSetIcon((CButtonST*)((int)Module1.pMainFrame + 0x6814), 222, -2, 2u);
             glu((CDialog_program*)((int)Module1.pMainFrame + 0x6144));
             *(int*)((int)Module1.pView + 0x291F8) = 0;
             gkp(Module1.pView);

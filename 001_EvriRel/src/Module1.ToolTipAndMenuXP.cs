@@ -3,18 +3,18 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    public static unsafe void kfu(CInPlaceEdit* self, CWnd* pNewWnd)
+    public static unsafe void InPlaceEditOnKillFocus(CInPlaceEdit* self, CWnd* pNewWnd)
     {
-        kzq((CWnd*)self);
-        kfz(self);
+        WndDefault((CWnd*)self);
+        InPlaceEditEndEdit(self);
     }
 
-    public static unsafe uint kfw(CInPlaceEdit* self)
+    public static unsafe uint InPlaceEditOnGetDlgCode(CInPlaceEdit* self)
     {
         return 4u;
     }
 
-    public static unsafe int kfx(CInPlaceEdit* self, tagMSG* pMsg)
+    public static unsafe int InPlaceEditPreTranslateMessage(CInPlaceEdit* self, tagMSG* pMsg)
     {
         // WM_SYSCHAR (262) is swallowed here, so Alt+key combinations never reach normal
         // translation while the edit is active.
@@ -22,7 +22,7 @@ internal partial class Module1
         {
             return 1;
         }
-        return lbd((CWnd*)self, pMsg);
+        return WndPreTranslateMessage((CWnd*)self, pMsg);
     }
 
     public static unsafe AFX_MSGMAP* kgd(CInputBox* self)
@@ -39,12 +39,12 @@ internal partial class Module1
         return AfxMessageBox(lpszText, (uint)(*(int*)dwStyle), nIDHelp);
     }
 
-    public static unsafe int kgh(CInputBox* self, tagCREATESTRUCTA* lpCreateStruct)
+    public static unsafe int InputBoxOnCreate(CInputBox* self, tagCREATESTRUCTA* lpCreateStruct)
     {
         // Unhooking first stops any later window on this thread from being captured by the same
         // hook.
         AfxUnhookWindowCreate();
-        return kzq((CWnd*)self);
+        return WndDefault((CWnd*)self);
     }
 
     public static unsafe int kgj(CInputBox* self, CRect* rect)
@@ -57,18 +57,18 @@ internal partial class Module1
         OffsetRect((tagRECT*)rect, offsetX, offsetY);
         int top = ((tagRECT*)rect)->top;
         int left = ((tagRECT*)rect)->left;
-        hbw((CWnd*)self, left, top - 13, ((tagRECT*)rect)->right - left, ((tagRECT*)rect)->bottom - top + 27, 1);
+        WndMoveWindow((CWnd*)self, left, top - 13, ((tagRECT*)rect)->right - left, ((tagRECT*)rect)->bottom - top + 27, 1);
         kxs((CWnd*)self, *(int*)((long)self + 116));
         return 1;
     }
 
-    public static unsafe CLabel* kgq(CLabel* self, ATL.bm* strText)
+    public static unsafe CLabel* LabelSetText(CLabel* self, ATL.bm* strText)
     {
-        lam((CWnd*)self, kyt((ATL.bw*)strText));
+        WndSetWindowText((CWnd*)self, StringGetChars((ATL.bw*)strText));
         return self;
     }
 
-    public static unsafe CLabel* kgr(CLabel* self, uint crText)
+    public static unsafe CLabel* LabelSetTextColor(CLabel* self, uint crText)
     {
         *(uint*)((long)self + 116) = crText;
         // The flags 261 combine invalidate, erase and update-now, so the new colour appears
@@ -81,28 +81,28 @@ internal partial class Module1
     /// Offset 144 is lfWeight inside the LOGFONT at +128. 400 is normal and 700 is bold. The font
     /// at +188 is rebuilt from the edited LOGFONT.
     /// </summary>
-    public static unsafe CLabel* kgs(CLabel* self, int bBold)
+    public static unsafe CLabel* LabelSetFontBold(CLabel* self, int bBold)
     {
         *(int*)((long)self + 144) = bBold == 0 ? 400 : 700;
         CGdiObject* font = (CGdiObject*)((long)self + 188);
-        kzi(font);
-        kzh(font, (void*)CreateFontIndirectA((tagLOGFONTA*)((long)self + 128)));
+        GdiObjectDelete(font);
+        GdiObjectAttach(font, (void*)CreateFontIndirectA((tagLOGFONTA*)((long)self + 128)));
         RedrawWindow(*(int*)((long)self + 32), 0, 0, 261u);
         return self;
     }
 
-    public static unsafe CLabel* kgt(CLabel* self, int nSize)
+    public static unsafe CLabel* LabelSetFontSize(CLabel* self, int nSize)
     {
         tagLOGFONTA* logFont = (tagLOGFONTA*)((long)self + 128);
         *(int*)logFont = -nSize;
         CGdiObject* font = (CGdiObject*)((long)self + 188);
-        kzi(font);
-        kzh(font, (void*)CreateFontIndirectA(logFont));
+        GdiObjectDelete(font);
+        GdiObjectAttach(font, (void*)CreateFontIndirectA(logFont));
         RedrawWindow(*(int*)((long)self + 32), 0, 0, 261u);
         return self;
     }
 
-    public static unsafe CLabel* kgu(CLabel* self, uint crBkgnd)
+    public static unsafe CLabel* LabelSetBkColor(CLabel* self, uint crBkgnd)
     {
         // The earlier brush is deleted first, so repeated calls don't leak GDI brushes. Unlike the
         // other setters, this one does not redraw.
@@ -120,7 +120,7 @@ internal partial class Module1
         return kgw();
     }
 
-    public static unsafe int kha(CLabel* self, CWnd* pWnd, uint nHitTest, uint message)
+    public static unsafe int LabelOnSetCursor(CLabel* self, CWnd* pWnd, uint nHitTest, uint message)
     {
         // A custom cursor at +216 replaces the default one. With none set, the default handling
         // runs.
@@ -130,12 +130,12 @@ internal partial class Module1
             SetCursor(cursor);
             return 1;
         }
-        return kzq((CWnd*)self);
+        return WndDefault((CWnd*)self);
     }
 
     public static unsafe void khc(CMenuItem* self)
     {
-        kys((ATL.bm*)((long)self + 48));
+        StringDestroy((ATL.bm*)((long)self + 48));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -328,12 +328,12 @@ internal partial class Module1
 
     public static unsafe void kiq(cc* self, int key, ATL.bm* newValue)
     {
-        kxk(kjq(self, key), newValue);
+        StringAssign(kjq(self, key), newValue);
     }
 
     public static unsafe void kit(cd* self, HMENU__* key, ATL.bm* newValue)
     {
-        kxk(kjt(self, key), newValue);
+        StringAssign(kjt(self, key), newValue);
     }
 
     public static unsafe void kjz(CArchive* ar, CImgDesc* pElements, int nCount)
@@ -408,12 +408,12 @@ internal partial class Module1
 
     public static unsafe void kkg(cc.CAssoc* self)
     {
-        kys((ATL.bm*)((long)self + 4));
+        StringDestroy((ATL.bm*)((long)self + 4));
     }
 
     public static unsafe void kkh(cd.CAssoc* self)
     {
-        kys((ATL.bm*)((long)self + 4));
+        StringDestroy((ATL.bm*)((long)self + 4));
     }
 
     public static unsafe void kks(CArchive* ar, HWND__** pElements, int nCount)
@@ -509,13 +509,13 @@ internal partial class Module1
         }
     }
 
-    public static unsafe HMENU__* kkv(CMenu* self)
+    public static unsafe HMENU__* MenuGetSafeHmenu(CMenu* self)
     {
         // This returns null for a null wrapper instead of reading through it.
         return (self != null) ? (HMENU__*)(*(int*)((long)self + 4)) : null;
     }
 
-    public static unsafe int gow(CDC* self, tagRECT* lpRect)
+    public static unsafe int DcEllipse(CDC* self, tagRECT* lpRect)
     {
         return Ellipse(*(int*)((long)self + 4), lpRect->left, lpRect->top, lpRect->right, lpRect->bottom);
     }
@@ -525,7 +525,7 @@ internal partial class Module1
         return (self != null) ? (HBRUSH__*)(*(int*)((long)self + 4)) : null;
     }
 
-    public static unsafe int kkx(CDC* self, tagTEXTMETRICA* lpMetrics)
+    public static unsafe int DcGetTextMetrics(CDC* self, tagTEXTMETRICA* lpMetrics)
     {
         // Metrics come from the attribute DC at +8, while drawing uses the output DC at +4.
         return GetTextMetricsA(*(int*)((long)self + 8), lpMetrics);
@@ -543,13 +543,13 @@ internal partial class Module1
         rectTool[1] = 0;
         rectTool[2] = 0;
         rectTool[3] = 0;
-        kyn((ATL.bm*)((long)self + 28));
+        StringConstruct((ATL.bm*)((long)self + 28));
         return self;
     }
 
     public static unsafe void kln(tagPPTOOLTIP_INFO* self)
     {
-        kys((ATL.bm*)((long)self + 28));
+        StringDestroy((ATL.bm*)((long)self + 28));
     }
 
     public static unsafe AFX_MSGMAP* klp(CPPToolTip* self)
@@ -561,16 +561,16 @@ internal partial class Module1
     /// Both tip timers must be stopped before the window is destroyed, or a pending tick would
     /// reach a window that no longer exists.
     /// </summary>
-    public static unsafe void kls(CPPToolTip* self)
+    public static unsafe void PPToolTipOnDestroy(CPPToolTip* self)
     {
         KillTimer(*(int*)((long)self + 32), 256u);
         KillTimer(*(int*)((long)self + 32), 257u);
-        ldd((CWnd*)self);
+        WndOnDestroy((CWnd*)self);
     }
 
-    public static unsafe void klt(CPPToolTip* self, CWnd* pNewWnd)
+    public static unsafe void PPToolTipOnKillFocus(CPPToolTip* self, CWnd* pNewWnd)
     {
-        kzq((CWnd*)self);
+        WndDefault((CWnd*)self);
         // The value -2 at +212 is turned back into -1 when focus or activity leaves. Any other
         // value is kept.
         if (*(int*)((long)self + 212) == -2)
@@ -579,10 +579,10 @@ internal partial class Module1
         }
         KillTimer(*(int*)((long)self + 32), 256u);
         KillTimer(*(int*)((long)self + 32), 257u);
-        kyj((CWnd*)self, 0);
+        WndShowWindow((CWnd*)self, 0);
     }
 
-    public static unsafe int klu(CPPToolTip* self, CDC* pDC)
+    public static unsafe int PPToolTipOnEraseBkgnd(CPPToolTip* self, CDC* pDC)
     {
         return 0;
     }
@@ -595,13 +595,13 @@ internal partial class Module1
         }
         KillTimer(*(int*)((long)self + 32), 256u);
         KillTimer(*(int*)((long)self + 32), 257u);
-        kyj((CWnd*)self, 0);
+        WndShowWindow((CWnd*)self, 0);
     }
 
-    public static unsafe int klw(CPPToolTip* self, tagMSG* pMsg)
+    public static unsafe int PPToolTipPreTranslateMessage(CPPToolTip* self, tagMSG* pMsg)
     {
-        kmd(self, pMsg);
-        return lbd((CWnd*)self, pMsg);
+        PPToolTipRelayEvent(self, pMsg);
+        return WndPreTranslateMessage((CWnd*)self, pMsg);
     }
 
     /// <summary>
@@ -613,7 +613,7 @@ internal partial class Module1
         *(int*)((long)self + 212) = -1;
         KillTimer(*(int*)((long)self + 32), 256u);
         KillTimer(*(int*)((long)self + 32), 257u);
-        kyj((CWnd*)self, 0);
+        WndShowWindow((CWnd*)self, 0);
         if (nIndexTool >= *(int*)((long)self + 124) || nIndexTool < 0)
         {
             return;
@@ -685,9 +685,9 @@ internal partial class Module1
     {
         // This advances nIndex to the next tab, newline or '>'. If none is found, nIndex is left
         // at the string length.
-        for (; (*nIndex) < kyu((ATL.bw*)str); (*nIndex)++)
+        for (; (*nIndex) < StringGetLength((ATL.bw*)str); (*nIndex)++)
         {
-            int ch = kzc((ATL.bw*)str, *nIndex);
+            int ch = StringGetAt((ATL.bw*)str, *nIndex);
             if (ch >= 9 && (ch <= 10 || ch == 62))
             {
                 break;
@@ -697,7 +697,7 @@ internal partial class Module1
 
     public static unsafe void kmw(tagPPTOOLTIP_NAME_RES* self)
     {
-        kys((ATL.bm*)self);
+        StringDestroy((ATL.bm*)self);
     }
 
     /// <summary>
@@ -796,7 +796,7 @@ internal partial class Module1
                 do
                 {
                     tagPPTOOLTIP_INFO* info = (tagPPTOOLTIP_INFO*)((long)offset + (long)(*(int*)((long)self + 4)));
-                    kys((ATL.bm*)((long)info + 28));
+                    StringDestroy((ATL.bm*)((long)info + 28));
                     index++;
                     offset += 68;
                 }
@@ -815,11 +815,11 @@ internal partial class Module1
         // is resized to the stored count first, so the bulk read has room.
         if ((*(int*)((long)ar + 24) & 1) == 0)
         {
-            lgm(ar, (uint)(*(int*)((long)self + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((long)self + 8)));
         }
         else
         {
-            uint count = lgl(ar);
+            uint count = ArchiveReadCount(ar);
             knz(self, (int)count, -1);
         }
         kob(ar, (tagPPTOOLTIP_INFO*)(*(int*)((long)self + 4)), *(int*)((long)self + 8));
@@ -836,7 +836,7 @@ internal partial class Module1
                 do
                 {
                     // These entries are 16 bytes long with the string at offset 0.
-                    kys((ATL.bm*)((long)offset + (long)(*(int*)((long)self + 4))));
+                    StringDestroy((ATL.bm*)((long)offset + (long)(*(int*)((long)self + 4))));
                     index++;
                     offset += 16;
                 }
@@ -853,11 +853,11 @@ internal partial class Module1
     {
         if ((*(int*)((long)ar + 24) & 1) == 0)
         {
-            lgm(ar, (uint)(*(int*)((long)self + 8)));
+            ArchiveWriteCount(ar, (uint)(*(int*)((long)self + 8)));
         }
         else
         {
-            uint count = lgl(ar);
+            uint count = ArchiveReadCount(ar);
             koc(self, (int)count, -1);
         }
         kod(ar, (tagPPTOOLTIP_NAME_RES*)(*(int*)((long)self + 4)), *(int*)((long)self + 8));
@@ -942,24 +942,24 @@ internal partial class Module1
         return koq();
     }
 
-    public static unsafe int kor(CShowMsgDlg* self)
+    public static unsafe int ShowMsgDlgDestroyWindow(CShowMsgDlg* self)
     {
         // Both GDI objects owned by the dialog are released before the base teardown runs.
-        kzi((CGdiObject*)((long)self + 160));
-        kzi((CGdiObject*)((long)self + 168));
-        return ldh((CWnd*)self);
+        GdiObjectDelete((CGdiObject*)((long)self + 160));
+        GdiObjectDelete((CGdiObject*)((long)self + 168));
+        return WndDestroyWindow((CWnd*)self);
     }
 
-    public static unsafe int kow(CShowMsgDlg* self, CWnd* pWnd, uint nHitTest, uint message)
+    public static unsafe int ShowMsgDlgOnSetCursor(CShowMsgDlg* self, CWnd* pWnd, uint nHitTest, uint message)
     {
         // The hand cursor is always shown, and returning 1 stops default cursor handling.
         SetCursor(LoadCursorA(0, 32649));
         return 1;
     }
 
-    public static unsafe int kps(CTitleTip* self)
+    public static unsafe int TitleTipDestroyWindow(CTitleTip* self)
     {
         *(int*)((long)self + 160) = 0;
-        return ldh((CWnd*)self);
+        return WndDestroyWindow((CWnd*)self);
     }
 }

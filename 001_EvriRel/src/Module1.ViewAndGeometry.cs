@@ -194,7 +194,7 @@ internal partial class Module1
                 if (*(ushort*)((nint)element + 12260) == 0)
                 {
                     ATL.bw* templateName = (ATL.bw*)(*(int*)((nint)view + 178076) + t_id * 48 + 4);
-                    if (kyk((ATL.bm*)((nint)element + 12264), kyt(templateName)) == 0)
+                    if (StringCompare((ATL.bm*)((nint)element + 12264), StringGetChars(templateName)) == 0)
                     {
                         found = (ushort)index;
                         break;
@@ -257,7 +257,7 @@ internal partial class Module1
 
     internal static unsafe int PreCreateViewWindow(CEvriRelView* view, tagCREATESTRUCTA* cs)
     {
-        return lfp((CView*)view, cs);
+        return ViewPreCreateWindow((CView*)view, cs);
     }
 
     internal static unsafe void IgnoreMouseMessage(CEvriRelView* view, uint nFlags, CPoint point)
@@ -370,12 +370,12 @@ internal partial class Module1
         }
 
         *(int*)((nint)view + 172464) = 1;
-        kzq((CWnd*)view);
+        WndDefault((CWnd*)view);
     }
 
     internal static unsafe void DestroySelectState(select_state* state)
     {
-        kys((ATL.bm*)state);
+        StringDestroy((ATL.bm*)state);
     }
 
     /// <summary>
@@ -417,7 +417,7 @@ internal partial class Module1
         KillTimer(*(int*)((nint)view + 32), 1u);
         KillTimer(*(int*)((nint)view + 32), 2u);
         KillTimer(*(int*)((nint)view + 32), 3u);
-        return ldh((CWnd*)view);
+        return WndDestroyWindow((CWnd*)view);
     }
 
     internal static unsafe int IsElementSelectable(CEvriRelView* view, uint FLAG)
@@ -668,7 +668,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyIniFile(CIniFile* iniFile)
     {
-        kys((ATL.bm*)iniFile);
+        StringDestroy((ATL.bm*)iniFile);
     }
 
     internal static double distance_point_to_line(mypoint point, mypoint lineStart, mypoint lineEnd)

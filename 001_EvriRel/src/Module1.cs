@@ -10,89 +10,89 @@ internal partial class Module1
         draw_graph(pDC, draw_flag, start_id, end_id, mainDATA, para_dbl, 0);
     }
 
-    internal static unsafe CRect* gnx(CRect* self, int l, int t, int r, int b) { *(int*)self = l; *(int*)((nint)self + 4) = t; *(int*)((nint)self + 8) = r; *(int*)((nint)self + 12) = b; return self; }
-    internal static unsafe int gny(CWnd* self, CDC* pDC) { return ReleaseDC(*(int*)((nint)self + 32), *(int*)((nint)pDC + 4)); }
+    internal static unsafe CRect* RectConstruct(CRect* self, int l, int t, int r, int b) { *(int*)self = l; *(int*)((nint)self + 4) = t; *(int*)((nint)self + 8) = r; *(int*)((nint)self + 12) = b; return self; }
+    internal static unsafe int WndReleaseDC(CWnd* self, CDC* pDC) { return ReleaseDC(*(int*)((nint)self + 32), *(int*)((nint)pDC + 4)); }
     /// <summary>
     /// Height is bottom minus top; for example, a rect with top 10 and bottom 50 gives 40.
     /// </summary>
-    internal static unsafe int gnz(CRect* self) { return *(int*)((nint)self + 12) - *(int*)((nint)self + 4); }
+    internal static unsafe int RectHeight(CRect* self) { return *(int*)((nint)self + 12) - *(int*)((nint)self + 4); }
     /// <summary>
     /// Width is right minus left.
     /// </summary>
-    internal static unsafe int goa(CRect* self) { return *(int*)((nint)self + 8) - *(int*)self; }
-    internal static unsafe void gob(CWnd* self, tagRECT* lpRect) { GetClientRect(*(int*)((nint)self + 32), lpRect); }
-    internal static unsafe void goc(CWnd* self, tagPOINT* lpPoint) { ScreenToClient(*(int*)((nint)self + 32), lpPoint); }
-    internal static unsafe int god(CDC* self, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y4) { return Arc(*(int*)((nint)self + 4), x1, y1, x2, y2, x3, y3, x4, y4); }
-    internal static unsafe int goe(CDC* self, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y4) { return Pie(*(int*)((nint)self + 4), x1, y1, x2, y2, x3, y3, x4, y4); }
+    internal static unsafe int RectWidth(CRect* self) { return *(int*)((nint)self + 8) - *(int*)self; }
+    internal static unsafe void WndGetClientRect(CWnd* self, tagRECT* lpRect) { GetClientRect(*(int*)((nint)self + 32), lpRect); }
+    internal static unsafe void WndScreenToClient(CWnd* self, tagPOINT* lpPoint) { ScreenToClient(*(int*)((nint)self + 32), lpPoint); }
+    internal static unsafe int DcArc(CDC* self, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y4) { return Arc(*(int*)((nint)self + 4), x1, y1, x2, y2, x3, y3, x4, y4); }
+    internal static unsafe int DcPie(CDC* self, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y4) { return Pie(*(int*)((nint)self + 4), x1, y1, x2, y2, x3, y3, x4, y4); }
     /// <summary>
     /// Like the other GDI+ wrappers, this stores a failing status in the object's last-status field
     /// and returns it. A success does not clear an earlier stored error.
     /// </summary>
-    internal static unsafe Gdiplus.Status gof(Gdiplus.Graphics* self, Gdiplus.Brush* brush, Gdiplus.Point* points, int count) { Gdiplus.Status result; Gdiplus.Status status = GdipFillPolygonI(*(int*)self, *(int*)((nint)brush + 4), points, count, Gdiplus.FillMode.FillModeAlternate); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe void goj(void* in_pVoid) { GdipFree(in_pVoid); }
-    internal static unsafe int gon(CBrush* self, uint crColor) { return kzh((CGdiObject*)self, (void*)CreateSolidBrush(crColor)); }
-    internal static unsafe Gdiplus.Status gor(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x, int y, int width, int height) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawRectangleI(*(int*)self, *(int*)pen, x, y, width, height); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe int gos(CPen* self, int nPenStyle, int nWidth, tagLOGBRUSH* pLogBrush, int nStyleCount, uint* lpStyle) { return kzh((CGdiObject*)self, (void*)ExtCreatePen((uint)nPenStyle, (uint)nWidth, pLogBrush, (uint)nStyleCount, lpStyle)); }
-    internal static unsafe Gdiplus.Status got(Gdiplus.Pen* self, Gdiplus.LineCap endCap) { Gdiplus.Status result; Gdiplus.Status status = GdipSetPenEndCap(*(int*)self, endCap); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Status gou(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x, int y, int width, int height) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawEllipseI(*(int*)self, *(int*)pen, x, y, width, height); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status GraphicsFillPolygon(Gdiplus.Graphics* self, Gdiplus.Brush* brush, Gdiplus.Point* points, int count) { Gdiplus.Status result; Gdiplus.Status status = GdipFillPolygonI(*(int*)self, *(int*)((nint)brush + 4), points, count, Gdiplus.FillMode.FillModeAlternate); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe void GdiplusBaseDelete(void* in_pVoid) { GdipFree(in_pVoid); }
+    internal static unsafe int BrushCreateSolidBrush(CBrush* self, uint crColor) { return GdiObjectAttach((CGdiObject*)self, (void*)CreateSolidBrush(crColor)); }
+    internal static unsafe Gdiplus.Status GraphicsDrawRectangle(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x, int y, int width, int height) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawRectangleI(*(int*)self, *(int*)pen, x, y, width, height); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe int PenCreatePen(CPen* self, int nPenStyle, int nWidth, tagLOGBRUSH* pLogBrush, int nStyleCount, uint* lpStyle) { return GdiObjectAttach((CGdiObject*)self, (void*)ExtCreatePen((uint)nPenStyle, (uint)nWidth, pLogBrush, (uint)nStyleCount, lpStyle)); }
+    internal static unsafe Gdiplus.Status PenSetEndCap(Gdiplus.Pen* self, Gdiplus.LineCap endCap) { Gdiplus.Status result; Gdiplus.Status status = GdipSetPenEndCap(*(int*)self, endCap); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status GraphicsDrawEllipse(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x, int y, int width, int height) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawEllipseI(*(int*)self, *(int*)pen, x, y, width, height); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
     /// <summary>
     /// Packs the colour as ARGB with alpha in the top byte; for example, a=255, r=1, g=2, b=3 gives
     /// 0xFF010203.
     /// </summary>
-    internal static unsafe Gdiplus.Color* gov(Gdiplus.Color* color, byte a, byte r, byte g, byte b) { *(int*)color = (int)((((a << 8) | r) << 8 | g) << 8 | b); return color; }
-    internal static unsafe int gow(CDC* self, int x1, int y1, int x2, int y2) { return Ellipse(*(int*)((nint)self + 4), x1, y1, x2, y2); }
-    internal static unsafe Gdiplus.Status gox(Gdiplus.Pen* self, Gdiplus.DashStyle dashStyle) { Gdiplus.Status result; Gdiplus.Status status = GdipSetPenDashStyle(*(int*)self, dashStyle); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Status goy(Gdiplus.Pen* self, float* dashArray, int count) { Gdiplus.Status result; Gdiplus.Status status = GdipSetPenDashArray(*(int*)self, dashArray, count); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Status goz(Gdiplus.Graphics* self, Gdiplus.Pen* pen, Gdiplus.RectF* rect, float startAngle, float sweepAngle) { Gdiplus.Status result; float height; float width; float top; float left; left = *(float*)rect; top = *(float*)((nint)rect + 4); width = *(float*)((nint)rect + 8); height = *(float*)((nint)rect + 12); Gdiplus.Status status = GdipDrawArc(*(int*)self, *(int*)pen, left, top, width, height, startAngle, sweepAngle); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Status gou(Gdiplus.Graphics* self, Gdiplus.Pen* pen, Gdiplus.RectF* rect) { Gdiplus.Status result; float height; float width; float top; float left; left = *(float*)rect; top = *(float*)((nint)rect + 4); width = *(float*)((nint)rect + 8); height = *(float*)((nint)rect + 12); Gdiplus.Status status = GdipDrawEllipse(*(int*)self, *(int*)pen, left, top, width, height); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.RectF* gpa(Gdiplus.RectF* self) { *(float*)((nint)self + 12) = 0f; *(float*)((nint)self + 8) = 0f; *(float*)((nint)self + 4) = 0f; *(float*)self = 0f; return self; }
-    internal static unsafe Gdiplus.Status goz(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x, int y, int width, int height, float startAngle, float sweepAngle) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawArcI(*(int*)self, *(int*)pen, x, y, width, height, startAngle, sweepAngle); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Status gpb(Gdiplus.Graphics* self, Gdiplus.Pen* pen, Gdiplus.Point* points, int count) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawCurveI(*(int*)self, *(int*)pen, points, count); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Point* gpc(Gdiplus.Point* self) { *(int*)((nint)self + 4) = 0; *(int*)self = 0; return self; }
+    internal static unsafe Gdiplus.Color* ColorConstruct(Gdiplus.Color* color, byte a, byte r, byte g, byte b) { *(int*)color = (int)((((a << 8) | r) << 8 | g) << 8 | b); return color; }
+    internal static unsafe int DcEllipse(CDC* self, int x1, int y1, int x2, int y2) { return Ellipse(*(int*)((nint)self + 4), x1, y1, x2, y2); }
+    internal static unsafe Gdiplus.Status PenSetDashStyle(Gdiplus.Pen* self, Gdiplus.DashStyle dashStyle) { Gdiplus.Status result; Gdiplus.Status status = GdipSetPenDashStyle(*(int*)self, dashStyle); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status PenSetDashPattern(Gdiplus.Pen* self, float* dashArray, int count) { Gdiplus.Status result; Gdiplus.Status status = GdipSetPenDashArray(*(int*)self, dashArray, count); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status GraphicsDrawArc(Gdiplus.Graphics* self, Gdiplus.Pen* pen, Gdiplus.RectF* rect, float startAngle, float sweepAngle) { Gdiplus.Status result; float height; float width; float top; float left; left = *(float*)rect; top = *(float*)((nint)rect + 4); width = *(float*)((nint)rect + 8); height = *(float*)((nint)rect + 12); Gdiplus.Status status = GdipDrawArc(*(int*)self, *(int*)pen, left, top, width, height, startAngle, sweepAngle); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status GraphicsDrawEllipse(Gdiplus.Graphics* self, Gdiplus.Pen* pen, Gdiplus.RectF* rect) { Gdiplus.Status result; float height; float width; float top; float left; left = *(float*)rect; top = *(float*)((nint)rect + 4); width = *(float*)((nint)rect + 8); height = *(float*)((nint)rect + 12); Gdiplus.Status status = GdipDrawEllipse(*(int*)self, *(int*)pen, left, top, width, height); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.RectF* RectFConstruct(Gdiplus.RectF* self) { *(float*)((nint)self + 12) = 0f; *(float*)((nint)self + 8) = 0f; *(float*)((nint)self + 4) = 0f; *(float*)self = 0f; return self; }
+    internal static unsafe Gdiplus.Status GraphicsDrawArc(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x, int y, int width, int height, float startAngle, float sweepAngle) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawArcI(*(int*)self, *(int*)pen, x, y, width, height, startAngle, sweepAngle); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status GraphicsDrawCurve(Gdiplus.Graphics* self, Gdiplus.Pen* pen, Gdiplus.Point* points, int count) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawCurveI(*(int*)self, *(int*)pen, points, count); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Point* GdiplusPointConstruct(Gdiplus.Point* self) { *(int*)((nint)self + 4) = 0; *(int*)self = 0; return self; }
     internal static unsafe tagRECT* gpd(CRect* self) { return (tagRECT*)self; }
-    internal static unsafe void gpe(CRect* self, int x1, int y1, int x2, int y2) { SetRect((tagRECT*)self, x1, y1, x2, y2); }
-    internal static unsafe Gdiplus.Status gpg(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x1, int y1, int x2, int y2) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawLineI(*(int*)self, *(int*)pen, x1, y1, x2, y2); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
-    internal static unsafe Gdiplus.Status gph(Gdiplus.Pen* self, Gdiplus.Color* color) { Gdiplus.Status result; uint argb = (uint)(*(int*)color); Gdiplus.Status status = GdipSetPenColor(*(int*)self, argb); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe void RectSetRect(CRect* self, int x1, int y1, int x2, int y2) { SetRect((tagRECT*)self, x1, y1, x2, y2); }
+    internal static unsafe Gdiplus.Status GraphicsDrawLine(Gdiplus.Graphics* self, Gdiplus.Pen* pen, int x1, int y1, int x2, int y2) { Gdiplus.Status result; Gdiplus.Status status = GdipDrawLineI(*(int*)self, *(int*)pen, x1, y1, x2, y2); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
+    internal static unsafe Gdiplus.Status PenSetColor(Gdiplus.Pen* self, Gdiplus.Color* color) { Gdiplus.Status result; uint argb = (uint)(*(int*)color); Gdiplus.Status status = GdipSetPenColor(*(int*)self, argb); if (status != Gdiplus.Status.Ok) { *(int*)((nint)self + 4) = (int)status; result = status; } else result = Gdiplus.Status.Ok; return result; }
     /// <summary>
     /// Turns a COLORREF (0x00BBGGRR) into opaque ARGB by swapping the red and blue bytes and
     /// setting alpha to 255. For example, 0x000000FF (red) becomes 0xFFFF0000.
     /// </summary>
-    internal static unsafe void gpi(Gdiplus.Color* self, uint rgb) { *(int*)self = (((((byte)rgb | -256) << 8) | (byte)((ushort)rgb >>> 8)) << 8) | (byte)(rgb >> 16); }
-    internal static unsafe CRect* gnx(CRect* self) { *(int*)self = 0; *(int*)((nint)self + 4) = 0; *(int*)((nint)self + 8) = 0; *(int*)((nint)self + 12) = 0; return self; }
-    internal static unsafe CSize* gpk(CSize* self) { *(int*)self = 0; *(int*)((nint)self + 4) = 0; return self; }
-    internal static unsafe void gpl(Gdiplus.Pen* self) { GdipDeletePen(*(int*)self); }
-    internal static unsafe Gdiplus.Color* gov(Gdiplus.Color* self, uint argb) { *(int*)self = (int)argb; return self; }
+    internal static unsafe void ColorSetFromCOLORREF(Gdiplus.Color* self, uint rgb) { *(int*)self = (((((byte)rgb | -256) << 8) | (byte)((ushort)rgb >>> 8)) << 8) | (byte)(rgb >> 16); }
+    internal static unsafe CRect* RectConstruct(CRect* self) { *(int*)self = 0; *(int*)((nint)self + 4) = 0; *(int*)((nint)self + 8) = 0; *(int*)((nint)self + 12) = 0; return self; }
+    internal static unsafe CSize* SizeConstruct(CSize* self) { *(int*)self = 0; *(int*)((nint)self + 4) = 0; return self; }
+    internal static unsafe void GdiplusPenDestroy(Gdiplus.Pen* self) { GdipDeletePen(*(int*)self); }
+    internal static unsafe Gdiplus.Color* ColorConstruct(Gdiplus.Color* self, uint argb) { *(int*)self = (int)argb; return self; }
     /// <summary>
     /// The pen handle is zeroed first so that a failed create leaves a null handle. The create
     /// status is stored in the last-status field.
     /// </summary>
-    internal static unsafe Gdiplus.Pen* gpm(Gdiplus.Pen* self, Gdiplus.Color* color, float width) { *(int*)self = 0; uint argb = (uint)(*(int*)color); *(int*)((nint)self + 4) = (int)GdipCreatePen1(argb, width, Gdiplus.Unit.UnitWorld, (Gdiplus.GpPen**)self); return self; }
-    internal static unsafe int gpn(CDC* self, int x, int y, uint crColor) { return SetPixelV(*(int*)((nint)self + 4), x, y, crColor); }
+    internal static unsafe Gdiplus.Pen* GdiplusPenConstruct(Gdiplus.Pen* self, Gdiplus.Color* color, float width) { *(int*)self = 0; uint argb = (uint)(*(int*)color); *(int*)((nint)self + 4) = (int)GdipCreatePen1(argb, width, Gdiplus.Unit.UnitWorld, (Gdiplus.GpPen**)self); return self; }
+    internal static unsafe int DcSetPixelV(CDC* self, int x, int y, uint crColor) { return SetPixelV(*(int*)((nint)self + 4), x, y, crColor); }
     /// <summary>
     /// A null CDC gives a null HDC instead of being dereferenced.
     /// </summary>
-    internal static unsafe HDC__* gpo(CDC* self) { int handle; if (self == null) handle = 0; else handle = *(int*)((nint)self + 4); return (HDC__*)handle; }
+    internal static unsafe HDC__* DcGetSafeHdc(CDC* self) { int handle; if (self == null) handle = 0; else handle = *(int*)((nint)self + 4); return (HDC__*)handle; }
     /// <summary>
     /// A null source DC is passed as a null HDC, which suits raster operations that use no source.
     /// </summary>
-    internal static unsafe int gpp(CDC* self, int x, int y, int nWidth, int nHeight, CDC* pSrcDC, int xSrc, int ySrc, uint dwRop) { HDC__* sourceHdc; if (pSrcDC == null) sourceHdc = null; else sourceHdc = (HDC__*)(*(int*)((nint)pSrcDC + 4)); return BitBlt(*(int*)((nint)self + 4), x, y, nWidth, nHeight, sourceHdc, xSrc, ySrc, dwRop); }
+    internal static unsafe int DcBitBlt(CDC* self, int x, int y, int nWidth, int nHeight, CDC* pSrcDC, int xSrc, int ySrc, uint dwRop) { HDC__* sourceHdc; if (pSrcDC == null) sourceHdc = null; else sourceHdc = (HDC__*)(*(int*)((nint)pSrcDC + 4)); return BitBlt(*(int*)((nint)self + 4), x, y, nWidth, nHeight, sourceHdc, xSrc, ySrc, dwRop); }
     /// <summary>
     /// Sets opaque black, which is ARGB 0xFF000000.
     /// </summary>
-    internal static unsafe Gdiplus.Color* gov(Gdiplus.Color* self) { *(int*)self = -16777216; return self; }
-    internal static unsafe void gpq(Gdiplus.Graphics* self) { GdipDeleteGraphics(*(int*)self); }
-    internal static unsafe CPoint* gnf(CPoint* self) { *(int*)self = 0; *(int*)((nint)self + 4) = 0; return self; }
-    internal static unsafe int gpx(CDC* self, int x1, int y1, int x2, int y2) { return Rectangle(*(int*)((nint)self + 4), x1, y1, x2, y2); }
+    internal static unsafe Gdiplus.Color* ColorConstruct(Gdiplus.Color* self) { *(int*)self = -16777216; return self; }
+    internal static unsafe void GraphicsDestroy(Gdiplus.Graphics* self) { GdipDeleteGraphics(*(int*)self); }
+    internal static unsafe CPoint* PointConstruct(CPoint* self) { *(int*)self = 0; *(int*)((nint)self + 4) = 0; return self; }
+    internal static unsafe int DcRectangle(CDC* self, int x1, int y1, int x2, int y2) { return Rectangle(*(int*)((nint)self + 4), x1, y1, x2, y2); }
     /// <summary>
     /// A null object gives a null handle.
     /// </summary>
-    internal static unsafe void* gpz(CGdiObject* self) { int handle; if (self == null) handle = 0; else handle = *(int*)((nint)self + 4); return (void*)handle; }
-    internal static unsafe int gos(CPen* self, int nPenStyle, int nWidth, uint crColor) { return kzh((CGdiObject*)self, (void*)CreatePen(nPenStyle, nWidth, crColor)); }
+    internal static unsafe void* GdiObjectGetSafeHandle(CGdiObject* self) { int handle; if (self == null) handle = 0; else handle = *(int*)((nint)self + 4); return (void*)handle; }
+    internal static unsafe int PenCreatePen(CPen* self, int nPenStyle, int nWidth, uint crColor) { return GdiObjectAttach((CGdiObject*)self, (void*)CreatePen(nPenStyle, nWidth, crColor)); }
     internal static unsafe AFX_MSGMAP* gqj(CColorBtn* self) { return gqk(); }
     internal static unsafe void gqo(CColorBtn* self, CWnd* pWnd) { *(int*)((nint)self + 124) = (int)pWnd; }
-    internal static unsafe int gqp(CWnd* self, uint message, uint wParam, int lParam) { return PostMessageA(*(int*)((nint)self + 32), message, wParam, lParam); }
-    internal static unsafe void gqq(CWnd* self, tagRECT* lpRect) { GetWindowRect(*(int*)((nint)self + 32), lpRect); }
-    internal static unsafe int gpx(CDC* self, tagRECT* lpRect) { return Rectangle(*(int*)((nint)self + 4), *(int*)lpRect, *(int*)((nint)lpRect + 4), *(int*)((nint)lpRect + 8), *(int*)((nint)lpRect + 12)); }
+    internal static unsafe int WndPostMessage(CWnd* self, uint message, uint wParam, int lParam) { return PostMessageA(*(int*)((nint)self + 32), message, wParam, lParam); }
+    internal static unsafe void WndGetWindowRect(CWnd* self, tagRECT* lpRect) { GetWindowRect(*(int*)((nint)self + 32), lpRect); }
+    internal static unsafe int DcRectangle(CDC* self, tagRECT* lpRect) { return Rectangle(*(int*)((nint)self + 4), *(int*)lpRect, *(int*)((nint)lpRect + 4), *(int*)((nint)lpRect + 8), *(int*)((nint)lpRect + 12)); }
     internal static unsafe void gqu(CColorSetDlg* self) { kxr((CDialog*)self); }
     /// <summary>
     /// Each channel edit is checked against the range 0..255 straight after its exchange, so a bad
@@ -100,25 +100,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void gqv(CColorSetDlg* self, CDataExchange* pDX) { CColorSetDlg* redField; CColorSetDlg* greenField; CColorSetDlg* blueField = (CColorSetDlg*)((nint)self + 396); DDX_Text(pDX, 32813, (int*)((nint)self + 396)); DDV_MinMaxInt(pDX, *(int*)blueField, 0, 255); greenField = (CColorSetDlg*)((nint)self + 400); DDX_Text(pDX, 32812, (int*)((nint)self + 400)); DDV_MinMaxInt(pDX, *(int*)greenField, 0, 255); redField = (CColorSetDlg*)((nint)self + 404); DDX_Text(pDX, 32815, (int*)((nint)self + 404)); DDV_MinMaxInt(pDX, *(int*)redField, 0, 255); }
     internal static unsafe AFX_MSGMAP* gqw(CColorSetDlg* self) { return gqx(); }
-    internal static unsafe int gqz(CColorSetDlg* self) { kzt((CDialog*)self); return 1; }
+    internal static unsafe int gqz(CColorSetDlg* self) { DialogOnInitDialog((CDialog*)self); return 1; }
     internal static unsafe void gra(CColorSetDlg* self) { *(int*)((nint)self + 172) = -1; }
     /// <summary>
     /// Closes the dialog after focus leaves it by posting WM_COMMAND with id 2, which is IDCANCEL.
     /// </summary>
-    internal static unsafe void grd(CColorSetDlg* self, CWnd* pNewWnd) { kzq((CWnd*)self); PostMessageA(*(int*)((nint)self + 32), 273u, 2u, 0); }
+    internal static unsafe void grd(CColorSetDlg* self, CWnd* pNewWnd) { WndDefault((CWnd*)self); PostMessageA(*(int*)((nint)self + 32), 273u, 2u, 0); }
     /// <summary>
     /// The low byte of a COLORREF is red and the high byte is blue, which is why the bytes go to
     /// 404, 400 and 396. The palette loop stops at the first exact match. When no palette entry
     /// matches, the selected index keeps its previous value.
     /// </summary>
     internal static unsafe void grh(CColorSetDlg* self, uint color) { *(int*)((nint)self + 404) = (byte)color; *(int*)((nint)self + 400) = (byte)((ushort)color >>> 8); *(int*)((nint)self + 396) = (byte)(color >> 16); int index = 0; CColorSetDlg* entry = (CColorSetDlg*)((nint)self + 232); while (index < *(int*)((nint)self + 152)) { if ((int)color == *(int*)entry) { *(int*)((nint)self + 168) = index; break; } ++index; entry = (CColorSetDlg*)((nint)entry + 4); } }
-    internal static unsafe int grj(CColorSetDlg* self, tagCREATESTRUCTA* cs) { return kzp((CWnd*)self, cs); }
-    internal static unsafe int grl(CFont* self, tagLOGFONTA* lpLogFont) { return kzh((CGdiObject*)self, (void*)CreateFontIndirectA(lpLogFont)); }
+    internal static unsafe int grj(CColorSetDlg* self, tagCREATESTRUCTA* cs) { return WndPreCreateWindow((CWnd*)self, cs); }
+    internal static unsafe int FontCreateFontIndirect(CFont* self, tagLOGFONTA* lpLogFont) { return GdiObjectAttach((CGdiObject*)self, (void*)CreateFontIndirectA(lpLogFont)); }
     /// <summary>
     /// The insets are negated, so positive x and y shrink the rectangle on each side.
     /// </summary>
-    internal static unsafe void grm(CRect* self, int x, int y) { InflateRect((tagRECT*)self, -x, -y); }
-    internal static unsafe int gro(CDialog* self, uint nIDTemplate, CWnd* pParentWnd) { return gro(self, (ushort)nIDTemplate, pParentWnd); }
+    internal static unsafe void RectDeflateRect(CRect* self, int x, int y) { InflateRect((tagRECT*)self, -x, -y); }
+    internal static unsafe int DialogCreate(CDialog* self, uint nIDTemplate, CWnd* pParentWnd) { return DialogCreate(self, (ushort)nIDTemplate, pParentWnd); }
     internal static unsafe CRuntimeClass* grq() { return lab(); }
     /// <summary>
     /// Offsets are limited to -10000..10000 and the angle to -360..360 degrees, before any scaling
@@ -130,7 +130,7 @@ internal partial class Module1
         // The dialog values are changed only when the data exchange succeeds, so an out-of-range
         // entry leaves the document untouched. The entered x and y are divided by the view scale
         // first, which puts them in document units before they are applied.
-        if (kyx((CWnd*)self, 1) != 0)
+        if (UpdateData((CWnd*)self, 1) != 0)
         {
             *(float*)((nint)self + 184) = (float)(*(float*)((nint)self + 184) / *(double*)((nint)pView + 172760));
             *(float*)((nint)self + 188) = (float)(*(float*)((nint)self + 188) / *(double*)((nint)pView + 172760));
@@ -241,8 +241,8 @@ internal partial class Module1
     /// <summary>
     /// Reads the radios before disabling the control at 264; gsi enables it again.
     /// </summary>
-    internal static unsafe void gsh(CDialog_digit* self) { kyx((CWnd*)self, 1); kxm((CWnd*)((nint)self + 264), 0); }
-    internal static unsafe void gsi(CDialog_digit* self) { kyx((CWnd*)self, 1); kxm((CWnd*)((nint)self + 264), 1); }
+    internal static unsafe void gsh(CDialog_digit* self) { UpdateData((CWnd*)self, 1); WndEnableWindow((CWnd*)((nint)self + 264), 0); }
+    internal static unsafe void gsi(CDialog_digit* self) { UpdateData((CWnd*)self, 1); WndEnableWindow((CWnd*)((nint)self + 264), 1); }
     internal static unsafe void gso(CDialog_hide* self, CDataExchange* pDX) { DDX_Text(pDX, 1166, (uint*)((nint)self + 184)); DDX_Text(pDX, 1168, (int*)((nint)self + 188)); DDX_Text(pDX, 1169, (int*)((nint)self + 192)); DDX_Check(pDX, 1316, (int*)((nint)self + 196)); DDX_Check(pDX, 1317, (int*)((nint)self + 200)); DDX_Check(pDX, 1318, (int*)((nint)self + 208)); DDX_Check(pDX, 1635, (int*)((nint)self + 204)); }
     internal static unsafe AFX_MSGMAP* gsp(CDialog_hide* self) { return gsq(); }
     /// <summary>
@@ -250,7 +250,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void gst(CDialog_hide* self) { CEvriRelView* toggleField = (CEvriRelView*)((nint)pView + 173492); int toggled = *(int*)toggleField == 0 ? 1 : 0; *(int*)toggleField = toggled; }
     internal static unsafe void gsz(CDialog_image* self, CDataExchange* pDX) { DDX_Control(pDX, 1173, (CWnd*)((nint)self + 164)); DDX_Control(pDX, 1318, (CWnd*)((nint)self + 280)); DDX_Control(pDX, 1211, (CWnd*)((nint)self + 396)); DDX_Control(pDX, 1316, (CWnd*)((nint)self + 512)); DDX_Text(pDX, 1167, (uint*)((nint)self + 628)); DDX_Check(pDX, 1175, (int*)((nint)self + 632)); DDX_Text(pDX, 1324, (uint*)((nint)self + 636)); DDX_Check(pDX, 1176, (int*)((nint)self + 640)); DDX_Check(pDX, 1177, (int*)((nint)self + 644)); DDX_Check(pDX, 1088, (int*)((nint)self + 648)); }
-    internal static unsafe int gte(CSliderCtrl* self) { return SendMessageA(*(int*)((nint)self + 32), 1024u, 0u, 0); }
+    internal static unsafe int SliderCtrlGetPos(CSliderCtrl* self) { return SendMessageA(*(int*)((nint)self + 32), 1024u, 0u, 0); }
     internal static unsafe CRuntimeClass* gtg() { return lab(); }
     internal static unsafe AFX_MSGMAP* gtm(CDialog_input* self) { return gtn(); }
     internal static unsafe void gtv(CDialog_line_rotate* self) { kxr((CDialog*)self); }
@@ -259,12 +259,12 @@ internal partial class Module1
     /// while check 1439 is set.
     /// </summary>
     internal static unsafe void gtw(CDialog_line_rotate* self, CDataExchange* pDX) { DDX_Check(pDX, 1439, (int*)((nint)self + 148)); DDX_Check(pDX, 1440, (int*)((nint)self + 152)); CDialog_line_rotate* angleField = (CDialog_line_rotate*)((nint)self + 160); DDX_Text(pDX, 1438, (double*)((nint)self + 160)); DDV_MinMaxDouble(pDX, (double*)angleField, -360.0, 360.0); DDX_Text(pDX, 1123, (double*)((nint)self + 168)); }
-    internal static unsafe int gty(CDialog_line_rotate* self) { kzt((CDialog*)self); g_SetDialogStrings((CDialog*)self, 522u); return 1; }
+    internal static unsafe int gty(CDialog_line_rotate* self) { DialogOnInitDialog((CDialog*)self); g_SetDialogStrings((CDialog*)self, 522u); return 1; }
     /// <summary>
     /// Reads the dialog state first, so the enable state follows the checkbox that was just
     /// clicked.
     /// </summary>
-    internal static unsafe void gtz(CDialog_line_rotate* self) { kyx((CWnd*)self, 1); if (*(int*)((nint)self + 148) != 0) kxm(lag((CWnd*)self, 1123), 1); else kxm(lag((CWnd*)self, 1123), 0); }
+    internal static unsafe void gtz(CDialog_line_rotate* self) { UpdateData((CWnd*)self, 1); if (*(int*)((nint)self + 148) != 0) WndEnableWindow(GetDlgItem((CWnd*)self, 1123), 1); else WndEnableWindow(GetDlgItem((CWnd*)self, 1123), 0); }
     /// <summary>
     /// The four integer fields are validated to 0..99 only after all text fields have been
     /// exchanged. The value at 620 is not range-checked.
@@ -339,7 +339,7 @@ internal partial class Module1
         }
         guj(self);
     }
-    internal static unsafe int gup(CListCtrl* self, int nItem, sbyte* lpszItem) { return gup(self, 1u, nItem, lpszItem, 0u, 0u, 0, 0); }
-    internal static unsafe int guq(CListCtrl* self) { return SendMessageA(*(int*)((nint)self + 32), 4105u, 0u, 0); }
-    internal static unsafe int gur(CTabCtrl* self, int nItem) { return SendMessageA(*(int*)((nint)self + 32), 4876u, (uint)nItem, 0); }
+    internal static unsafe int ListCtrlInsertItem(CListCtrl* self, int nItem, sbyte* lpszItem) { return ListCtrlInsertItem(self, 1u, nItem, lpszItem, 0u, 0u, 0, 0); }
+    internal static unsafe int ListCtrlDeleteAllItems(CListCtrl* self) { return SendMessageA(*(int*)((nint)self + 32), 4105u, 0u, 0); }
+    internal static unsafe int TabCtrlSetCurSel(CTabCtrl* self, int nItem) { return SendMessageA(*(int*)((nint)self + 32), 4876u, (uint)nItem, 0); }
 }

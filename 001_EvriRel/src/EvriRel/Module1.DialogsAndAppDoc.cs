@@ -70,7 +70,7 @@ namespace EvriRel
 
         internal static CMenu CMenu_GetSubMenu(CMenu menu, int nPos)
         {
-            return lcs(GetSubMenu(menu.m_hMenu, nPos));
+            return MenuFromHandle(GetSubMenu(menu.m_hMenu, nPos));
         }
 
 
@@ -79,7 +79,7 @@ namespace EvriRel
             // The resource ID is cut to 16 bits, as an integer resource name requires. Type 4 is
             // RT_MENU.
             ushort id = (ushort)nIDResource;
-            return lcf(menu, LoadMenuW(AfxFindResourceHandle(id, 4), id));
+            return MenuAttach(menu, LoadMenuW(AfxFindResourceHandle(id, 4), id));
         }
 
 
@@ -113,7 +113,7 @@ namespace EvriRel
         {
             ushort id = (ushort)nIDResource;
             // Type 2 is RT_BITMAP.
-            return kzh(bitmap, LoadBitmapW(AfxFindResourceHandle(id, 2), id));
+            return GdiObjectAttach(bitmap, LoadBitmapW(AfxFindResourceHandle(id, 2), id));
         }
 
 
@@ -182,57 +182,57 @@ namespace EvriRel
             // enabled only when the format is not 1 and the comma option is on.
             if (dialog.m_outCurveFormat == 1)
             {
-                kxm(lag(dialog, 1501), 0);
-                kxm(lag(dialog, 1502), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1501), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1502), 0);
             }
             if (dialog.m_outCurveFormat != 1 && dialog.m_comma != 0)
             {
-                kxm(lag(dialog, 1344), 1);
-                kxm(lag(dialog, 1346), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1344), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1346), 1);
             }
             else
             {
-                kxm(lag(dialog, 1344), 0);
-                kxm(lag(dialog, 1346), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1344), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1346), 0);
             }
 
             // The unit choice switches between two control groups. Exactly one group is enabled at
             // a time.
             if (dialog.m_unit_cad == 0)
             {
-                kxm(lag(dialog, 1064), 1);
-                kxm(lag(dialog, 1065), 1);
-                kxm(lag(dialog, 1117), 1);
-                kxm(lag(dialog, 1612), 1);
-                kxm(lag(dialog, 1613), 1);
-                kxm(lag(dialog, 1610), 1);
-                kxm(lag(dialog, 1611), 1);
-                kxm(lag(dialog, 1607), 1);
-                kxm(lag(dialog, 1608), 1);
-                kxm(lag(dialog, 1609), 1);
-                kxm(lag(dialog, 1118), 0);
-                kxm(lag(dialog, 1137), 0);
-                kxm(lag(dialog, 1618), 0);
-                kxm(lag(dialog, 1616), 0);
-                kxm(lag(dialog, 1617), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1064), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1065), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1117), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1612), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1613), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1610), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1611), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1607), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1608), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1609), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1118), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1137), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1618), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1616), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1617), 0);
             }
             else
             {
-                kxm(lag(dialog, 1064), 0);
-                kxm(lag(dialog, 1065), 0);
-                kxm(lag(dialog, 1117), 0);
-                kxm(lag(dialog, 1612), 0);
-                kxm(lag(dialog, 1613), 0);
-                kxm(lag(dialog, 1610), 0);
-                kxm(lag(dialog, 1611), 0);
-                kxm(lag(dialog, 1607), 0);
-                kxm(lag(dialog, 1608), 0);
-                kxm(lag(dialog, 1609), 0);
-                kxm(lag(dialog, 1118), 1);
-                kxm(lag(dialog, 1137), 1);
-                kxm(lag(dialog, 1618), 1);
-                kxm(lag(dialog, 1616), 1);
-                kxm(lag(dialog, 1617), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1064), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1065), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1117), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1612), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1613), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1610), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1611), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1607), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1608), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1609), 0);
+                WndEnableWindow(GetDlgItem(dialog, 1118), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1137), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1618), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1616), 1);
+                WndEnableWindow(GetDlgItem(dialog, 1617), 1);
             }
         }
 
@@ -240,21 +240,21 @@ namespace EvriRel
         internal static void CDialog_Option_Txt_OnChange1(CDialog_Option_Txt dialog)
         {
             // Data is saved from the controls first, so UpdateControls reads the new values.
-            kyx(dialog, 1);
+            UpdateData(dialog, 1);
             CDialog_Option_Txt_UpdateControls(dialog);
         }
 
 
         internal static void CDialog_Option_Txt_OnChange2(CDialog_Option_Txt dialog)
         {
-            kyx(dialog, 1);
+            UpdateData(dialog, 1);
             CDialog_Option_Txt_UpdateControls(dialog);
         }
 
 
         internal static void CDialog_Option_Txt_OnChange3(CDialog_Option_Txt dialog)
         {
-            kyx(dialog, 1);
+            UpdateData(dialog, 1);
             CDialog_Option_Txt_UpdateControls(dialog);
         }
 
@@ -298,7 +298,7 @@ namespace EvriRel
         internal static void CDialog_probe_OnTimer(CDialog_probe dialog, uint nIDEvent)
         {
             hzj(dialog);
-            kzq(dialog);
+            WndDefault(dialog);
         }
 
 
@@ -323,7 +323,7 @@ namespace EvriRel
             for (int i = 0; i < 5; i++)
                 glDeleteLists((uint)(int)dialog.gllGroup[i], 1);
             DeleteObject((IntPtr)dialog.m_Brush_bg);
-            return ldh(dialog);
+            return WndDestroyWindow(dialog);
         }
 
 
@@ -355,16 +355,16 @@ namespace EvriRel
         internal static void CDialog_probe_OnRadioFlip(CDialog_probe dialog)
         {
             // Saving first keeps other fields current before m_flip is forced to 1.
-            kyx(dialog, 1);
+            UpdateData(dialog, 1);
             dialog.m_flip = 1;
-            kyj(lag(dialog, 1397), 0);
+            WndShowWindow(GetDlgItem(dialog, 1397), 0);
         }
 
 
         internal static void CDialog_probe_OnRadioNormal(CDialog_probe dialog)
         {
-            kyx(dialog, 1);
-            kyj(lag(dialog, 1397), 5);
+            UpdateData(dialog, 1);
+            WndShowWindow(GetDlgItem(dialog, 1397), 5);
         }
 
 
@@ -487,9 +487,9 @@ namespace EvriRel
             // arrive before the tooltip window does.
             if (view_create != 0 && pMainFrame != null && pMainFrame->m_hWnd != 0)
             {
-                kmd(pMainFrame->m_toolTip, pMsg);
+                PPToolTipRelayEvent(pMainFrame->m_toolTip, pMsg);
             }
-            return lbm(dialog, pMsg);
+            return DialogExPreTranslateMessage(dialog, pMsg);
         }
 
 
@@ -585,14 +585,14 @@ namespace EvriRel
 
         internal static void CDialog_Tolerance_OnCheckIn(CDialog_Tolerance dialog)
         {
-            kyx(dialog, 1);
+            UpdateData(dialog, 1);
             ict(dialog);
         }
 
 
         internal static void CDialog_Tolerance_OnCheckOut(CDialog_Tolerance dialog)
         {
-            kyx(dialog, 1);
+            UpdateData(dialog, 1);
             ict(dialog);
         }
 
@@ -674,9 +674,9 @@ namespace EvriRel
         {
             if (view_create != 0 && pMainFrame != null && pMainFrame->m_hWnd != 0)
             {
-                kmd(pMainFrame->m_toolTip, pMsg);
+                PPToolTipRelayEvent(pMainFrame->m_toolTip, pMsg);
             }
-            return lbm(dialog, pMsg);
+            return DialogExPreTranslateMessage(dialog, pMsg);
         }
 
 
@@ -725,15 +725,15 @@ namespace EvriRel
 
         internal static tolerance tolerance_Assign(tolerance target, tolerance source)
         {
-            // The fields are copied one by one, with the name and text going through kxk. target
+            // The fields are copied one by one, with the name and text going through StringAssign. target
             // is returned for chaining.
             target.m_one = source.m_one;
-            kxk(target.m_name, source.m_name);
+            StringAssign(target.m_name, source.m_name);
             target.m_two = source.m_two;
             target.m_no_left = source.m_no_left;
             target.m_no_right = source.m_no_right;
             target.m_no_height = source.m_no_height;
-            kxk(target.m_text, source.m_text);
+            StringAssign(target.m_text, source.m_text);
             target.m_flag = source.m_flag;
             return target;
         }
@@ -743,7 +743,7 @@ namespace EvriRel
         {
             if (pView != null)
             {
-                kxt(pView);
+                WndSetFocus(pView);
                 SPC_Dialog_SetFocus();
             }
         }
@@ -779,15 +779,15 @@ namespace EvriRel
 
         internal static void CDialog_video_OnKeyDown(CDialog_video dialog, uint nChar, uint nRepCnt, uint nFlags)
         {
-            // A key press sets m_suppress_zoom on the shared view before kzq runs.
+            // A key press sets m_suppress_zoom on the shared view before WndDefault runs.
             pView->m_suppress_zoom = 1;
-            kzq(dialog);
+            WndDefault(dialog);
         }
 
 
         internal static int CDialog_video_OnInitDialog(CDialog_video dialog)
         {
-            kzt(dialog);
+            DialogOnInitDialog(dialog);
             return 1;
         }
 
@@ -856,7 +856,7 @@ namespace EvriRel
 
         internal static int CDlg_tolinput_OnInitDialog(CDlg_tolinput dialog)
         {
-            kzt(dialog);
+            DialogOnInitDialog(dialog);
             g_SetDialogStrings(dialog, 265u);
             // The proportion as shown on open is kept, so later handlers can compare against it.
             dialog.m_proportionValue_old = dialog.m_proportionValue;
@@ -1061,7 +1061,7 @@ namespace EvriRel
 
         internal static void headpoint_Destruct(headpoint point)
         {
-            kys(point.m_ecp);
+            StringDestroy(point.m_ecp);
         }
 
 

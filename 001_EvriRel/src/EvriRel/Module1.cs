@@ -35,12 +35,12 @@ namespace EvriRel
 
         internal static unsafe void DestroyPointLink(pointlink* link)
         {
-            kys((ATL.bm*)((IntPtr)link + 40));
+            StringDestroy((ATL.bm*)((IntPtr)link + 40));
         }
 
         internal static unsafe void DestroyPoint3DLink(my3dpointlink* link)
         {
-            kys((ATL.bm*)((IntPtr)link + 20));
+            StringDestroy((ATL.bm*)((IntPtr)link + 20));
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace EvriRel
         {
             if (gle(pView, 6) > 0)
             {
-                jpy((CButtonST*)((IntPtr)dialog + 1744), 221, -2, 2u);
+                ButtonSTSetIcon((CButtonST*)((IntPtr)dialog + 1744), 221, -2, 2u);
                 gkm(pView);
                 *(int*)((IntPtr)pView + 168400) = 0;
             }
@@ -246,7 +246,7 @@ namespace EvriRel
             int saved = *(int*)ptr;
             *(int*)ptr = 0;
             *(int*)((IntPtr)pView + 172612) = 0;
-            jpy((CButtonST*)((IntPtr)dialog + 1744), 221, -2, 2u);
+            ButtonSTSetIcon((CButtonST*)((IntPtr)dialog + 1744), 221, -2, 2u);
             *(short*)((IntPtr)pView + 168412) = unchecked((short)65535);
             gkp(pView);
             UpdateProgramButtons(dialog);
@@ -276,7 +276,7 @@ namespace EvriRel
             uint count = 4u;
             do
             {
-                kxk((ATL.bm*)field, (ATL.bm*)((IntPtr)field + distance));
+                StringAssign((ATL.bm*)field, (ATL.bm*)((IntPtr)field + distance));
                 field = (autostep*)((IntPtr)field + 4);
                 count -= 1u;
             }
@@ -328,49 +328,49 @@ namespace EvriRel
                 // the group at 304, 6784 and 8224 and disables 1744 and 7504, and 1 or 2 enables
                 // the button at 1024.
                 int enableButton1 = ((*(int*)((IntPtr)pView + 168396) == 0) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 4624), enableButton1);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 4624), enableButton1);
                 int enableButton2 = ((*(int*)((IntPtr)pView + 168396) == 0) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 3904), enableButton2);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 3904), enableButton2);
                 int enableButton3 = ((*(int*)((IntPtr)pView + 168396) == 0) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 3184), enableButton3);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 3184), enableButton3);
                 int enableButton4 = 0;
                 if (*(int*)((IntPtr)pView + 168396) == 0 || 3 == *(int*)((IntPtr)pView + 168396))
                 {
                     enableButton4 = 1;
                 }
-                kxm((CWnd*)((IntPtr)dialog + 2464), enableButton4);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 2464), enableButton4);
                 int enableButton5 = ((3 != *(int*)((IntPtr)pView + 168396)) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 1744), enableButton5);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 1744), enableButton5);
                 int enableButton6 = 0;
                 if (*(int*)((IntPtr)pView + 168396) == 2 || *(int*)((IntPtr)pView + 168396) == 1)
                 {
                     enableButton6 = 1;
                 }
-                kxm((CWnd*)((IntPtr)dialog + 1024), enableButton6);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 1024), enableButton6);
                 int enableButton7 = ((*(int*)((IntPtr)pView + 168396) == 3) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 304), enableButton7);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 304), enableButton7);
                 int enableButton8 = ((3 != *(int*)((IntPtr)pView + 168396)) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 7504), enableButton8);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 7504), enableButton8);
                 int enableButton9 = ((*(int*)((IntPtr)pView + 168396) == 3) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 6784), enableButton9);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 6784), enableButton9);
                 int enableButton10 = ((*(int*)((IntPtr)pView + 168396) == 3) ? 1 : 0);
-                kxm((CWnd*)((IntPtr)dialog + 8224), enableButton10);
-                jqa((CButtonST*)((IntPtr)dialog + 4624), 0, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 3904), 0, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 3184), 0, 1);
+                WndEnableWindow((CWnd*)((IntPtr)dialog + 8224), enableButton10);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 4624), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 3904), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 3184), 0, 1);
                 int pressed = ((*(int*)((IntPtr)pView + 168396) == 3) ? 1 : 0);
-                jqa((CButtonST*)((IntPtr)dialog + 2464), pressed, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 1744), 0, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 1024), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 2464), pressed, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 1744), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 1024), 0, 1);
                 // The button at 304 is shown pressed only while state is 3 and the toggle flag at
                 // 168404 is set.
                 int bDisable = ((*(int*)((IntPtr)pView + 168396) == 3 && *(int*)((IntPtr)pView + 168404) != 0) ? 1 : 0);
-                jqa((CButtonST*)((IntPtr)dialog + 304), bDisable, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 7504), 0, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 6784), 0, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 8224), 0, 1);
-                jqa((CButtonST*)((IntPtr)dialog + 5344), 0, 1);
-                kxt((CWnd*)pView);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 304), bDisable, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 7504), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 6784), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 8224), 0, 1);
+                ButtonSTSetCheck((CButtonST*)((IntPtr)dialog + 5344), 0, 1);
+                WndSetFocus((CWnd*)pView);
                 SPC_Dialog_SetFocus();
             }
         }
@@ -378,7 +378,7 @@ namespace EvriRel
         internal static unsafe bool StringsDiffer(ATL.bm* str1, sbyte* psz2)
         {
             int differs;
-            if (kyk(str1, psz2) == 0)
+            if (StringCompare(str1, psz2) == 0)
             {
                 differs = 0;
             }
@@ -422,7 +422,7 @@ namespace EvriRel
         internal static unsafe void RemoveAllPoints(cg* array)
         {
             cg* data = (cg*)((IntPtr)array + 4);
-            // Runs kys on the string at offset 20 in each 400-byte element before the block is
+            // Runs StringDestroy on the string at offset 20 in each 400-byte element before the block is
             // freed; count and capacity are zeroed even when no block was allocated.
             if (*(int*)data != 0)
             {
@@ -433,7 +433,7 @@ namespace EvriRel
                     int offset = 0;
                     do
                     {
-                        kys((ATL.bm*)(*(int*)data + offset + 20));
+                        StringDestroy((ATL.bm*)(*(int*)data + offset + 20));
                         index++;
                         offset += 400;
                     }
@@ -499,7 +499,7 @@ namespace EvriRel
 
         internal static unsafe bool StringsEqual(ATL.bm* str1, sbyte* psz2)
         {
-            return kyk(str1, psz2) == 0;
+            return StringCompare(str1, psz2) == 0;
         }
 
         internal static unsafe void InvalidateWindow(CWnd* window, int bErase)
@@ -509,7 +509,7 @@ namespace EvriRel
 
         internal static unsafe bool StringsEqual(ATL.bm* str1, ATL.bm* str2)
         {
-            return kyk(str1, kyt((ATL.bw*)str2)) == 0;
+            return StringCompare(str1, StringGetChars((ATL.bw*)str2)) == 0;
         }
 
         internal static unsafe int ShowMessageBox(CWnd* window, sbyte* lpszText, sbyte* lpszCaption, uint nType)
@@ -956,7 +956,7 @@ namespace EvriRel
         }
         internal static unsafe void draw_hotpoint(CDC* pDC, int X, int Y, uint color)
         {
-            kyi(pDC, X - 2, Y - 2, 5, 5, color);
+            DcFillSolidRect(pDC, X - 2, Y - 2, 5, 5, color);
         }
         /// <summary>
         /// Offsets a polyline sideways in place: each output point is the midpoint of one input
