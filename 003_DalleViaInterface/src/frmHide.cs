@@ -188,7 +188,7 @@ partial class frmHide : System.Windows.Forms.Form
         Motor m_Motor = (Motor)m_Control_Device.g_Motor;
         MotorLine m_MotorLine = (MotorLine)m_Control_Device.g_MotorLine;
 
-        DalleVia_Interface.CLR.IMotorCircle m_MotorCircle = (DalleVia_Interface.CLR.IMotorCircle)m_Control_Device.g_MotorCircle;
+        DalleVia_Interface.CLR.IMotorCircle m_MotorCircle = m_Control_Device.g_MotorCircle;
 
         m_MotorLine.g_Motor = m_Motor;
         m_MotorLine.g_MotorG02 = m_MotorCircle;

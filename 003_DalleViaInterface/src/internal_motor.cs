@@ -207,13 +207,13 @@ internal partial class Motor : IMotor
 	public virtual void joystick_enable([MarshalAs(UnmanagedType.U1)]bool IsEnable)
 	{
 		//遥控杆状态更改接口
-		bool b1 = MachinePar.Instance.IsJoystickOn;
-		bool b2 = MachinePar.Instance.par.joystick_type == 2;//连续
+		bool joystickOn = MachinePar.Instance.IsJoystickOn;
+		bool continuous = MachinePar.Instance.par.joystick_type == 2;//连续
 		// The command carries no on/off value, so it acts as a toggle. It is sent only when the
 		// requested state differs from Module1.g_joystick_enable, and only for joystick_type 2
 		// with the joystick present. Nothing here updates g_joystick_enable.
-		bool b3 = Module1.g_joystick_enable != IsEnable;
-		if (b1 && b2 && b3)
+		bool stateDiffers = Module1.g_joystick_enable != IsEnable;
+		if (joystickOn && continuous && stateDiffers)
 		{
 			byte[] SendCmd = new byte[3];
 			SendCmd[0] = (byte)'G';
@@ -232,9 +232,9 @@ internal partial class Motor : IMotor
 	public virtual void joystick_enable()
 	{
 		//遥控杆状态更改接口
-		bool b1 = MachinePar.Instance.IsJoystickOn;
-		bool b2 = MachinePar.Instance.par.joystick_type == 2;//连续
-		if (b1 && b2)
+		bool joystickOn = MachinePar.Instance.IsJoystickOn;
+		bool continuous = MachinePar.Instance.par.joystick_type == 2;//连续
+		if (joystickOn && continuous)
 		{
 			byte[] SendCmd = new byte[3];
 			SendCmd[0] = (byte)'G';

@@ -16,10 +16,10 @@ internal partial class Module1
 	internal static bool px;
 	internal static bool pz;
 	internal static bool qd;
-	internal static int qa;
-	internal static uint qh;
-	internal static unsafe delegate*<void>* qi;
-	internal static unsafe delegate*<void>* qj;
+	internal static int loadedDomainCount;
+	internal static uint __exit_list_size_m;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
 	// Camera property dialog (native globals).
 	internal static bool g_IsMarkCenterEnabled;
@@ -32,13 +32,13 @@ internal partial class Module1
 	internal static unsafe CDialog_Property* g_DlgProperty;
 
 	/// <summary>
-	/// Appends func to the module's exit list (qi begin, qj end, qh size).
+	/// Appends func to the module's exit list.
 	/// </summary>
 	internal unsafe static int _atexit_m(delegate*<void> func)
 	{
-		fixed (uint* size = &Module1.qh)
-		fixed (delegate*<void>** end = &Module1.qj)
-		fixed (delegate*<void>** begin = &Module1.qi)
+		fixed (uint* size = &Module1.__exit_list_size_m)
+		fixed (delegate*<void>** end = &Module1.__onexitend_m)
+		fixed (delegate*<void>** begin = &Module1.__onexitbegin_m)
 		{
 			return Module1._atexit_helper(func, size, end, begin);
 		}
@@ -47,12 +47,12 @@ internal partial class Module1
 	/// <summary>
 	/// The module lock: the object behind lockHandle.
 	/// </summary>
-	internal unsafe static void yk(object value)
+	internal unsafe static void SetLockObject(object value)
 	{
 		Module1.lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal unsafe static object yl()
+	internal unsafe static object GetLockObject()
 	{
 		if (Module1.lockHandle == null)
 		{
@@ -61,7 +61,7 @@ internal partial class Module1
 		return GCHandle.FromIntPtr(new IntPtr(Module1.lockHandle)).Target;
 	}
 
-	internal unsafe static void ym()
+	internal unsafe static void DestroyLock()
 	{
 		if (Module1.lockHandle != null)
 		{
@@ -72,15 +72,15 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe AFX_MSGMAP* qt();
+	internal static extern unsafe AFX_MSGMAP* CButtonST_GetThisMessageMap();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe AFX_MSGMAP* tt();
+	internal static extern unsafe AFX_MSGMAP* CDialogProof_GetThisMessageMap();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe AFX_MSGMAP* uy();
+	internal static extern unsafe AFX_MSGMAP* CDialogProperty_GetThisMessageMap();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

@@ -226,29 +226,29 @@ internal partial class Module1
 
 	// PMS motor (CDComm): position, idle state, stop and go of one axis.
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "yn", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int yn(CDComm* p0, CDComm.Motor p1);
+	internal static extern unsafe int CDCommIsIdle(CDComm* p0, CDComm.Motor p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "yo", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe double yo(CDComm* p0, CDComm.Motor p1);
+	internal static extern unsafe double CDCommGetPosition(CDComm* p0, CDComm.Motor p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "yp", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int yp(CDComm* p0, CDComm.Motor p1);
+	internal static extern unsafe int CDCommStop(CDComm* p0, CDComm.Motor p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("CDComm.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "yq", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int yq(CDComm* p0, CDComm.Motor p1, int p2);
+	internal static extern unsafe int CDCommGo(CDComm* p0, CDComm.Motor p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("CDComm.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("CDComm.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "yj", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe CDComm* yj(int port);
+	internal static extern unsafe CDComm* CDCommOpen(int port);
 
 	// USB link: the HID devices present, looked up through SetupAPI, opened as files and named by
 	// their product string.

@@ -880,7 +880,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* CButtonST_GetMessageMap(CButtonST* self)
 	{
-		return Module1.qt();
+		return Module1.CButtonST_GetThisMessageMap();
 	}
 
 	/// <summary>
@@ -1253,7 +1253,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* CDialogProof_GetMessageMap(CDialog_Proof* self)
 	{
-		return Module1.tt();
+		return Module1.CDialogProof_GetThisMessageMap();
 	}
 
 	internal unsafe static void CDialogProof_DoDataExchange(CDialog_Proof* self, CDataExchange* pDX)
@@ -1342,7 +1342,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* CDialogProperty_GetMessageMap(CDialog_Property* self)
 	{
-		return Module1.uy();
+		return Module1.CDialogProperty_GetThisMessageMap();
 	}
 
 	internal unsafe static void CDialogProperty_UpdateMarkCenterControls(CDialog_Property* self)
@@ -1414,8 +1414,8 @@ internal partial class Module1
 		}
 		int offsetX = 0;
 		int offsetY = 0;
-		double deltaX = (double)m_Image_width * 0.5 - (double)x_center;
-		double deltaY = (double)m_Image_height * 0.5 - (double)y_center;
+		double deltaX = m_Image_width * 0.5 - x_center;
+		double deltaY = m_Image_height * 0.5 - y_center;
 		// Rounding is half away from zero: 20.5 becomes 21 and -10.5 becomes -11. A centre exactly
 		// in the middle leaves the offset at 0, so nothing is cut on that axis.
 		if (deltaX > 0.0)
@@ -1579,7 +1579,7 @@ internal partial class Module1
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
 		// Carries both the first failure and the one raised while cleaning up, so neither is lost.
-		throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new ModuleLoadExceptionHandlerException(ModuleLoadException.Nested, innerException, nestedException);
 	}
 
 	[SecuritySafeCritical]
@@ -1602,7 +1602,7 @@ internal partial class Module1
 	internal static bool NeedsInitialization()
 	{
 		int result;
-		if ((Module1.xe() && !Module1.px) || (Module1.xf() && !Module1.pz && (int)Module1.__native_startup_state == 0))
+		if ((Module1.xe() && !Module1.px) || (Module1.xf() && !Module1.pz && Module1.__native_startup_state == __enative_startup_state.__uninitialized))
 		{
 			result = 1;
 		}
@@ -1696,10 +1696,10 @@ internal partial class Module1
 	internal static void DomainUnload(object source, EventArgs arguments)
 	{
 		// Interlocked.Exchange lets only the first unload event run the exit callbacks, and only
-		// after the uninitializer is registered. xy runs once the count in qa reaches zero.
+		// after the uninitializer is registered. xy runs once loadedDomainCount reaches zero.
 		if (Module1.uninitializerRegistered != 0 && Interlocked.Exchange(ref Module1.unloadStarted, 1) == 0)
 		{
-			bool lastDomain = Interlocked.Decrement(ref Module1.qa) == 0;
+			bool lastDomain = Interlocked.Decrement(ref Module1.loadedDomainCount) == 0;
 			Module1._app_exit_callback();
 			if (lastDomain)
 			{
@@ -1717,7 +1717,7 @@ internal partial class Module1
 		{
 			// Undoes the count taken in InitializeLanguageSupport. Any exception here is rethrown
 			// together with the load failure.
-			bool lastDomain = Interlocked.Decrement(ref Module1.qa) == 0;
+			bool lastDomain = Interlocked.Decrement(ref Module1.loadedDomainCount) == 0;
 			Module1.RunAppExitCallback();
 			if (lastDomain)
 			{
@@ -1752,7 +1752,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void InitializeLanguageSupport(LanguageSupport* ls)
 	{
-		bool flag = false;
+		bool counted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -1761,21 +1761,21 @@ internal partial class Module1
 			Module1.SetHandleMessage((dj*)ls, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			// The increment sits in the finally of an empty try inside a constrained region. A
-			// thread abort therefore cannot land between it and setting flag. flag then tells the
+			// thread abort therefore cannot land between it and setting counted. counted then tells the
 			// catch blocks whether the count must be undone.
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.qa);
-				flag = true;
+				Interlocked.Increment(ref Module1.loadedDomainCount);
+				counted = true;
 			}
 			Module1.xv(ls);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (counted)
 			{
 				Module1.CleanupAfterFailedLoad(ls, ex);
 			}
@@ -1785,11 +1785,11 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (counted)
 			{
 				Module1.CleanupAfterFailedLoad(ls, null);
 			}
-			throw new ModuleLoadException(Module1.GetHandleMessage((dj*)ls), (Exception)null);
+			throw new ModuleLoadException(Module1.GetHandleMessage((dj*)ls), null);
 		}
 	}
 
@@ -1839,8 +1839,7 @@ internal partial class Module1
 		// Returns the boxed GCHandle for lockHandle, or null when none is set.
 		if (Module1.lockHandle != null)
 		{
-			IntPtr pointer = new IntPtr(Module1.lockHandle);
-			return (ValueType)GCHandle.FromIntPtr(pointer);
+			return GCHandle.FromIntPtr(new IntPtr(Module1.lockHandle));
 		}
 		return null;
 	}
@@ -1851,7 +1850,7 @@ internal partial class Module1
 	internal static bool IsLockCreated()
 	{
 		int created;
-		if (Module1.yl() == null)
+		if (Module1.GetLockObject() == null)
 		{
 			created = 0;
 		}
@@ -1871,7 +1870,7 @@ internal partial class Module1
 		if (!Module1.IsLockCreated())
 		{
 			Module1.lockHandle = null;
-			Module1.yk(new object());
+			Module1.SetLockObject(new object());
 			Module1.lockRefCount = 0;
 		}
 		Module1.lockRefCount = Module1.lockRefCount + 1;
@@ -1887,7 +1886,7 @@ internal partial class Module1
 		// result.
 		if (Module1.IsLockCreated())
 		{
-			Monitor.Enter(Module1.yl());
+			Monitor.Enter(Module1.GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1901,7 +1900,7 @@ internal partial class Module1
 		bool result = false;
 		if (Module1.IsLockCreated())
 		{
-			Monitor.Exit(Module1.yl());
+			Monitor.Exit(Module1.GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1920,11 +1919,11 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void ReleaseLockReference()
 	{
-		// Each AddLockReference needs one matching call here. ym runs when the count reaches zero.
+		// Each AddLockReference needs one matching call here. DestroyLock runs when the count reaches zero.
 		Module1.lockRefCount = Module1.lockRefCount - 1;
 		if (Module1.lockRefCount == 0)
 		{
-			Module1.ym();
+			Module1.DestroyLock();
 		}
 	}
 
@@ -1936,14 +1935,13 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e)
 	{
-		bool flag = true;
 		bool registered = false;
 		if (func == null)
 		{
 			return -1;
 		}
 		// Without the lock, the list is left untouched and -1 is returned.
-		if (Module1.EnterLock() == flag)
+		if (Module1.EnterLock())
 		{
 			try
 			{
@@ -2036,14 +2034,13 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (Module1.InitializeLock() == flag)
+		if (Module1.InitializeLock())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.qi = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
-			Module1.qj = Module1.qi;
-			Module1.qh = 32u;
+			IntPtr block = Marshal.AllocHGlobal(128);
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(block.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size_m = 32u;
 			result = 1;
 		}
 		return result;
@@ -2057,11 +2054,10 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (Module1.InitializeLock() == flag)
+		if (Module1.InitializeLock())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			IntPtr block = Marshal.AllocHGlobal(128);
+			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(block.ToPointer());
 			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
 			Module1.__exit_list_size_app_domain = 32u;
 		}

@@ -7,7 +7,7 @@ namespace b
     {
         /// <summary>
         /// Placeholders: 0 is the type, 1 the message, 2 the primary (inner) exception and 3 the
-        /// nested exception. ToString repeats this text inline, so change both together.
+        /// nested exception.
         /// </summary>
         private const string formatString = "\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n";
 
@@ -51,11 +51,11 @@ namespace b
             object[] args = new object[4];
             args[0] = base.GetType();
             args[1] = (base.Message != null) ? base.Message : string.Empty;
-            string str = (base.InnerException != null) ? base.InnerException.ToString() : string.Empty;
-            string str2 = (this.NestedException != null) ? this.NestedException.ToString() : string.Empty;
-            args[2] = (str != null) ? str : string.Empty;
-            args[3] = (str2 != null) ? str2 : string.Empty;
-            return string.Format("\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n", args);
+            string innerText = (base.InnerException != null) ? base.InnerException.ToString() : string.Empty;
+            string nestedText = (this.NestedException != null) ? this.NestedException.ToString() : string.Empty;
+            args[2] = (innerText != null) ? innerText : string.Empty;
+            args[3] = (nestedText != null) ? nestedText : string.Empty;
+            return string.Format(formatString, args);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DalleVia_Interface.CLR
         {
             try
             {
-                g_dev = global::Module1.yj(MachinePar.Instance.pms_motor_port);
+                g_dev = global::Module1.CDCommOpen(MachinePar.Instance.pms_motor_port);
                 pms_device_ok = g_dev != null;
             }
             catch (DllNotFoundException)

@@ -36,19 +36,18 @@ namespace DalleVia_Interface.CLR
         internal void ReadStateRun(object obj)
         {
           
-            pms_motor_pos = (int)global::Module1.yo(g_dev, PmsMotorAxis);
-            int num;
-            if (global::Module1.yn(g_dev, PmsMotorAxis) == 0)
+            pms_motor_pos = (int)global::Module1.CDCommGetPosition(g_dev, PmsMotorAxis);
+            int idle;
+            if (global::Module1.CDCommIsIdle(g_dev, PmsMotorAxis) == 0)
             {
-                num = 0;
+                idle = 0;
             }
             else
             {
-                num = 1;
+                idle = 1;
             }
             // Any non-zero status counts as idle.
-            bool flag = num != 0;
-            pms_motor_idel = flag;
+            pms_motor_idel = idle != 0;
             if (this.pms_motor_pos <= this.pms_min_pos)
             {
                 pms_motot_limt_flag = -1;
@@ -73,7 +72,7 @@ namespace DalleVia_Interface.CLR
 		{
             // Sent only to an opened motor. The position is truncated toward zero, so 12.7 becomes 12.
             if (this.pms_device_ok)
-                global::Module1.yq(g_dev, PmsMotorAxis, (int)pos);
+                global::Module1.CDCommGo(g_dev, PmsMotorAxis, (int)pos);
 		}
 
 		public void Stop()
@@ -81,7 +80,7 @@ namespace DalleVia_Interface.CLR
 			// Sends a stop only to an opened motor that is moving.
 			if (this.pms_device_ok && !this.pms_motor_idel)
 			{
-                global::Module1.yp(g_dev, PmsMotorAxis);
+                global::Module1.CDCommStop(g_dev, PmsMotorAxis);
 			}
 		}
 
