@@ -65,7 +65,7 @@ public unsafe class Module1
 	}
 
 	// Creates the settings and opens the capture device the first time the window opens.
-	public static AVerMediaPara* iw()
+	public static AVerMediaPara* LoadParam()
 	{
 		if (g_AVerMedia == null)
 		{
@@ -85,7 +85,7 @@ public unsafe class Module1
 	}
 
 	// Saves the settings when the window closes.
-	public static void ix(AVerMediaPara* p)
+	public static void SaveParam(AVerMediaPara* p)
 	{
 		SetIniInt("iPositionX", p->iPositionX);
 		SetIniInt("iPositionY", p->iPositionY);

@@ -131,13 +131,13 @@ public partial class frmAVerMedia : Form
 	public unsafe void Language(int LanguageID)
 	{
 		// A nonzero value here is shown as "signal present".
-		int* ptr = (int*)((byte*)Module1.g_AVerMedia + 92);
+		int* haveSignal = (int*)((byte*)Module1.g_AVerMedia + 92);
 		// 1 selects Simplified Chinese, 2 Traditional Chinese, and any other value English.
 		switch (LanguageID)
 		{
 		case 1:
 			lab视频信号.Text = "视频源有信号输入";
-			if (*ptr != 0)
+			if (*haveSignal != 0)
 			{
 				lab是否有信号.Text = "是";
 			}
@@ -150,7 +150,7 @@ public partial class frmAVerMedia : Form
 			break;
 		case 2:
 			lab视频信号.Text = "視頻源有信號輸入";
-			if (*ptr != 0)
+			if (*haveSignal != 0)
 			{
 				lab是否有信号.Text = "是";
 			}
@@ -163,7 +163,7 @@ public partial class frmAVerMedia : Form
 			break;
 		default:
 			lab视频信号.Text = "Signal input the video";
-			if (*ptr != 0)
+			if (*haveSignal != 0)
 			{
 				lab是否有信号.Text = "Yes";
 			}
@@ -179,25 +179,25 @@ public partial class frmAVerMedia : Form
 
 	public unsafe void InitVideoPropertyGUI()
 	{
-		int* ptr = (int*)((byte*)Module1.g_AVerMedia + 124);
-		int* ptr2 = (int*)((byte*)Module1.g_AVerMedia + 116);
-		int* ptr3 = (int*)((byte*)Module1.g_AVerMedia + 120);
+		int* invert = (int*)((byte*)Module1.g_AVerMedia + 124);
+		int* flipH = (int*)((byte*)Module1.g_AVerMedia + 116);
+		int* flipV = (int*)((byte*)Module1.g_AVerMedia + 120);
 		// Any nonzero flag counts as on.
-		chb反色.Checked = *ptr != 0;
-		chb水平翻转.Checked = *ptr2 != 0;
-		chb垂直翻转.Checked = *ptr3 != 0;
+		chb反色.Checked = *invert != 0;
+		chb水平翻转.Checked = *flipH != 0;
+		chb垂直翻转.Checked = *flipV != 0;
 	}
 
 	public unsafe void frmAVerMedia_FormClosing(object sender, FormClosingEventArgs e)
 	{
-		int* ptr = (int*)((byte*)Module1.g_AVerMedia + 108);
-		*ptr = Location.X;
-		int* ptr2 = (int*)((byte*)Module1.g_AVerMedia + 112);
-		*ptr2 = Location.Y;
+		int* positionX = (int*)((byte*)Module1.g_AVerMedia + 108);
+		*positionX = Location.X;
+		int* positionY = (int*)((byte*)Module1.g_AVerMedia + 112);
+		*positionY = Location.Y;
 		// Cleared so the next Instance access builds a new form instead of returning this closed
 		// one.
 		_Instance = null;
-		Module1.ix(Module1.g_AVerMedia);
+		Module1.SaveParam(Module1.g_AVerMedia);
 	}
 
 	public void trb_Scroll(object sender, EventArgs e)
@@ -206,10 +206,10 @@ public partial class frmAVerMedia : Form
 
 	public unsafe void frmAVerMedia_LocationChanged(object sender, EventArgs e)
 	{
-		int* ptr = (int*)((byte*)Module1.g_AVerMedia + 108);
-		*ptr = Location.X;
-		int* ptr2 = (int*)((byte*)Module1.g_AVerMedia + 112);
-		*ptr2 = Location.Y;
+		int* positionX = (int*)((byte*)Module1.g_AVerMedia + 108);
+		*positionX = Location.X;
+		int* positionY = (int*)((byte*)Module1.g_AVerMedia + 112);
+		*positionY = Location.Y;
 	}
 
 	/// <summary>
@@ -222,25 +222,25 @@ public partial class frmAVerMedia : Form
 		chb反色.Enabled = false;
 		chb水平翻转.Enabled = false;
 		chb垂直翻转.Enabled = false;
-		if ((object)chb反色 == sender)
+		if (chb反色 == sender)
 		{
 			// The stored flag is the source of truth. The box has already flipped itself on click,
 			// so the flag is toggled and Checked is then reset from it.
-			int* ptr = (int*)((byte*)Module1.g_AVerMedia + 124);
-			*ptr = (*ptr == 0) ? 1 : 0;
-			chb反色.Checked = *ptr != 0;
+			int* invert = (int*)((byte*)Module1.g_AVerMedia + 124);
+			*invert = (*invert == 0) ? 1 : 0;
+			chb反色.Checked = *invert != 0;
 		}
-		else if ((object)chb水平翻转 == sender)
+		else if (chb水平翻转 == sender)
 		{
-			int* ptr2 = (int*)((byte*)Module1.g_AVerMedia + 116);
-			*ptr2 = (*ptr2 == 0) ? 1 : 0;
-			chb水平翻转.Checked = *ptr2 != 0;
+			int* flipH = (int*)((byte*)Module1.g_AVerMedia + 116);
+			*flipH = (*flipH == 0) ? 1 : 0;
+			chb水平翻转.Checked = *flipH != 0;
 		}
-		else if ((object)chb垂直翻转 == sender)
+		else if (chb垂直翻转 == sender)
 		{
-			int* ptr3 = (int*)((byte*)Module1.g_AVerMedia + 120);
-			*ptr3 = (*ptr3 == 0) ? 1 : 0;
-			chb垂直翻转.Checked = *ptr3 != 0;
+			int* flipV = (int*)((byte*)Module1.g_AVerMedia + 120);
+			*flipV = (*flipV == 0) ? 1 : 0;
+			chb垂直翻转.Checked = *flipV != 0;
 		}
 	}
 

@@ -235,7 +235,7 @@ public unsafe class Module1
 
 	// Opens the camera and creates the settings the first time the window opens: the ranges come from the camera,
 	// the values from MvGige.ini (the camera's own where the file has none), and are then set on the camera.
-	public static MvGigePara* hq()
+	public static MvGigePara* LoadParam()
 	{
 		if (g_MvGige == null)
 		{
@@ -300,7 +300,7 @@ public unsafe class Module1
 	}
 
 	// Saves the settings when the window closes.
-	public static void hr(MvGigePara* p)
+	public static void SaveParam(MvGigePara* p)
 	{
 		SetIniDouble("dbShutter", p->dbShutter);
 		SetIniDouble("dbGain", p->dbGain);

@@ -10,7 +10,7 @@ public partial class frmMvGige
 	/// </summary>
 	public unsafe void frmMvGige_Load(object sender, EventArgs e)
 	{
-		MvGigePara* p = Module1.hq();
+		MvGigePara* p = Module1.LoadParam();
 		Language(Module1.g_LanguageID);
 		InitVideoPropertyGUI();
 		trb曝光.Value = (int)(p->dbShutter * 100);

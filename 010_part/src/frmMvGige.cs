@@ -871,10 +871,10 @@ public partial class frmMvGige : Form
 		//保存设置窗口的位置
 		Module1.g_MvGige->iPositionX = Location.X;
 		Module1.g_MvGige->iPositionY = Location.Y;
-		// The position is stored before the instance is cleared and Module1.hr is called, so that
+		// The position is stored before the instance is cleared and Module1.SaveParam is called, so that
 		// call sees the final coordinates.
 		_Instance = null;
-		Module1.hr(Module1.g_MvGige);
+		Module1.SaveParam(Module1.g_MvGige);
 	}
 
 	/// <summary>

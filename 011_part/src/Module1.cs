@@ -87,7 +87,7 @@ public unsafe class Module1
 
 	// Opens the capture device and creates the settings from SDK2500.ini the first time the window opens, then
 	// sets them on the device.
-	public static SDK2500Para* ka()
+	public static SDK2500Para* LoadParam()
 	{
 		if (g_SDK2500 == null)
 		{
@@ -111,52 +111,52 @@ public unsafe class Module1
 			p->窗口位置.Y = GetIniInt("WindowY", 0);
 			g_LanguageID = GetIniInt("LanguageID", 1);
 			g_SDK2500 = p;
-			jy(p);
+			SetAllParam(p);
 		}
 		g_SDK2500->是否有信号 = VidSignal(g_SDK2500->hDevice);
 		return g_SDK2500;
 	}
 
 	// Sets one value on the device: brightness, contrast, hue, saturation, sharpness.
-	public static void jt(SDK2500Para* p)
+	public static void SetBrightness(SDK2500Para* p)
 	{
 		VidSet(p->hDevice, "Brightness", p->亮度);
 	}
 
-	public static void ju(SDK2500Para* p)
+	public static void SetContrast(SDK2500Para* p)
 	{
 		VidSet(p->hDevice, "Contrast", p->对比度);
 	}
 
-	public static void jv(SDK2500Para* p)
+	public static void SetHue(SDK2500Para* p)
 	{
 		VidSet(p->hDevice, "Hue", p->色调);
 	}
 
-	public static void jw(SDK2500Para* p)
+	public static void SetSaturation(SDK2500Para* p)
 	{
 		VidSet(p->hDevice, "Saturation", p->饱和度);
 	}
 
-	public static void jx(SDK2500Para* p)
+	public static void SetSharpness(SDK2500Para* p)
 	{
 		VidSet(p->hDevice, "Sharpness", p->锐度);
 	}
 
 	// Sets all values on the device.
-	public static void jy(SDK2500Para* p)
+	public static void SetAllParam(SDK2500Para* p)
 	{
-		jt(p);
-		ju(p);
-		jv(p);
-		jw(p);
-		jx(p);
+		SetBrightness(p);
+		SetContrast(p);
+		SetHue(p);
+		SetSaturation(p);
+		SetSharpness(p);
 		VidSet(p->hDevice, "Mirror", p->水平翻转);
 		VidSet(p->hDevice, "Flip", p->垂直翻转);
 	}
 
 	// Loads the defaults into the live values; the picture is no longer flipped.
-	public static void jz(SDK2500Para* p)
+	public static void LoadDefaultParam(SDK2500Para* p)
 	{
 		p->亮度 = p->默认亮度;
 		p->对比度 = p->默认对比度;
@@ -168,7 +168,7 @@ public unsafe class Module1
 	}
 
 	// Saves the settings when the window closes.
-	public static void kb(SDK2500Para* p)
+	public static void SaveParam(SDK2500Para* p)
 	{
 		SetIniInt("Brightness", p->亮度);
 		SetIniInt("Contrast", p->对比度);

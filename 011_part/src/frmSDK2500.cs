@@ -504,14 +504,14 @@ public partial class frmSDK2500 : Form
     }
     public unsafe void frmSDK2500_FormClosing(object sender, FormClosingEventArgs e)
     {		//　終了時
-        // The position is written before kb receives the struct.
+        // The position is written before SaveParam receives the struct.
         Module1.g_SDK2500->窗口位置.X = this.Location.X;
         Module1.g_SDK2500->窗口位置.Y = this.Location.Y;
 
         // Clearing the field makes the next Instance access build a new window instead of
         // returning this closed one.
         _Instance = null;
-        Module1.kb(Module1.g_SDK2500);
+        Module1.SaveParam(Module1.g_SDK2500);
     }
     public unsafe void frmSDK2500_LocationChanged(object sender, EventArgs e)
     {		//　位置が変更された
@@ -533,9 +533,9 @@ public partial class frmSDK2500 : Form
             Module1.g_SDK2500->垂直翻转 = (Module1.g_SDK2500->垂直翻转 == 0) ? 1 : 0;
             this.chb垂直翻转.Checked = (Module1.g_SDK2500->垂直翻转 == 0) ? false : true;
         } else if (this.btn载入默认值 == sender) {  // 载入默认值 (Loading defaults)
-            Module1.jz(Module1.g_SDK2500);
-            Module1.jy(Module1.g_SDK2500);
-            // The controls are reloaded after jz and jy, so they show whatever the struct holds
+            Module1.LoadDefaultParam(Module1.g_SDK2500);
+            Module1.SetAllParam(Module1.g_SDK2500);
+            // The controls are reloaded after LoadDefaultParam and SetAllParam, so they show whatever the struct holds
             // once those calls return.
             InitVideoPropertyGUI();
         } else if (this.btn将当前值设为默认值 == sender) {  // 将当前值设为默认值 (Current To default)
@@ -563,23 +563,23 @@ public partial class frmSDK2500 : Form
         if( trb == this.trb亮度 ){
             txt亮度.Text=string.Format("{0,1:D0}",vTemp);
             Module1.g_SDK2500->亮度 = vTemp;
-            Module1.jt(Module1.g_SDK2500);
+            Module1.SetBrightness(Module1.g_SDK2500);
         }else if( trb == this.trb对比度 ){
             txt对比度.Text=string.Format("{0,1:D0}",vTemp);
             Module1.g_SDK2500->对比度 = vTemp;
-            Module1.ju(Module1.g_SDK2500);
+            Module1.SetContrast(Module1.g_SDK2500);
         }else if( trb == this.trb饱和度 ){
             txt饱和度.Text=string.Format("{0,1:D0}",vTemp);
             Module1.g_SDK2500->饱和度 = vTemp;
-            Module1.jw(Module1.g_SDK2500);
+            Module1.SetSaturation(Module1.g_SDK2500);
         }else if( trb == this.trb色调 ){
             txt色调.Text=string.Format("{0,1:D0}",vTemp);
             Module1.g_SDK2500->色调 = vTemp;
-            Module1.jv(Module1.g_SDK2500);
+            Module1.SetHue(Module1.g_SDK2500);
         }else if( trb == this.trb锐度 ){
             txt锐度.Text=string.Format("{0,1:D0}",vTemp);
             Module1.g_SDK2500->锐度 = vTemp;
-            Module1.jx(Module1.g_SDK2500);
+            Module1.SetSharpness(Module1.g_SDK2500);
         }
     }
 }

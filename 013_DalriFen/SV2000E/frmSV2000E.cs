@@ -243,11 +243,9 @@ public partial class frmSV2000E : Form
 			{
 				//--反色
 				Module1.g_SV2000E.nColorInvert = Module1.g_SV2000E.nColorInvert == 0 ? 1 : 0;
-				byte tempRefParam = 0;
-				Convert.ToBoolean(tempRefParam = Convert.ToByte(Module1.g_SV2000E.nColorInvert != 0));
 				// The box is re-set from the stored flag so that it shows the flag rather than its
 				// own automatic toggle.
-				chb反色.Checked = Convert.ToBoolean(tempRefParam);
+				chb反色.Checked = Module1.g_SV2000E.nColorInvert != 0;
 			}
 			else
 			{
@@ -257,15 +255,11 @@ public partial class frmSV2000E : Form
 					Module1.g_SV2000E.HFlip = Module1.g_SV2000E.HFlip == 0 ? 1 : 0;
 					if (Module1.g_SV2000E.HFlip == 0)
 					{
-						byte tempRefParam2 = 0;
-						Convert.ToBoolean(tempRefParam2 = Convert.ToByte(false));
-						chb水平翻转.Checked = Convert.ToBoolean(tempRefParam2);
+						chb水平翻转.Checked = false;
 					}
 					else
 					{
-						byte tempRefParam3 = 0;
-						Convert.ToBoolean(tempRefParam3 = Convert.ToByte(true));
-						chb水平翻转.Checked = Convert.ToBoolean(tempRefParam3);
+						chb水平翻转.Checked = true;
 					}
 					// The card is only told the new mirror state after the flag has been flipped.
 					Module1.DXMirrorVideo(Module1.SV2000E_CardHandle, Module1.g_SV2000E.HFlip);
@@ -278,15 +272,11 @@ public partial class frmSV2000E : Form
 						Module1.g_SV2000E.VFlip = Module1.g_SV2000E.VFlip == 0 ? 1 : 0;
 						if (Module1.g_SV2000E.VFlip == 0)
 						{
-							byte tempRefParam4 = 0;
-							Convert.ToBoolean(tempRefParam4 = Convert.ToByte(false));
-							chb垂直翻转.Checked = Convert.ToBoolean(tempRefParam4);
+							chb垂直翻转.Checked = false;
 						}
 						else
 						{
-							byte tempRefParam5 = 0;
-							Convert.ToBoolean(tempRefParam5 = Convert.ToByte(true));
-							chb垂直翻转.Checked = Convert.ToBoolean(tempRefParam5);
+							chb垂直翻转.Checked = true;
 						}
 						Module1.DXFlipVideo(Module1.SV2000E_CardHandle, Module1.g_SV2000E.VFlip);
 					}
@@ -295,7 +285,7 @@ public partial class frmSV2000E : Form
 						// Reloads the defaults into g_SV2000E, pushes each one to the card, then
 						// redraws the controls. The GUI refresh must come last so that it reads
 						// the reloaded values.
-						if (ReferenceEquals((Button)_btn恢复默认值, eventSender))
+						if (ReferenceEquals(_btn恢复默认值, eventSender))
 						{
 							//--恢复默认值
 							Module1.InitVideo1(out Module1.g_SV2000E);
@@ -313,7 +303,7 @@ public partial class frmSV2000E : Form
 						}
 						else
 						{
-							if (ReferenceEquals((Button)_btn将当前值设为默认值, eventSender))
+							if (ReferenceEquals(_btn将当前值设为默认值, eventSender))
 							{
 								 //--将当前值设为默认值
 								if (MessageBox.Show(this, strLang[0], "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)

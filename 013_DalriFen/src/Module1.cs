@@ -86,7 +86,7 @@ public unsafe class Module1
 
 	// Opens the card and creates the settings from the [SDI] section of SV2000E.ini the first time the window opens,
 	// then sets them on the card.
-	public static SDIPara* kj()
+	public static SDIPara* LoadParam()
 	{
 		if (g_SV2000E == null)
 		{
@@ -121,7 +121,7 @@ public unsafe class Module1
 	}
 
 	// Loads the default gains into the live ones; the picture is no longer mirrored or flipped.
-	public static void kl(SDIPara* p)
+	public static void LoadDefaultParam(SDIPara* p)
 	{
 		p->RedG = p->RedGDf;
 		p->GreenG = p->GreenGDf;
@@ -131,7 +131,7 @@ public unsafe class Module1
 	}
 
 	// Saves the settings when the window closes.
-	public static void kn(SDIPara* p)
+	public static void SaveParam(SDIPara* p)
 	{
 		SetIniInt("RedG", p->RedG);
 		SetIniInt("GreenG", p->GreenG);

@@ -6,7 +6,7 @@ public partial class frmSDI
 {
     public unsafe void frmSDI_Load(object sender, EventArgs e)
     {
-        SDIPara* p = kj();
+        SDIPara* p = LoadParam();
         this.Language(g_LanguageID);
         this.InitVideoPropertyGUI();
         this.Location = new Point(p->FormLoadPointX, p->FormLoadPointY);

@@ -34,14 +34,14 @@ public partial class frmSDI : Form
         {
             case 1:
 
-                ((Button)this.btn载入默认值).Text = "载入默认值";
-                ((Button)this.btn将当前值设为默认值).Text = "将当前值设为默认值";
+                this.btn载入默认值.Text = "载入默认值";
+                this.btn将当前值设为默认值.Text = "将当前值设为默认值";
                 this.lab视频信号.Text = "视频源有信号输入";
                 temp = g_SV2000E->SignalInputV != 0 ? "是" : "否";
                 this.lab是否有信号.Text = temp;
-                ((CheckBox)this.chb反色).Text = "反色";
-                ((CheckBox)this.chb水平翻转).Text = "水平翻转";
-                ((CheckBox)this.chb垂直翻转).Text = "垂直翻转";
+                this.chb反色.Text = "反色";
+                this.chb水平翻转.Text = "水平翻转";
+                this.chb垂直翻转.Text = "垂直翻转";
                 this.lab红色增益.Text = "红色增益";
                 this.lab绿色增益.Text = "绿色增益";
                 this.lab蓝色增益.Text = "蓝色增益";
@@ -53,14 +53,14 @@ public partial class frmSDI : Form
                 break;
             case 2:
 
-                ((Button)this.btn载入默认值).Text = "載入默認值";
-                ((Button)this.btn将当前值设为默认值).Text = "將當前值設為默認值";
+                this.btn载入默认值.Text = "載入默認值";
+                this.btn将当前值设为默认值.Text = "將當前值設為默認值";
                 this.lab视频信号.Text = "視頻源有信號輸入";
                 temp = g_SV2000E->SignalInputV != 0 ? "是" : "否";
                 this.lab是否有信号.Text = temp;
-                ((CheckBox)this.chb反色).Text = "反色";
-                ((CheckBox)this.chb水平翻转).Text = "水準翻轉";
-                ((CheckBox)this.chb垂直翻转).Text = "垂直翻轉";
+                this.chb反色.Text = "反色";
+                this.chb水平翻转.Text = "水準翻轉";
+                this.chb垂直翻转.Text = "垂直翻轉";
                 this.lab红色增益.Text = "紅色增益 ";
                 this.lab绿色增益.Text = "綠色增益 ";
                 this.lab蓝色增益.Text = "藍色增益";
@@ -70,14 +70,14 @@ public partial class frmSDI : Form
                 break;
             default:
 
-                ((Button)this.btn载入默认值).Text = "Loading defaults";
-                ((Button)this.btn将当前值设为默认值).Text = " Current To default";
+                this.btn载入默认值.Text = "Loading defaults";
+                this.btn将当前值设为默认值.Text = " Current To default";
                 this.lab视频信号.Text = "Signal input the video";
                 temp = g_SV2000E->SignalInputV != 0 ? "Yes" : "No";
                 this.lab是否有信号.Text = temp;
-                ((CheckBox) this.chb反色).Text = "Invert color";
-                ((CheckBox) this.chb水平翻转).Text = "Flip Horizontal";
-                ((CheckBox) this.chb垂直翻转).Text = "Flip Vertical";
+                this.chb反色.Text = "Invert color";
+                this.chb水平翻转.Text = "Flip Horizontal";
+                this.chb垂直翻转.Text = "Flip Vertical";
                 this.lab红色增益.Text = "Red Gain";
                 this.lab绿色增益.Text = "Green Gain";
                 this.lab蓝色增益.Text = "Blue Gain";
@@ -442,7 +442,7 @@ public partial class frmSDI : Form
         // Clearing the cached instance makes the next Instance access build a fresh form instead
         // of returning the closed one.
         frmSDI._Instance = null;
-        kn(g_SV2000E);
+        SaveParam(g_SV2000E);
 
     }
 
@@ -483,9 +483,9 @@ public partial class frmSDI : Form
         }
         else if (object.ReferenceEquals(this.btn载入默认值, sender))
         {
-            // After kl runs, mirror, flip and the three gains are sent to the card and the
+            // After LoadDefaultParam runs, mirror, flip and the three gains are sent to the card and the
             // controls are reloaded from the structure.
-            kl(g_SV2000E);
+            LoadDefaultParam(g_SV2000E);
             DXSetMirrorHD(SV2000E_CardHandle, g_SV2000E->DoMirrorH);
             DXSetFilpHD(SV2000E_CardHandle, g_SV2000E->ModeVFlip);
             // Channel 0 is red, 1 green and 2 blue here and in trb_Scroll.
