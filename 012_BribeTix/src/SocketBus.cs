@@ -217,11 +217,11 @@ namespace BribeTix
                 // There is one switch byte per axis, in the order X, Y, Z, lens. Bits 0 and 4 are
                 // read by CheckMotorDecl, bits 1 and 5 by CheckMotorLimit, and bit 6 as the busy
                 // flag.
-                Motor_Switch_Bit[0] = (int)(buf[4] & 0xFF);
-                Motor_Switch_Bit[1] = (int)(buf[5] & 0xFF);
-                Motor_Switch_Bit[2] = (int)(buf[6] & 0xFF);  
-                Motor_Switch_Bit[3] = (int)(buf[7] & 0xFF);
-                Motor_Closed_Cycle_State = (int)(buf[8] & 0xFF);
+                Motor_Switch_Bit[0] = buf[4] & 0xFF;
+                Motor_Switch_Bit[1] = buf[5] & 0xFF;
+                Motor_Switch_Bit[2] = buf[6] & 0xFF;  
+                Motor_Switch_Bit[3] = buf[7] & 0xFF;
+                Motor_Closed_Cycle_State = buf[8] & 0xFF;
             }
             else if ((g_i_recved_num >= 20) &&
                 (buf[0] == (byte)'C') && (buf[1] == (byte)'N') && (buf[2] == (byte)'T') && (buf[3] == (byte)'R'))

@@ -1302,8 +1302,8 @@ namespace DorriRia
                 if (IschbLaserFoucs) { i8 = 0; }
                 //绘制同轴光
                 ma_Width = 1 * Spacing;
-                ma_X = (float)1;
-                ma_Y = (float)1;
+                ma_X = 1;
+                ma_Y = 1;
                 ma_Width = 2 * ma_Width;
                 ma_Height = ma_Width;
                 sb.Color = Color.FromArgb(i8, i8, i8);
@@ -1312,8 +1312,8 @@ namespace DorriRia
                 if (!IschbLaserFoucs)
                 {
                     ma_Width = 1 * Spacing;
-                    ma_X = (float)1;
-                    ma_Y = (float)1;
+                    ma_X = 1;
+                    ma_Y = 1;
                     ma_Width = 2 * ma_Width;
                     ma_Height = ma_Width;
                     pen.Color = (IsAdditional) ?

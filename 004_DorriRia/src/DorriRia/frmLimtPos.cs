@@ -290,13 +290,13 @@ namespace DorriRia
             bool IsYExist = g_ConPar.par.y_MotorExist;
             bool IsZExist = g_ConPar.par.z_MotorExist;
             bool IsIExist = g_ConPar.par.i_MotorExist;
-            int XYSpeed = (int)((double)g_ConPar.move_xy_speed * 0.6);
+            int XYSpeed = (int)(g_ConPar.move_xy_speed * 0.6);
             int XYAcc = g_ConPar.move_xy_acc;
 
             int ZUpSpeed = g_ConPar.move_z_up_speed / 2;
             int ZUpAcc = g_ConPar.move_z_up_acc;
 
-            int ZDownSpeed = (int)((double)g_ConPar.move_z_down_speed * 0.6);
+            int ZDownSpeed = (int)(g_ConPar.move_z_down_speed * 0.6);
             int ZDownAcc = g_ConPar.move_z_down_acc;
 
             int I_Speed = g_ConPar.move_i_speed;

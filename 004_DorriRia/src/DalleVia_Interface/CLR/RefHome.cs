@@ -325,7 +325,7 @@ namespace DalleVia_Interface.CLR
                         // home_i_back_distance of -20 gives targets -20, -10 and 0. Each wait ends
                         // once the reading is within 3.5 of the target or axis 3 reports done.
                         moveDistance = backDistance;
-                        this.g_MotorG01.G01_Closed_Cycle((int)(-(int)moveDistance));
+                        this.g_MotorG01.G01_Closed_Cycle(-(int)moveDistance);
                         Thread.Sleep(500);
                         while (!this.home_stop)
                         {
@@ -343,7 +343,7 @@ namespace DalleVia_Interface.CLR
                         moveDistance = backDistance / 2.0;
                         // The casts truncate the half step. A backDistance of 15 sends -7, while
                         // the wait below still compares against 7.5.
-                        this.g_MotorG01.G01_Closed_Cycle((int)(-(int)moveDistance));
+                        this.g_MotorG01.G01_Closed_Cycle(-(int)moveDistance);
                         Thread.Sleep(500);
                         while (!this.home_stop)
                         {
@@ -501,7 +501,7 @@ namespace DalleVia_Interface.CLR
                         // This uses the same pulse formula as the absolute path. For example,
                         // z_abs_home_dir -1, z_motor_pulse 10000, z_screw_pitch 5 and
                         // home_z_distance 10 give -20000 pulses. The move runs at home_xy_speed.
-                        int zPulses = (int)((double)this.z_abs_home_dir * (this.g_ConPar.par.z_motor_pulse / this.g_ConPar.par.z_screw_pitch) * this.g_ConPar.home_z_distance);
+                        int zPulses = (int)(this.z_abs_home_dir * (this.g_ConPar.par.z_motor_pulse / this.g_ConPar.par.z_screw_pitch) * this.g_ConPar.home_z_distance);
                         this.g_MotorG01.G01_Open_Cycle(this.g_ConPar.home_xy_speed, 0, 0, zPulses);
                         Thread.Sleep(500);
                         do
@@ -712,9 +712,9 @@ namespace DalleVia_Interface.CLR
             // x_abs_home_dir -1, x_motor_pulse 10000, x_screw_pitch 4 and home_xy_distance 5 give
             // -12500. The entry multiplies the distance, so a 2 doubles the travel. X and Y share
             // home_xy_distance.
-            xPulses = (int)((double)this.x_abs_home_dir * (this.g_ConPar.par.x_motor_pulse / this.g_ConPar.par.x_screw_pitch) * xy_distance);
-            yPulses = (int)((double)this.y_abs_home_dir * (this.g_ConPar.par.y_motor_pulse / this.g_ConPar.par.y_screw_pitch) * xy_distance);
-            zPulses = (int)((double)this.z_abs_home_dir * (this.g_ConPar.par.z_motor_pulse / this.g_ConPar.par.z_screw_pitch) * z_distance);
+            xPulses = (int)(this.x_abs_home_dir * (this.g_ConPar.par.x_motor_pulse / this.g_ConPar.par.x_screw_pitch) * xy_distance);
+            yPulses = (int)(this.y_abs_home_dir * (this.g_ConPar.par.y_motor_pulse / this.g_ConPar.par.y_screw_pitch) * xy_distance);
+            zPulses = (int)(this.z_abs_home_dir * (this.g_ConPar.par.z_motor_pulse / this.g_ConPar.par.z_screw_pitch) * z_distance);
             if (this.i_abs_home_dir != 0)
             {
                 int tick;
@@ -774,7 +774,7 @@ namespace DalleVia_Interface.CLR
                     if (iFound && !this.home_stop)
                     {
                         moveDistance = backDistance;
-                        this.g_MotorG01.G01_Closed_Cycle((int)(-(int)moveDistance));
+                        this.g_MotorG01.G01_Closed_Cycle(-(int)moveDistance);
                         Thread.Sleep(500);
                         while (!this.home_stop)
                         {
@@ -790,7 +790,7 @@ namespace DalleVia_Interface.CLR
                     if (iFound && !this.home_stop)
                     {
                         moveDistance = backDistance / 2.0;
-                        this.g_MotorG01.G01_Closed_Cycle((int)(-(int)moveDistance));
+                        this.g_MotorG01.G01_Closed_Cycle(-(int)moveDistance);
                         Thread.Sleep(500);
                         while (!this.home_stop)
                         {
@@ -1050,7 +1050,7 @@ namespace DalleVia_Interface.CLR
                     if (iFound && !this.home_stop)
                     {
                         moveDistance = backDistance;
-                        this.g_MotorG01.G01_Closed_Cycle((int)(-(int)moveDistance));
+                        this.g_MotorG01.G01_Closed_Cycle(-(int)moveDistance);
                         Thread.Sleep(500);
                         while (!this.home_stop)
                         {
@@ -1066,7 +1066,7 @@ namespace DalleVia_Interface.CLR
                     if (iFound && !this.home_stop)
                     {
                         moveDistance = backDistance / 2.0;
-                        this.g_MotorG01.G01_Closed_Cycle((int)(-(int)moveDistance));
+                        this.g_MotorG01.G01_Closed_Cycle(-(int)moveDistance);
                         Thread.Sleep(500);
                         while (!this.home_stop)
                         {
