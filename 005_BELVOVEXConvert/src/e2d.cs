@@ -95,23 +95,23 @@ namespace BELVOVEX.Convert
                     list.Add(i);
                 }
             }
-            e2d_Index[] array = new e2d_Index[list.Count];
+            e2d_Index[] groups = new e2d_Index[list.Count];
             // Each group ends one element before the next opening element, and the last group runs
             // to the end of the list. For example, with opening elements at 0 and 4 in a list of
             // 7, the groups are elements 1..3 and 5..6.
-            for (int j = 0; j < array.Length - 1; j++)
+            for (int j = 0; j < groups.Length - 1; j++)
             {
-                array[j] = new e2d_Index();
-                array[j].FlagIndex = list[j];
-                array[j].StartIndex = list[j] + 1;
-                array[j].EndIndex = list[j + 1] - 1;
+                groups[j] = new e2d_Index();
+                groups[j].FlagIndex = list[j];
+                groups[j].StartIndex = list[j] + 1;
+                groups[j].EndIndex = list[j + 1] - 1;
             }
-            array[array.Length - 1] = new e2d_Index();
-            array[array.Length - 1].FlagIndex = list[array.Length - 1];
-            array[array.Length - 1].StartIndex = list[array.Length - 1] + 1;
-            array[array.Length - 1].EndIndex = ls.Count - 1;
-            string[] array2 = new string[3] { "元素ID", "元素类型", "元素名称" };
-            string[] array3 = new string[8] { "项目名称", "测量值", "标准值", "超出公差", "正公差", "负公差", "误差", "判定" };
+            groups[groups.Length - 1] = new e2d_Index();
+            groups[groups.Length - 1].FlagIndex = list[groups.Length - 1];
+            groups[groups.Length - 1].StartIndex = list[groups.Length - 1] + 1;
+            groups[groups.Length - 1].EndIndex = ls.Count - 1;
+            string[] elementColumns = new string[3] { "元素ID", "元素类型", "元素名称" };
+            string[] itemColumns = new string[8] { "项目名称", "测量值", "标准值", "超出公差", "正公差", "负公差", "误差", "判定" };
             DataRow dataRow = null;
             DataTable dataTable = null;
             DataTable dataTable2 = null;
@@ -121,26 +121,25 @@ namespace BELVOVEX.Convert
             MemDB.Clear();
             UpdataDB_Item updataDB_Item = null;
 
-            for (int k = 0; k < array.Length; k++)
+            for (int k = 0; k < groups.Length; k++)
             {
                 updataDB_Item = new UpdataDB_Item();
                 MemDB.Add(updataDB_Item);
                 updataDB_Item.ds = new DataSet();
                 dataTable2 = new DataTable("ele_list");
-                string[] array4 = array2;
-                foreach (string columnName in array4)
+                foreach (string columnName in elementColumns)
                 {
                     dataTable2.Columns.Add(columnName);
                 }
                 updataDB_Item.ds.Tables.Add(dataTable2);
                 // productNo is a single field. After the loop it holds the last group's value, and
                 // Upload uses that value for every group.
-                productNo = ls[array[k].FlagIndex].item[0].Meas.Trim();
+                productNo = ls[groups[k].FlagIndex].item[0].Meas.Trim();
 
-                updataDB_Item.serialNo = ls[array[k].FlagIndex].item[1].Meas.Trim();
+                updataDB_Item.serialNo = ls[groups[k].FlagIndex].item[1].Meas.Trim();
 
-                string text;
-                for (int l = array[k].StartIndex; l <= array[k].EndIndex; l++)
+                string cleanName;
+                for (int l = groups[k].StartIndex; l <= groups[k].EndIndex; l++)
                 {
                     dataRow = dataTable2.Rows.Add();
                     dataRow[0] = ls[l].id.ToString();
@@ -150,12 +149,11 @@ namespace BELVOVEX.Convert
                     // be unique, so two elements with the same id in one group make Tables.Add
                     // throw.
                     dataTable = updataDB_Item.ds.Tables.Add(ls[l].id.ToString());
-                    string[] array5 = array3;
-                    foreach (string columnName2 in array5)
+                    foreach (string columnName2 in itemColumns)
                     {
                         dataTable.Columns.Add(columnName2);
                     }
-                    text = "";
+                    cleanName = "";
                     for (int m = 0; m < 20; m++)
                     {
                         if (string.IsNullOrWhiteSpace(ls[l].item[m].Name))
@@ -165,9 +163,9 @@ namespace BELVOVEX.Convert
                         // Normalises names. The text is trimmed, spaces become underscores, it is
                         // lowercased, and only letters, digits and '_' are kept. For example, "
                         // Dia A " becomes "dia_a".
-                        text = new string(ls[l].item[m].Name.Trim().Replace(" ", "_").ToLower().Where((char c) => char.IsLetterOrDigit(c) || c == '_')
+                        cleanName = new string(ls[l].item[m].Name.Trim().Replace(" ", "_").ToLower().Where((char c) => char.IsLetterOrDigit(c) || c == '_')
                             .ToArray());
-                        ls[l].item[m].Name = text;
+                        ls[l].item[m].Name = cleanName;
                     }
                     for (int n = 0; n < 20; n++)
                     {
@@ -180,20 +178,20 @@ namespace BELVOVEX.Convert
                             ls[l].item[n + 1].Name += "_2";
                         }
                     }
-                    for (int num = 0; num < 20; num++)
+                    for (int slot = 0; slot < 20; slot++)
                     {
                         // Slots whose name is blank after normalising produce no row.
-                        if (!string.IsNullOrWhiteSpace(ls[l].item[num].Name))
+                        if (!string.IsNullOrWhiteSpace(ls[l].item[slot].Name))
                         {
                             dataRow = dataTable.Rows.Add();
-                            dataRow[0] = ls[l].item[num].Name;
-                            dataRow[1] = ls[l].item[num].Meas;
-                            dataRow[2] = ls[l].item[num].Stand;
-                            dataRow[3] = ls[l].item[num].OverError;
-                            dataRow[4] = ls[l].item[num].P_Error;
-                            dataRow[5] = ls[l].item[num].N_Error;
-                            dataRow[6] = ls[l].item[num].Val_Error;
-                            dataRow[7] = ls[l].item[num].Check_Error;
+                            dataRow[0] = ls[l].item[slot].Name;
+                            dataRow[1] = ls[l].item[slot].Meas;
+                            dataRow[2] = ls[l].item[slot].Stand;
+                            dataRow[3] = ls[l].item[slot].OverError;
+                            dataRow[4] = ls[l].item[slot].P_Error;
+                            dataRow[5] = ls[l].item[slot].N_Error;
+                            dataRow[6] = ls[l].item[slot].Val_Error;
+                            dataRow[7] = ls[l].item[slot].Check_Error;
                         }
                     }
                 }
@@ -206,51 +204,51 @@ namespace BELVOVEX.Convert
         /// </summary>
         private string FlagToString(FLAG_TYPE flag)
         {
-            string empty = "";
+            string code = "";
             switch (flag)
             {
                 case FLAG_TYPE._type_point:
-                    empty = "p";
+                    code = "p";
                     break;
                 case FLAG_TYPE._type_line:
-                    empty = "l";
+                    code = "l";
                     break;
                 case FLAG_TYPE._type_circle:
-                    empty = "c";
+                    code = "c";
                     break;
                 case FLAG_TYPE._type_anglearc:
-                    empty = "a";
+                    code = "a";
                     break;
                 case FLAG_TYPE._type_spline:
-                    empty = "s";
+                    code = "s";
                     break;
                 case FLAG_TYPE._type_rectangle:
-                    empty = "r";
+                    code = "r";
                     break;
                 case FLAG_TYPE._type_polygon:
-                    empty = "pol";
+                    code = "pol";
                     break;
                 case FLAG_TYPE._type_round_keyway:
-                    empty = "k";
+                    code = "k";
                     break;
                 case FLAG_TYPE._type_ellipse:
-                    empty = "e";
+                    code = "e";
                     break;
                 case FLAG_TYPE._type_cross_point:
-                    empty = "i";
+                    code = "i";
                     break;
                 case FLAG_TYPE._type_distance:
-                    empty = "d";
+                    code = "d";
                     break;
                 case FLAG_TYPE._type_regress_line:
-                    empty = "rl";
+                    code = "rl";
                     break;
                 case FLAG_TYPE._type_height:
-                    empty = "h";
+                    code = "h";
                     break;
                 case FLAG_TYPE._type_angle:
                 case FLAG_TYPE._type_angle_label:
-                    empty = "t";
+                    code = "t";
                     break;
                 case FLAG_TYPE._type_pointmore:
                     break;
@@ -269,7 +267,7 @@ namespace BELVOVEX.Convert
                 case FLAG_TYPE._type_space_spline:
                     break;
             }
-            return empty;
+            return code;
         }
 
         /// <summary>
@@ -324,8 +322,8 @@ namespace BELVOVEX.Convert
                 // before each Upload: adding this table to the same DataSet a second time throws a
                 // duplicate-name error, and that error is not caught here.
                 DataTable dataTable = new DataTable("e2d_upload");
-                string[] array = new string[5] { "productNo", "workProcessNo", "serialNo", "machineNo", "OperateWorkerNo" };
-                foreach (string columnName in array)
+                string[] columnNames = new string[5] { "productNo", "workProcessNo", "serialNo", "machineNo", "OperateWorkerNo" };
+                foreach (string columnName in columnNames)
                 {
                     dataTable.Columns.Add(columnName);
                 }
@@ -338,8 +336,8 @@ namespace BELVOVEX.Convert
                 updataDB_Item.ds.Tables.Add(dataTable);
                 // For example, process "10", product "A1", serial "S5", machine "M2" and worker
                 // "W7" give "10_A1_S5_M2_W7.XML".
-                string text = instance.workProcessNo + "_" + productNo + "_" + updataDB_Item.serialNo + "_" + instance.machineNo + "_" + instance.OperateWorkerNo + ".XML";
-                string path = instance.e2d_upload_path + "\\" + text;
+                string fileName = instance.workProcessNo + "_" + productNo + "_" + updataDB_Item.serialNo + "_" + instance.machineNo + "_" + instance.OperateWorkerNo + ".XML";
+                string path = instance.e2d_upload_path + "\\" + fileName;
                 // A failed write is ignored, and the remaining groups are still written.
                 try
                 {

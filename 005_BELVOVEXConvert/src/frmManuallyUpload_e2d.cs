@@ -137,7 +137,7 @@ namespace BELVOVEX.Convert
 		/// </summary>
 		private void ResolveXML(string SrcFileName)
 		{
-			bool flag = false;
+			bool headerValid = false;
 			// Clears the tables from any previously loaded file, so reading the new one cannot
 			// collide on table names.
 			ds.Tables.Clear();
@@ -151,7 +151,7 @@ namespace BELVOVEX.Convert
 				{
 					ds.ReadXml(reader);
 				}
-				// A missing table or row throws here and is handled like a blank field: flag stays
+				// A missing table or row throws here and is handled like a blank field: headerValid stays
 				// false.
 				DataRow dataRow = ds.Tables["e2d_upload"].Rows[0];
 				my_productNo = dataRow[0].ToString().Trim();
@@ -162,12 +162,12 @@ namespace BELVOVEX.Convert
 				// Removing the header leaves ds holding only the element tables.
 				ds.Tables.Remove("e2d_upload");
 				// All five identifiers must be non-blank before upload is enabled.
-				flag = !string.IsNullOrWhiteSpace(my_workProcessNo) && !string.IsNullOrWhiteSpace(my_productNo) && !string.IsNullOrWhiteSpace(my_serialNo) && !string.IsNullOrWhiteSpace(my_machineNo) && !string.IsNullOrWhiteSpace(my_OperateWorkerNo);
+				headerValid = !string.IsNullOrWhiteSpace(my_workProcessNo) && !string.IsNullOrWhiteSpace(my_productNo) && !string.IsNullOrWhiteSpace(my_serialNo) && !string.IsNullOrWhiteSpace(my_machineNo) && !string.IsNullOrWhiteSpace(my_OperateWorkerNo);
 			}
 			catch
 			{
 			}
-			if (!flag)
+			if (!headerValid)
 			{
 				System.Windows.Forms.MessageBox.Show(strLang[0]);
 				txt测量文件.SelectAll();
