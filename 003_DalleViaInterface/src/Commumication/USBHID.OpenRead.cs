@@ -66,6 +66,8 @@ internal partial class USBHID
             }
             this.HidHandle = handle;
             this.DeviceFileStream = new FileStream(new SafeFileHandle((IntPtr)handle, true), FileAccess.ReadWrite, this.recv_buf.Length, true);
+            this.DataReceived -= new RecvEventHandler(Module1.OnSocketBusRecv);
+            this.DeviceRemoved -= new Action(MyUsbHid.Instance.DeviceRemoved);
             this.DataReceived += new RecvEventHandler(Module1.OnSocketBusRecv);
             this.DeviceRemoved += new Action(MyUsbHid.Instance.DeviceRemoved);
             this.DeviceFileStream.BeginRead(this.recv_buf, 0, this.recv_buf.Length, this.AsyCallBack, null);
