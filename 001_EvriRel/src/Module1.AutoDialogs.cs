@@ -44,7 +44,7 @@ internal unsafe partial class Module1
     /// Binds the settings dialog's controls and member fields; each DDX call copies its own field
     /// in the direction given by pDX, so every field offset must stay matched to its control ID.
     /// </summary>
-    internal static void gvc(
+    internal static void SetDialogDoDataExchange(
     CDialog_set* dialog,
     CDataExchange* pDX)
     {
@@ -88,9 +88,9 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 1563, (int*)((nint)dialog + 2972));
     }
 
-    internal static AFX_MSGMAP* gvd(CDialog_set* dialog)
+    internal static AFX_MSGMAP* SetDialogGetMessageMap(CDialog_set* dialog)
     {
-        return gve();
+        return SetDialogGetThisMessageMap();
     }
 
     internal static void gvh(CDialog_set* dialog)
@@ -126,12 +126,12 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static CRuntimeClass* gvm()
+    internal static CRuntimeClass* SolutionDialogGetBaseClass()
     {
         return lab();
     }
 
-    internal static void gvr(
+    internal static void SolutionDialogDoDataExchange(
     CDialog_solution* dialog,
     CDataExchange* pDX)
     {
@@ -139,9 +139,9 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 1323, (int*)((nint)dialog + 348));
     }
 
-    internal static AFX_MSGMAP* gvs(CDialog_solution* dialog)
+    internal static AFX_MSGMAP* SolutionDialogGetMessageMap(CDialog_solution* dialog)
     {
-        return gvt();
+        return SolutionDialogGetThisMessageMap();
     }
 
     /// <summary>
@@ -185,12 +185,12 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void gwi(CDialog_start* dialog)
+    internal static void StartDialogOnCancel(CDialog_start* dialog)
     {
-        kxr((CDialog*)dialog);
+        DialogOnCancel((CDialog*)dialog);
     }
 
-    internal static void gwj(
+    internal static void StartDialogDoDataExchange(
     CDialog_start* dialog,
     CDataExchange* pDX)
     {
@@ -200,7 +200,7 @@ internal unsafe partial class Module1
     /// Runs the base dialog initialisation first so the controls exist before their strings are
     /// set; returning 1 lets Windows set the default focus.
     /// </summary>
-    internal static int gwl(CDialog_start* dialog)
+    internal static int StartDialogOnInitDialog(CDialog_start* dialog)
     {
         DialogOnInitDialog((CDialog*)dialog);
         g_SetDialogStrings((CDialog*)dialog, 0xF0u);
@@ -221,12 +221,12 @@ internal unsafe partial class Module1
         return *(int*)((nint)grid + 276);
     }
 
-    internal static void gwr(CGridCtrl* grid, int bEditable)
+    internal static void GridCtrlSetEditable(CGridCtrl* grid, int bEditable)
     {
         *(int*)((nint)grid + 172) = bEditable;
     }
 
-    internal static void gws(_GV_ITEM* item)
+    internal static void GvItemDestroy(_GV_ITEM* item)
     {
         StringDestroy((ATL.bm*)((nint)item + 100));
     }
@@ -235,7 +235,7 @@ internal unsafe partial class Module1
     /// The text bound to 1127 is checked for at most 8 characters; on a longer entry DDV fails the
     /// exchange and the field is not accepted.
     /// </summary>
-    internal static void gww(
+    internal static void ErrorDlgDoDataExchange(
     CErrorDlg* dialog,
     CDataExchange* pDX)
     {
@@ -254,9 +254,9 @@ internal unsafe partial class Module1
         DDV_MaxChars(pDX, text, 8);
     }
 
-    internal static AFX_MSGMAP* gwx(CErrorDlg* dialog)
+    internal static AFX_MSGMAP* ErrorDlgGetMessageMap(CErrorDlg* dialog)
     {
-        return gwy();
+        return ErrorDlgGetThisMessageMap();
     }
 
     /// <summary>
@@ -326,12 +326,12 @@ internal unsafe partial class Module1
         gxj(dialog, pNotifyStruct, null);
     }
 
-    internal static unsafe void gxq(AFX_EXCEPTION_LINK* link)
+    internal static unsafe void ExceptionLinkDestroy(AFX_EXCEPTION_LINK* link)
     {
         AfxTryCleanup();
     }
 
-    internal static void gxu(
+    internal static void UndoDlgDoDataExchange(
     CUndoDlg* dialog,
     CDataExchange* pDX)
     {
@@ -342,14 +342,14 @@ internal unsafe partial class Module1
     /// Posts WM_CLOSE when the dialog is deactivated, so clicking elsewhere closes the undo list;
     /// the close is posted rather than sent so it runs after activation handling ends.
     /// </summary>
-    internal static int gxw(CUndoDlg* dialog, int bActive)
+    internal static int UndoDlgOnNcActivate(CUndoDlg* dialog, int bActive)
     {
         if (bActive == 0)
             PostMessageA(*(int*)((nint)dialog + 32), 0x10u, 0u, 0);
         return WndDefault((CWnd*)dialog);
     }
 
-    internal static int gxx(CUndoDlg* dialog)
+    internal static int UndoDlgOnInitDialog(CUndoDlg* dialog)
     {
         DialogOnInitDialog((CDialog*)dialog);
         return 1;
@@ -358,15 +358,15 @@ internal unsafe partial class Module1
     /// <summary>
     /// Applies the undo up to the current selection before the dialog's default handling runs.
     /// </summary>
-    internal static void gxz(CUndoDlg* dialog)
+    internal static void UndoDlgOnOK(CUndoDlg* dialog)
     {
         gyj((CUndoList*)((nint)dialog + 160));
-        kzx((CDialog*)dialog);
+        DialogOnOK((CDialog*)dialog);
     }
 
-    internal static AFX_MSGMAP* gyd(CUndoList* undoList)
+    internal static AFX_MSGMAP* UndoListGetMessageMap(CUndoList* undoList)
     {
-        return gye();
+        return UndoListGetThisMessageMap();
     }
 
     /// <summary>
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
         return (CFont*)FontFromHandle(SendMessageA(*(int*)((nint)wnd + 32), 49u, 0u, 0));
     }
 
-    internal static void gyp(
+    internal static void ArrayDialogDoDataExchange(
     CDialog_array* dialog,
     CDataExchange* pDX)
     {
@@ -465,15 +465,15 @@ internal unsafe partial class Module1
         DDX_Text(pDX, 1359, (int*)((nint)dialog + 420));
     }
 
-    internal static AFX_MSGMAP* gyq(CDialog_array* dialog)
+    internal static AFX_MSGMAP* ArrayDialogGetMessageMap(CDialog_array* dialog)
     {
-        return gyr();
+        return ArrayDialogGetThisMessageMap();
     }
 
     /// <summary>
     /// Each timer tick runs gyu and then the default handler, whatever timer ID fired.
     /// </summary>
-    internal static void gyt(CDialog_array* dialog, uint nIDEvent)
+    internal static void ArrayDialogOnTimer(CDialog_array* dialog, uint nIDEvent)
     {
         gyu(dialog);
         WndDefault((CWnd*)dialog);
@@ -494,7 +494,7 @@ internal unsafe partial class Module1
         return SendMessageA(*(int*)((nint)combo + 32), 0x151u, (uint)nIndex, (int)dwItemData);
     }
 
-    internal static void gzd(
+    internal static void AutoplayDialogDoDataExchange(
     CDialog_autoplay* dialog,
     CDataExchange* pDX)
     {
@@ -529,16 +529,16 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 1323, (int*)((nint)dialog + 520));
     }
 
-    internal static AFX_MSGMAP* gze(CDialog_autoplay* dialog)
+    internal static AFX_MSGMAP* AutoplayDialogGetMessageMap(CDialog_autoplay* dialog)
     {
-        return gzf();
+        return AutoplayDialogGetThisMessageMap();
     }
 
     /// <summary>
     /// Enables the auto-play controls from the current fields; callers must copy the controls into
     /// the fields first, or the state shown will be stale.
     /// </summary>
-    internal static void gzh(CDialog_autoplay* dialog)
+    internal static void AutoplayDialogUpdateControls(CDialog_autoplay* dialog)
     {
         int enable1338;
         int enable1343;
@@ -700,76 +700,76 @@ internal unsafe partial class Module1
     internal static void gzi(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzm(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzn(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzo(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzp(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzq(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzr(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzs(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzt(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzu(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzv(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
     internal static void gzw(CDialog_autoplay* dialog)
     {
         UpdateData((CWnd*)dialog, 1);
-        gzh(dialog);
+        AutoplayDialogUpdateControls(dialog);
     }
 
-    internal static void haa(
+    internal static void AutoProofDialogDoDataExchange(
     CDialog_auto_proof* dialog,
     CDataExchange* pDX)
     {
@@ -778,9 +778,9 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 1503, (int*)((nint)dialog + 380));
     }
 
-    internal static AFX_MSGMAP* hab(CDialog_auto_proof* dialog)
+    internal static AFX_MSGMAP* AutoProofDialogGetMessageMap(CDialog_auto_proof* dialog)
     {
-        return hac();
+        return AutoProofDialogGetThisMessageMap();
     }
 
     internal static void hag(CDialog_auto_proof* dialog)
@@ -935,7 +935,7 @@ internal unsafe partial class Module1
     /// Pretranslates messages for the auto-proof dialog: tracks a left button held on the window
     /// stored at offset 180 and the Ctrl key state, and swallows Escape.
     /// </summary>
-    internal static int hbl(CDialog_auto_proof* dialog, tagMSG* pMsg)
+    internal static int AutoProofDialogPreTranslateMessage(CDialog_auto_proof* dialog, tagMSG* pMsg)
     {
         int key;
         int message;
@@ -1005,7 +1005,7 @@ internal unsafe partial class Module1
         WndMoveWindow(wnd, left, top, *(int*)((nint)lpRect + 8) - left, *(int*)((nint)lpRect + 12) - top, bRepaint);
     }
 
-    internal static void hbz(
+    internal static void AutoProofLightDialogDoDataExchange(
     CDialog_auto_proof_light* dialog,
     CDataExchange* pDX)
     {
@@ -1041,7 +1041,7 @@ internal unsafe partial class Module1
         lad((CWnd*)dialog, nSBCode, nPos, pScrollBar);
     }
 
-    internal static void hcg(
+    internal static void AutoSaveFileDialogDoDataExchange(
     CDialog_auto_save_file* dialog,
     CDataExchange* pDX)
     {
@@ -1054,16 +1054,16 @@ internal unsafe partial class Module1
         DDX_Radio(pDX, 1496, (int*)((nint)dialog + 160));
     }
 
-    internal static AFX_MSGMAP* hch(CDialog_auto_save_file* dialog)
+    internal static AFX_MSGMAP* AutoSaveFileDialogGetMessageMap(CDialog_auto_save_file* dialog)
     {
-        return hci();
+        return AutoSaveFileDialogGetThisMessageMap();
     }
 
     /// <summary>
     /// Sets the defaults to radio index 2 and 1 after the base initialisation, then pushes them to
     /// the controls; FALSE for UpdateData writes fields to controls.
     /// </summary>
-    internal static int hcj(CDialog_auto_save_file* dialog)
+    internal static int AutoSaveFileDialogOnInitDialog(CDialog_auto_save_file* dialog)
     {
         DialogOnInitDialog((CDialog*)dialog);
         g_SetDialogStrings((CDialog*)dialog, 0x150u);

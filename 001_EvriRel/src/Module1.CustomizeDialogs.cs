@@ -13,12 +13,12 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 
 internal partial class Module1 {
-    internal static unsafe void hcz(CDialog_auxi_video* dialog, CDataExchange* pDX) {
+    internal static unsafe void AuxiVideoDialogDoDataExchange(CDialog_auxi_video* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 1401u, (CWnd*)((nint)dialog + 184));
     }
 
-    internal static unsafe AFX_MSGMAP* hda(CDialog_auxi_video* dialog) {
-        return hdb();
+    internal static unsafe AFX_MSGMAP* AuxiVideoDialogGetMessageMap(CDialog_auxi_video* dialog) {
+        return AuxiVideoDialogGetThisMessageMap();
     }
 
     internal static unsafe void hdd(CDialog_auxi_video* dialog) {
@@ -27,12 +27,12 @@ internal partial class Module1 {
     internal static unsafe void hde(CDialog_auxi_video* dialog) {
     }
 
-    internal static unsafe int hdf(CDialog_auxi_video* dialog) {
+    internal static unsafe int AuxiVideoDialogOnInitDialog(CDialog_auxi_video* dialog) {
         DialogOnInitDialog((CDialog*)dialog);
         return 1;
     }
 
-    internal static unsafe void hdh(CDialog_auxi_video* dialog, uint nIDEvent) {
+    internal static unsafe void AuxiVideoDialogOnTimer(CDialog_auxi_video* dialog, uint nIDEvent) {
         // Timer 1 drives the auxiliary image callback. Timer 2 re-floats and re-sizes the control
         // bar, and only when window layout is enabled.
         switch (nIDEvent) {
@@ -44,7 +44,7 @@ internal partial class Module1 {
                 g_is_auxi_video_focus = false;
                 FloatAndSizeAuxiVideoControlBar();
                 CMainFrame* frame = pMainFrame;
-                lbi((CFrameWnd*)frame, (CControlBar*)((nint)frame + 35908), 1, 0);
+                FrameWndShowControlBar((CFrameWnd*)frame, (CControlBar*)((nint)frame + 35908), 1, 0);
                 // Repaint the whole dialog window and erase its background after the bar changes.
                 InvalidateRect(*(int*)((nint)dialog + 32), null, 1);
             }
@@ -62,18 +62,18 @@ internal partial class Module1 {
         WndDefault((CWnd*)dialog);
     }
 
-    internal static unsafe CRuntimeClass* hdj() {
+    internal static unsafe CRuntimeClass* CalculatorDialogGetBaseClass() {
         return lab();
     }
 
-    internal static unsafe void hdo(CDialog_Calculator* dialog, CDataExchange* pDX) {
+    internal static unsafe void CalculatorDialogDoDataExchange(CDialog_Calculator* dialog, CDataExchange* pDX) {
         DDX_Radio(pDX, 1602u, (int*)((nint)dialog + 184));
         DDX_Control(pDX, 1606u, (CWnd*)((nint)dialog + 188));
         DDX_Control(pDX, 1607u, (CWnd*)((nint)dialog + 304));
     }
 
-    internal static unsafe AFX_MSGMAP* hdp(CDialog_Calculator* dialog) {
-        return hdq();
+    internal static unsafe AFX_MSGMAP* CalculatorDialogGetMessageMap(CDialog_Calculator* dialog) {
+        return CalculatorDialogGetThisMessageMap();
     }
 
     internal static unsafe int hdv(CDialog_Calculator* dialog, ushort nID, ushort nINDEX) {
@@ -108,27 +108,27 @@ internal partial class Module1 {
         hdw(dialog);
     }
 
-    internal static unsafe void heb(CGridCellBase* cell, uint nState) {
+    internal static unsafe void GridCellSetState(CGridCellBase* cell, uint nState) {
         *(int*)((nint)cell + 4) = (int)nState;
     }
 
-    internal static unsafe void hec(CGridCell* cell, sbyte* szText) {
+    internal static unsafe void GridCellSetText(CGridCell* cell, sbyte* szText) {
         StringAssign((ATL.bm*)((nint)cell + 8), szText);
     }
 
-    internal static unsafe void hed(CGridCell* cell, int nImage) {
+    internal static unsafe void GridCellSetImage(CGridCell* cell, int nImage) {
         *(int*)((nint)cell + 16) = nImage;
     }
 
-    internal static unsafe void hee(CGridCell* cell, int lParam) {
+    internal static unsafe void GridCellSetData(CGridCell* cell, int lParam) {
         *(int*)((nint)cell + 12) = lParam;
     }
 
-    internal static unsafe void hef(CGridCell* cell, CGridCtrl* pGrid) {
+    internal static unsafe void GridCellSetGrid(CGridCell* cell, CGridCtrl* pGrid) {
         *(int*)((nint)cell + 44) = (int)pGrid;
     }
 
-    internal static unsafe void heg(CGridCell* cell, uint nFormat) {
+    internal static unsafe void GridCellSetFormat(CGridCell* cell, uint nFormat) {
         *(int*)((nint)cell + 20) = (int)nFormat;
     }
 
@@ -140,7 +140,7 @@ internal partial class Module1 {
         *(int*)((nint)cell + 28) = (int)clr;
     }
 
-    internal static unsafe void hej(CGridCell* cell, uint nMargin) {
+    internal static unsafe void GridCellSetMargin(CGridCell* cell, uint nMargin) {
         *(int*)((nint)cell + 36) = (int)nMargin;
     }
 
@@ -152,7 +152,7 @@ internal partial class Module1 {
         return *(int*)((nint)grid + 280);
     }
 
-    internal static unsafe CGridCellBase* hem(CGridCtrl* grid, int bFixedRow, int bFixedCol) {
+    internal static unsafe CGridCellBase* GridCtrlGetDefaultCell(CGridCtrl* grid, int bFixedRow, int bFixedCol) {
         // Four default cells are kept, one for each combination of fixed row and fixed column. Any
         // nonzero flag counts as fixed.
         if (bFixedRow == 0)
@@ -161,28 +161,28 @@ internal partial class Module1 {
         return (bFixedCol != 0) ? ((CGridCellBase*)((nint)grid + 552)) : ((CGridCellBase*)((nint)grid + 480));
     }
 
-    internal static unsafe tagGV_DISPINFO* heq(tagGV_DISPINFO* info) {
+    internal static unsafe tagGV_DISPINFO* GvDispInfoConstruct(tagGV_DISPINFO* info) {
         _GV_ITEM* item = (_GV_ITEM*)((nint)info + 12);
         StringConstruct((ATL.bm*)((nint)item + 100));
         return info;
     }
 
-    internal static unsafe void her(tagGV_DISPINFO* info) {
+    internal static unsafe void GvDispInfoDestroy(tagGV_DISPINFO* info) {
         _GV_ITEM* item = (_GV_ITEM*)((nint)info + 12);
         StringDestroy((ATL.bm*)((nint)item + 100));
     }
 
-    internal static unsafe CRuntimeClass* hes() {
+    internal static unsafe CRuntimeClass* CompareListDialogGetBaseClass() {
         return lab();
     }
 
-    internal static unsafe void hex(CDialog_compare_list* dialog, CDataExchange* pDX) {
+    internal static unsafe void CompareListDialogDoDataExchange(CDialog_compare_list* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 1119u, (CWnd*)((nint)dialog + 188));
         DDX_Radio(pDX, 1617u, (int*)((nint)dialog + 1364));
     }
 
-    internal static unsafe AFX_MSGMAP* hey(CDialog_compare_list* dialog) {
-        return hez();
+    internal static unsafe AFX_MSGMAP* CompareListDialogGetMessageMap(CDialog_compare_list* dialog) {
+        return CompareListDialogGetThisMessageMap();
     }
 
     internal static unsafe void hfh(CDialog_compare_list* dialog) {
@@ -191,11 +191,11 @@ internal partial class Module1 {
         *(int*)((nint)pView + 172732) = *(int*)((nint)dialog + 184);
     }
 
-    internal static unsafe CRuntimeClass* hgc() {
+    internal static unsafe CRuntimeClass* CountDialogGetBaseClass() {
         return lab();
     }
 
-    internal static unsafe void hgh(CDialog_count* dialog, CDataExchange* pDX) {
+    internal static unsafe void CountDialogDoDataExchange(CDialog_count* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 32811u, (CWnd*)((nint)dialog + 184));
         DDX_Control(pDX, 1098u, (CWnd*)((nint)dialog + 404));
         DDX_Control(pDX, 1099u, (CWnd*)((nint)dialog + 624));
@@ -217,8 +217,8 @@ internal partial class Module1 {
         DDX_Control(pDX, 1110u, (CWnd*)((nint)dialog + 7496));
     }
 
-    internal static unsafe AFX_MSGMAP* hgi(CDialog_count* dialog) {
-        return hgj();
+    internal static unsafe AFX_MSGMAP* CountDialogGetMessageMap(CDialog_count* dialog) {
+        return CountDialogGetThisMessageMap();
     }
 
     internal static unsafe void hgk(CDialog_count* dialog) {
@@ -233,7 +233,7 @@ internal partial class Module1 {
     internal static unsafe void hgq(CDialog_count* dialog) {
     }
 
-    internal static unsafe int hgs(CDialog_count* dialog, tagMSG* pMsg) {
+    internal static unsafe int CountDialogPreTranslateMessage(CDialog_count* dialog, tagMSG* pMsg) {
         // Tooltips are relayed only after the view is created and the main frame window handle is
         // set. Otherwise the message goes straight to the base PreTranslateMessage.
         if (view_create != 0 && pMainFrame != null && *(int*)((nint)pMainFrame + 32) != 0)
@@ -276,7 +276,7 @@ internal partial class Module1 {
         lat((CWnd*)dialog);
     }
 
-    internal static unsafe void hhg(CDialog_count* dialog, uint nIDEvent) {
+    internal static unsafe void CountDialogOnTimer(CDialog_count* dialog, uint nIDEvent) {
         if (nIDEvent != 1 || view_create != 0)
             WndDefault((CWnd*)dialog);
     }
@@ -285,14 +285,14 @@ internal partial class Module1 {
         krn(pView);
     }
 
-    internal static unsafe void hho(CDialog_cross_set* dialog, CDataExchange* pDX) {
+    internal static unsafe void CrossSetDialogDoDataExchange(CDialog_cross_set* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 1451u, (CWnd*)((nint)dialog + 148));
         DDX_Control(pDX, 1439u, (CWnd*)((nint)dialog + 264));
         DDX_Control(pDX, 1441u, (CWnd*)((nint)dialog + 380));
     }
 
-    internal static unsafe AFX_MSGMAP* hhp(CDialog_cross_set* dialog) {
-        return hhq();
+    internal static unsafe AFX_MSGMAP* CrossSetDialogGetMessageMap(CDialog_cross_set* dialog) {
+        return CrossSetDialogGetThisMessageMap();
     }
 
     internal static unsafe void hhw(CDialog_cross_set* dialog) {
@@ -312,19 +312,19 @@ internal partial class Module1 {
         UpdateData((CWnd*)dialog, 0);
     }
 
-    internal static unsafe CRuntimeClass* hhy() {
+    internal static unsafe CRuntimeClass* Customize01DialogGetBaseClass() {
         return lab();
     }
 
-    internal static unsafe void hid(CDialog_Customize_01* dialog, CDataExchange* pDX) {
+    internal static unsafe void Customize01DialogDoDataExchange(CDialog_Customize_01* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 1119u, (CWnd*)((nint)dialog + 188));
     }
 
-    internal static unsafe AFX_MSGMAP* hie(CDialog_Customize_01* dialog) {
-        return hif();
+    internal static unsafe AFX_MSGMAP* Customize01DialogGetMessageMap(CDialog_Customize_01* dialog) {
+        return Customize01DialogGetThisMessageMap();
     }
 
-    internal static unsafe int hig(CDialog_Customize_01* dialog) {
+    internal static unsafe int Customize01DialogOnInitDialog(CDialog_Customize_01* dialog) {
         DialogOnInitDialog((CDialog*)dialog);
         g_SetDialogStrings((CDialog*)dialog, 515u);
         *(int*)((nint)dialog + 360) = 1;
@@ -387,61 +387,61 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe _Application_Excel* hip(_Application_Excel* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe _Application_Excel* ExcelApplicationConstruct(_Application_Excel* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe _Worksheet* hiq(_Worksheet* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe _Worksheet* WorksheetConstruct(_Worksheet* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe _Workbook* hir(_Workbook* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe _Workbook* WorkbookConstruct(_Workbook* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe Workbooks* his(Workbooks* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe Workbooks* WorkbooksConstruct(Workbooks* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe Range* hit(Range* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe Range* RangeConstruct(Range* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe Worksheets* hiu(Worksheets* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe Worksheets* WorksheetsConstruct(Worksheets* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe Shape* hiv(Shape* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe Shape* ShapeConstruct(Shape* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe Shapes* hiw(Shapes* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe Shapes* ShapesConstruct(Shapes* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe Borders* hix(Borders* driver) {
-        lcc((COleDispatchDriver*)driver);
+    internal static unsafe Borders* BordersConstruct(Borders* driver) {
+        OleDispatchDriverConstruct((COleDispatchDriver*)driver);
         return driver;
     }
 
-    internal static unsafe CRuntimeClass* hiy() {
+    internal static unsafe CRuntimeClass* Customize02DialogGetBaseClass() {
         return lab();
     }
 
-    internal static unsafe void hjd(CDialog_Customize_02* dialog, CDataExchange* pDX) {
+    internal static unsafe void Customize02DialogDoDataExchange(CDialog_Customize_02* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 1119u, (CWnd*)((nint)dialog + 30708));
     }
 
-    internal static unsafe AFX_MSGMAP* hje(CDialog_Customize_02* dialog) {
-        return hjf();
+    internal static unsafe AFX_MSGMAP* Customize02DialogGetMessageMap(CDialog_Customize_02* dialog) {
+        return Customize02DialogGetThisMessageMap();
     }
 
     internal static unsafe void hjh(CDialog_Customize_02* dialog) {
@@ -471,7 +471,7 @@ internal partial class Module1 {
         hjn(dialog);
     }
 
-    internal static unsafe void hjo(CDialog_Customize_02* dialog) {
+    internal static unsafe void Customize02DialogUpdateControls(CDialog_Customize_02* dialog) {
         // The add control (1546) stays enabled only while fewer than 498 entries exist, which
         // keeps the count inside the fixed 500-slot arrays.
         if (*(int*)((nint)dialog + 200) < 498) {
@@ -558,7 +558,7 @@ internal partial class Module1 {
             *(int*)((nint)dialog + 204) = current - 1;
 
         *(int*)((nint)dialog + 200) = *(int*)((nint)dialog + 200) - 1;
-        hjo(dialog);
+        Customize02DialogUpdateControls(dialog);
         hjn(dialog);
     }
 
@@ -570,102 +570,102 @@ internal partial class Module1 {
         hjx(dialog, 2);
     }
 
-    internal static unsafe void hkc(_Application_Excel* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void ExcelApplicationDestroy(_Application_Excel* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hkd(Workbooks* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void WorkbooksDestroy(Workbooks* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hke(_Workbook* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void WorkbookDestroy(_Workbook* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hkf(Worksheets* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void WorksheetsDestroy(Worksheets* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hkg(_Worksheet* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void WorksheetDestroy(_Worksheet* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hkh(Range* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void RangeDestroy(Range* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hki(Shapes* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void ShapesDestroy(Shapes* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hkj(Shape* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void ShapeDestroy(Shape* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe void hkk(Borders* driver) {
-        lcb((COleDispatchDriver*)driver);
+    internal static unsafe void BordersDestroy(Borders* driver) {
+        OleDispatchDriverDestroy((COleDispatchDriver*)driver);
     }
 
-    internal static unsafe CArchive* hkl(CArchive* archive, ATL.bm* str) {
+    internal static unsafe CArchive* ArchiveWriteString(CArchive* archive, ATL.bm* str) {
         // The length prefix is written before the raw characters, so a reader can size the string
         // before reading its bytes. An empty string writes only the prefix.
         AfxWriteStringLength(archive, (uint)StringGetLength((ATL.bw*)str), 0);
-        lbq(archive, (void*)StringGetChars((ATL.bw*)str), (uint)StringGetLength((ATL.bw*)str));
+        ArchiveWrite(archive, (void*)StringGetChars((ATL.bw*)str), (uint)StringGetLength((ATL.bw*)str));
         return archive;
     }
 
-    internal static unsafe void hkn(ATL.gs* buffer, uint nBytes) {
+    internal static unsafe void TempBufferAllocateHeap(ATL.gs* buffer, uint nBytes) {
         void* ptr = malloc(nBytes);
-        // A failed allocation throws a memory exception through hlf, so the buffer pointer below
+        // A failed allocation throws a memory exception through AtlThrow, so the buffer pointer below
         // is stored only on success.
         if (ptr == null)
-            hlf(-2147024882);
+            AtlThrow(-2147024882);
 
         *(int*)buffer = (int)ptr;
     }
 
-    internal static unsafe void hko(ATL.gr* buffer, uint nBytes) {
+    internal static unsafe void TempBufferAllocateHeap(ATL.gr* buffer, uint nBytes) {
         sbyte* ptr = (sbyte*)malloc(nBytes);
         if (ptr == null)
-            hlf(-2147024882);
+            AtlThrow(-2147024882);
 
         *(int*)buffer = (int)ptr;
     }
 
-    internal static unsafe void hkp(ATL.gs* buffer) {
+    internal static unsafe void TempBufferFreeHeap(ATL.gs* buffer) {
         free((void*)(*(int*)buffer));
     }
 
-    internal static unsafe void hkq(ATL.gs* buffer) {
+    internal static unsafe void TempBufferDestroy(ATL.gs* buffer) {
         // The buffer frees its pointer only when it points somewhere other than its own inline
         // storage at offset 4. Freeing the inline storage would hand free() a pointer malloc never
         // returned.
         if (*(int*)buffer != (nint)buffer + 4)
-            hkp(buffer);
+            TempBufferFreeHeap(buffer);
     }
 
-    internal static unsafe void hkr(ATL.gr* buffer) {
+    internal static unsafe void TempBufferFreeHeap(ATL.gr* buffer) {
         free((void*)(*(int*)buffer));
     }
 
-    internal static unsafe void hks(ATL.gr* buffer) {
+    internal static unsafe void TempBufferDestroy(ATL.gr* buffer) {
         // Same rule as the other buffer type: inline storage at offset 4 is never passed to
         // free().
         if (*(int*)buffer != (nint)buffer + 4)
-            hkr(buffer);
+            TempBufferFreeHeap(buffer);
     }
 
-    internal static unsafe void hkt(COleVariant* variant) {
+    internal static unsafe void OleVariantDestroy(COleVariant* variant) {
         VariantClear((tagVARIANT*)variant);
     }
 
-    internal static unsafe COleVariant* hku(COleVariant* variant, ATL.bm* strSrc) {
+    internal static unsafe COleVariant* OleVariantConstruct(COleVariant* variant, ATL.bm* strSrc) {
         *(short*)variant = 0;
-        lbs(variant, strSrc);
+        OleVariantAssign(variant, strSrc);
         return variant;
     }
 
-    internal static unsafe _variant_t* hkv(_variant_t* variant, int lSrc, ushort vtSrc) {
+    internal static unsafe _variant_t* VariantTConstruct(_variant_t* variant, int lSrc, ushort vtSrc) {
         // Only VT_I4 (3), VT_ERROR (10) and VT_BOOL (11) are accepted. Any other type raises
         // E_INVALIDARG through _com_issue_error before the variant is written.
         switch (vtSrc) {
@@ -706,13 +706,13 @@ internal partial class Module1 {
         return variant;
     }
 
-    internal static unsafe void hkw(_variant_t* variant) {
+    internal static unsafe void VariantTDestroy(_variant_t* variant) {
         VariantClear((tagVARIANT*)variant);
     }
 
-    internal static unsafe _variant_t* hkv(_variant_t* variant, sbyte* pSrc) {
+    internal static unsafe _variant_t* VariantTConstruct(_variant_t* variant, sbyte* pSrc) {
         *(short*)variant = 8;
-        *(int*)((nint)variant + 8) = (int)lbt(pSrc);
+        *(int*)((nint)variant + 8) = (int)ConvertStringToBSTR(pSrc);
         return variant;
     }
 
@@ -728,16 +728,16 @@ internal partial class Module1 {
         return _time64(_Time);
     }
 
-    internal static unsafe CArchive* lqe(CArchive* archive, int* i) {
-        return hlc(archive, i);
+    internal static unsafe CArchive* ReadInt32(CArchive* archive, int* i) {
+        return ArchiveReadInt32(archive, i);
     }
 
-    internal static unsafe int hle(CArchive* archive) {
+    internal static unsafe int ArchiveIsStoring(CArchive* archive) {
         // Returns 1 when bit 0 of the flags word at +24 is clear, and 0 when it is set.
         return ~(*(int*)((nint)archive + 24)) & 1;
     }
 
-    internal static void hlf(int hr) {
+    internal static void AtlThrow(int hr) {
         // E_OUTOFMEMORY becomes an MFC memory exception. Every other HRESULT becomes an OLE
         // exception. AfxThrowMemoryException does not return, so only one exception is ever
         // thrown.
@@ -747,11 +747,11 @@ internal partial class Module1 {
         AfxThrowOleException(hr);
     }
 
-    internal static unsafe CRuntimeClass* hlg() {
+    internal static unsafe CRuntimeClass* Customize03DialogGetBaseClass() {
         return lab();
     }
 
-    internal static unsafe void hll(CDialog_Customize_03* dialog, CDataExchange* pDX) {
+    internal static unsafe void Customize03DialogDoDataExchange(CDialog_Customize_03* dialog, CDataExchange* pDX) {
         double* value = (double*)((nint)dialog + 184);
         DDX_Text(pDX, 32813u, value);
         // Each of the four values must lie within -10000 to 10000. Outside that range DDV fails
@@ -769,21 +769,21 @@ internal partial class Module1 {
         DDX_Control(pDX, 1331u, (CWnd*)((nint)dialog + 216));
     }
 
-    internal static unsafe AFX_MSGMAP* hlm(CDialog_Customize_03* dialog) {
-        return hln();
+    internal static unsafe AFX_MSGMAP* Customize03DialogGetMessageMap(CDialog_Customize_03* dialog) {
+        return Customize03DialogGetThisMessageMap();
     }
 
-    internal static unsafe void hlq(CDialog_Customize_03* dialog, uint nIDEvent) {
+    internal static unsafe void Customize03DialogOnTimer(CDialog_Customize_03* dialog, uint nIDEvent) {
         hlp(dialog);
         WndDefault((CWnd*)dialog);
     }
 
-    internal static unsafe void hlx(CDialog_draw* dialog, CDataExchange* pDX) {
+    internal static unsafe void DrawDialogDoDataExchange(CDialog_draw* dialog, CDataExchange* pDX) {
         DDX_Control(pDX, 1320u, (CWnd*)((nint)dialog + 148));
     }
 
-    internal static unsafe AFX_MSGMAP* hly(CDialog_draw* dialog) {
-        return hlz();
+    internal static unsafe AFX_MSGMAP* DrawDialogGetMessageMap(CDialog_draw* dialog) {
+        return DrawDialogGetThisMessageMap();
     }
 
     internal static unsafe void hma(CDialog_draw* dialog) {

@@ -55,12 +55,12 @@ internal partial class Module1
 		return sum1 + sum0 + sum2 + sum3;
 	}
 
-	internal unsafe static CRuntimeClass* izz()
+	internal unsafe static CRuntimeClass* MyInputBoxGetBaseClass()
 	{
 		return lab();
 	}
 
-	internal unsafe static void jaf(CMyInputBox* self, CDataExchange* pDX)
+	internal unsafe static void MyInputBoxDoDataExchange(CMyInputBox* self, CDataExchange* pDX)
 	{
 		DDX_Radio(pDX, 1145, (int*)((nint)self + 288));
 		DDX_Check(pDX, 1528, (int*)((nint)self + 292));
@@ -73,15 +73,15 @@ internal partial class Module1
 		DDX_Check(pDX, 1535, (int*)((nint)self + 320));
 	}
 
-	internal unsafe static AFX_MSGMAP* jag(CMyInputBox* self)
+	internal unsafe static AFX_MSGMAP* MyInputBoxGetMessageMap(CMyInputBox* self)
 	{
-		return jah();
+		return MyInputBoxGetThisMessageMap();
 	}
 
-	internal unsafe static void jak(CMyInputBox* self)
+	internal unsafe static void MyInputBoxOnOK(CMyInputBox* self)
 	{
 		UpdateData((CWnd*)self, 1);
-		kzx((CDialog*)self);
+		DialogOnOK((CDialog*)self);
 	}
 
 	/// <summary>
@@ -397,105 +397,105 @@ internal partial class Module1
 		return _time64(_Time);
 	}
 
-	internal unsafe static _Application_Word* jdc(_Application_Word* self)
+	internal unsafe static _Application_Word* WordApplicationConstruct(_Application_Word* self)
 	{
-		lcc((COleDispatchDriver*)self);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self);
 		return self;
 	}
 
-	internal unsafe static Documents* jdd(Documents* self, IDispatch* pDispatch)
+	internal unsafe static Documents* DocumentsConstruct(Documents* self, IDispatch* pDispatch)
 	{
-		lcc((COleDispatchDriver*)self, pDispatch, 1);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self, pDispatch, 1);
 		return self;
 	}
 
-	internal unsafe static Selection* jde(Selection* self)
+	internal unsafe static Selection* SelectionConstruct(Selection* self)
 	{
-		lcc((COleDispatchDriver*)self);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self);
 		return self;
 	}
 
-	internal unsafe static InlineShape* jdf(InlineShape* self)
+	internal unsafe static InlineShape* InlineShapeConstruct(InlineShape* self)
 	{
-		lcc((COleDispatchDriver*)self);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self);
 		return self;
 	}
 
-	internal unsafe static InlineShape* jdf(InlineShape* self, IDispatch* pDispatch)
+	internal unsafe static InlineShape* InlineShapeConstruct(InlineShape* self, IDispatch* pDispatch)
 	{
-		lcc((COleDispatchDriver*)self, pDispatch, 1);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self, pDispatch, 1);
 		return self;
 	}
 
-	internal unsafe static InlineShapes* jdg(InlineShapes* self)
+	internal unsafe static InlineShapes* InlineShapesConstruct(InlineShapes* self)
 	{
-		lcc((COleDispatchDriver*)self);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self);
 		return self;
 	}
 
-	internal unsafe static InlineShapes* jdg(InlineShapes* self, IDispatch* pDispatch)
+	internal unsafe static InlineShapes* InlineShapesConstruct(InlineShapes* self, IDispatch* pDispatch)
 	{
-		lcc((COleDispatchDriver*)self, pDispatch, 1);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self, pDispatch, 1);
 		return self;
 	}
 
-	internal unsafe static _Font* jdh(_Font* self, IDispatch* pDispatch)
+	internal unsafe static _Font* WordFontConstruct(_Font* self, IDispatch* pDispatch)
 	{
-		lcc((COleDispatchDriver*)self, pDispatch, 1);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self, pDispatch, 1);
 		return self;
 	}
 
-	internal unsafe static Font_Excel* jdi(Font_Excel* self)
+	internal unsafe static Font_Excel* ExcelFontConstruct(Font_Excel* self)
 	{
-		lcc((COleDispatchDriver*)self);
+		OleDispatchDriverConstruct((COleDispatchDriver*)self);
 		return self;
 	}
 
-	internal unsafe static void jdk(_Application_Word* self)
+	internal unsafe static void WordApplicationDestroy(_Application_Word* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
-	internal unsafe static void jdl(Documents* self)
+	internal unsafe static void DocumentsDestroy(Documents* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
-	internal unsafe static void jdm(Selection* self)
+	internal unsafe static void SelectionDestroy(Selection* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
-	internal unsafe static void jdn(InlineShapes* self)
+	internal unsafe static void InlineShapesDestroy(InlineShapes* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
-	internal unsafe static void jdo(InlineShape* self)
+	internal unsafe static void InlineShapeDestroy(InlineShape* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
-	internal unsafe static InlineShapes* jdp(InlineShapes* self, InlineShapes* other)
+	internal unsafe static InlineShapes* InlineShapesAssign(InlineShapes* self, InlineShapes* other)
 	{
-		lkg((COleDispatchDriver*)self, (COleDispatchDriver*)other);
+		OleDispatchDriverAssign((COleDispatchDriver*)self, (COleDispatchDriver*)other);
 		return self;
 	}
 
-	internal unsafe static InlineShape* jdq(InlineShape* self, InlineShape* other)
+	internal unsafe static InlineShape* InlineShapeAssign(InlineShape* self, InlineShape* other)
 	{
-		lkg((COleDispatchDriver*)self, (COleDispatchDriver*)other);
+		OleDispatchDriverAssign((COleDispatchDriver*)self, (COleDispatchDriver*)other);
 		return self;
 	}
 
-	internal unsafe static void jdr(_Font* self)
+	internal unsafe static void WordFontDestroy(_Font* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
-	internal unsafe static void jdt(Font_Excel* self)
+	internal unsafe static void ExcelFontDestroy(Font_Excel* self)
 	{
-		lcb((COleDispatchDriver*)self);
+		OleDispatchDriverDestroy((COleDispatchDriver*)self);
 	}
 
 	/// <summary>
@@ -583,7 +583,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static COleVariant* hku(COleVariant* self)
+	internal unsafe static COleVariant* OleVariantConstruct(COleVariant* self)
 	{
 		AfxVariantInit((tagVARIANT*)self);
 		return self;
@@ -604,13 +604,13 @@ internal partial class Module1
 		return (tagVARIANT*)self;
 	}
 
-	internal unsafe static ATL.CComVariant* jey(ATL.CComVariant* self)
+	internal unsafe static ATL.CComVariant* ComVariantConstruct(ATL.CComVariant* self)
 	{
 		VariantInit((tagVARIANT*)self);
 		return self;
 	}
 
-	internal unsafe static void jez(ATL.CComVariant* self)
+	internal unsafe static void ComVariantDestroy(ATL.CComVariant* self)
 	{
 		VariantClear((tagVARIANT*)self);
 	}
@@ -619,7 +619,7 @@ internal partial class Module1
 	/// Adds two unsigned values and returns an arithmetic-overflow HRESULT instead of wrapping;
 	/// *ptResult is written only on success.
 	/// </summary>
-	internal unsafe static int jfc(uint* ptResult, uint tLeft, uint tRight)
+	internal unsafe static int AtlAdd(uint* ptResult, uint tLeft, uint tRight)
 	{
 		if (uint.MaxValue - tLeft < tRight)
 		{
@@ -645,7 +645,7 @@ internal partial class Module1
 		}
 		else
 		{
-			hlf(-2147024362);
+			AtlThrow(-2147024362);
 		}
 		node = (ATL._ATL_SAFE_ALLOCA_IMPL.nf.CAtlSafeAllocBufferNode*)malloc(num);
 		if (node == null)
@@ -657,14 +657,14 @@ internal partial class Module1
 		return (void*)((nint)node + 8);
 	}
 
-	internal unsafe static ATL.CComVariant* jey(ATL.CComVariant* self, sbyte* lpszSrc)
+	internal unsafe static ATL.CComVariant* ComVariantConstruct(ATL.CComVariant* self, sbyte* lpszSrc)
 	{
 		*(short*)self = 0;
-		jfe(self, lpszSrc);
+		ComVariantAssign(self, lpszSrc);
 		return self;
 	}
 
-	internal unsafe static void jgm(CProbe_autoprogram* self, CDataExchange* pDX)
+	internal unsafe static void ProbeAutoprogramDoDataExchange(CProbe_autoprogram* self, CDataExchange* pDX)
 	{
 		DDX_Control(pDX, 1394, (CWnd*)((nint)self + 148));
 	}
@@ -679,38 +679,38 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static CRuntimeClass* jhs()
+	internal unsafe static CRuntimeClass* CoolBarGetBaseClass()
 	{
-		return jjm();
+		return SizingBarGetThisClass();
 	}
 
-	internal unsafe static AFX_MSGMAP* jhx(CCoolBar* self)
+	internal unsafe static AFX_MSGMAP* CoolBarGetMessageMap(CCoolBar* self)
 	{
-		return jhy();
+		return CoolBarGetThisMessageMap();
 	}
 
 	/// <summary>
-	/// Stores the parent window handle at offset 308 before creating the bar; jih later forwards
+	/// Stores the parent window handle at offset 308 before creating the bar; CoolBarOnNotify later forwards
 	/// notifications to that handle.
 	/// </summary>
-	internal unsafe static int jhz(CCoolBar* self, sbyte* lpszWindowName, CWnd* pParentWnd, CSize sizeDefault, int bHasGripper, uint nID, uint dwStyle)
+	internal unsafe static int CoolBarCreate(CCoolBar* self, sbyte* lpszWindowName, CWnd* pParentWnd, CSize sizeDefault, int bHasGripper, uint nID, uint dwStyle)
 	{
 		*(int*)((nint)self + 308) = *(int*)((nint)pParentWnd + 32);
-		return jjt((CSizingControlBar*)self, lpszWindowName, pParentWnd, sizeDefault, bHasGripper, nID, dwStyle);
+		return SizingBarCreate((CSizingControlBar*)self, lpszWindowName, pParentWnd, sizeDefault, bHasGripper, nID, dwStyle);
 	}
 
-	internal unsafe static int jhz(CCoolBar* self, sbyte* lpszWindowName, CWnd* pParentWnd, uint nID, uint dwStyle)
+	internal unsafe static int CoolBarCreate(CCoolBar* self, sbyte* lpszWindowName, CWnd* pParentWnd, uint nID, uint dwStyle)
 	{
 		*(int*)((nint)self + 308) = *(int*)((nint)pParentWnd + 32);
-		return jjt((CSizingControlBar*)self, lpszWindowName, pParentWnd, nID, dwStyle);
+		return SizingBarCreate((CSizingControlBar*)self, lpszWindowName, pParentWnd, nID, dwStyle);
 	}
 
-	internal unsafe static void jia(CCoolBar* self, uint nHitTest, CPoint point)
+	internal unsafe static void CoolBarOnNcLButtonUp(CCoolBar* self, uint nHitTest, CPoint point)
 	{
-		// Hit-test code 20 triggers the call to lbi before the default handling runs.
+		// Hit-test code 20 triggers the call to FrameWndShowControlBar before the default handling runs.
 		if (nHitTest == 20u)
 		{
-			lbi(*(int*)((nint)self + 172), (CControlBar*)self, 0, 0);
+			FrameWndShowControlBar(*(int*)((nint)self + 172), (CControlBar*)self, 0, 0);
 		}
 		WndDefault((CWnd*)self);
 	}
@@ -718,7 +718,7 @@ internal partial class Module1
 	internal unsafe static int jif(CCoolBar* self)
 	{
 		int result;
-		if (jjx((CSizingControlBar*)self) == 0)
+		if (SizingBarIsFloating((CSizingControlBar*)self) == 0)
 		{
 			result = 1;
 		}
@@ -729,15 +729,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int jig(CCoolBar* self, uint wParam, int lParam)
+	internal unsafe static int CoolBarOnSetText(CCoolBar* self, uint wParam, int lParam)
 	{
-		int result = jjw((CSizingControlBar*)self, wParam, lParam);
+		int result = SizingBarOnSetText((CSizingControlBar*)self, wParam, lParam);
 		// Message 133 makes the bar repaint its non-client frame after the base handler runs.
 		SendMessageA((HWND__*)(*(int*)((nint)self + 32)), 133u, 0u, 0);
 		return result;
 	}
 
-	internal unsafe static int jih(CCoolBar* self, uint wParam, int lParam, int* pResult)
+	internal unsafe static int CoolBarOnNotify(CCoolBar* self, uint wParam, int lParam, int* pResult)
 	{
 		// Forwards the notification (message 78) to the parent. The return of 1 with *pResult set
 		// to 0 marks it as handled here.

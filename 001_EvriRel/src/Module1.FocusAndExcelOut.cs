@@ -141,14 +141,14 @@ internal partial class Module1 {
     internal static unsafe CWnd* WndSetCapture(CWnd* a) {
         return WndFromHandle(SetCapture(((CWnd*)a)->m_hWnd));
     }
-    internal static unsafe CRuntimeClass* hnb() {
+    internal static unsafe CRuntimeClass* ExcelOutDialogGetBaseClass() {
         return lab();
     }
     /// <summary>
     /// Each control ID must match the dialog resource. The radio entries name the first button of
     /// their group, and the value is its index within the group.
     /// </summary>
-    internal static unsafe void hng(CDialog_excelout* a, CDataExchange* pDX) {
+    internal static unsafe void ExcelOutDialogDoDataExchange(CDialog_excelout* a, CDataExchange* pDX) {
         DDX_Radio(pDX, 1339, &((CDialog_excelout*)a)->m_Row);
         DDX_Radio(pDX, 1145, &((CDialog_excelout*)a)->m_Item);
         DDX_Radio(pDX, 1341, &((CDialog_excelout*)a)->m_ExelVersion);
@@ -184,8 +184,8 @@ internal partial class Module1 {
         DDX_Control(pDX, 1610, (CWnd*)&((CDialog_excelout*)a)->m_CoordinateUpColSpin);
         DDX_Control(pDX, 1611, (CWnd*)&((CDialog_excelout*)a)->m_CoordinateDwColSpin);
     }
-    internal static unsafe AFX_MSGMAP* hnh(CDialog_excelout* a) {
-        return hni();
+    internal static unsafe AFX_MSGMAP* ExcelOutDialogGetMessageMap(CDialog_excelout* a) {
+        return ExcelOutDialogGetThisMessageMap();
     }
     /// <summary>
     /// Every option handler below does the same thing. Any change marks the dialog through UpdateData with
@@ -271,17 +271,17 @@ internal partial class Module1 {
         UpdateData((CWnd*)a, 1);
         hnk(a);
     }
-    internal static unsafe CRuntimeClass* hom() {
+    internal static unsafe CRuntimeClass* FocusDialogGetBaseClass() {
         return lab();
     }
-    internal static unsafe void hor(CDialog_focus* a, CDataExchange* pDX) {
+    internal static unsafe void FocusDialogDoDataExchange(CDialog_focus* a, CDataExchange* pDX) {
         DDX_Control(pDX, 1423, (CWnd*)&((CDialog_focus*)a)->m_WhiteBalance);
         DDX_Control(pDX, 1391, (CWnd*)&((CDialog_focus*)a)->m_AutoFocus);
         DDX_Control(pDX, 1389, (CWnd*)&((CDialog_focus*)a)->m_ExpandMode);
         DDX_Control(pDX, 1576, (CWnd*)&((CDialog_focus*)a)->m_OutFocus);
     }
-    internal static unsafe AFX_MSGMAP* hos(CDialog_focus* a) {
-        return hot();
+    internal static unsafe AFX_MSGMAP* FocusDialogGetMessageMap(CDialog_focus* a) {
+        return FocusDialogGetThisMessageMap();
     }
     internal static unsafe void hou(CDialog_focus* a) {
     }
@@ -494,7 +494,7 @@ internal partial class Module1 {
             }
         }
     }
-    internal static unsafe void hpb(CDialog_focus* a, uint nIDEvent) {
+    internal static unsafe void FocusDialogOnTimer(CDialog_focus* a, uint nIDEvent) {
         // Only timer 1 drives the periodic update. Other IDs go straight to the base handler.
         if (nIDEvent == 1) {
             hoz(a);
@@ -506,7 +506,7 @@ internal partial class Module1 {
 
         motor_auto_focus();
     }
-    internal static unsafe int hpg(CDialog_focus* a, tagMSG* pMsg) {
+    internal static unsafe int FocusDialogPreTranslateMessage(CDialog_focus* a, tagMSG* pMsg) {
         // Tooltip messages are relayed only once the main frame and its window exist. Before that,
         // pMsg goes only to the dialog.
         if(pMainFrame != null) { 
@@ -563,7 +563,7 @@ internal partial class Module1 {
     /// The copy shares the same string data. The shared count is raised so that both objects hold a
     /// reference, and an empty source copies as null with no count change.
     /// </summary>
-    internal static unsafe _bstr_t* hpz(_bstr_t* a, _bstr_t* s) {
+    internal static unsafe _bstr_t* BstrConstruct(_bstr_t* a, _bstr_t* s) {
         int num = *(int*)s;
         *(int*)a = num;
         if (num != 0) {

@@ -1038,40 +1038,40 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void glu(CDialog_program* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gmg", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void gmg(cg* p0, int p1, int p2);
+	internal static extern void ArraySetSize(cg* p0, int p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gqk", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gqk();
+	internal static extern AFX_MSGMAP* ColorBtnGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gqx", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gqx();
+	internal static extern AFX_MSGMAP* ColorSetDlgGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gsf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gsf();
+	internal static extern AFX_MSGMAP* DigitDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gsq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gsq();
+	internal static extern AFX_MSGMAP* HideDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gtn", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gtn();
+	internal static extern AFX_MSGMAP* InputDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gug", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gug();
+	internal static extern AFX_MSGMAP* OutputDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1083,20 +1083,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int ListCtrlInsertItem(CListCtrl* p0, uint p1, int p2, sbyte* p3, uint p4, uint p5, int p6, int p7);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gve", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gve();
+	internal static extern AFX_MSGMAP* SetDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gvt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gvt();
+	internal static extern AFX_MSGMAP* SolutionDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gwy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gwy();
+	internal static extern AFX_MSGMAP* ErrorDlgGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1133,30 +1133,30 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void gxy(uint p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gye", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gye();
+	internal static extern AFX_MSGMAP* UndoListGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gyr", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gyr();
+	internal static extern AFX_MSGMAP* ArrayDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void gyu(CDialog_array* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "gzf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* gzf();
+	internal static extern AFX_MSGMAP* AutoplayDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hac", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hac();
+	internal static extern AFX_MSGMAP* AutoProofDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1168,45 +1168,45 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void WndMoveWindow(CWnd* p0, int p1, int p2, int p3, int p4, int p5);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hci", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hci();
+	internal static extern AFX_MSGMAP* AutoSaveFileDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hdb", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hdb();
+	internal static extern AFX_MSGMAP* AuxiVideoDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hdq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hdq();
+	internal static extern AFX_MSGMAP* CalculatorDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hdw(CDialog_Calculator* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hez", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hez();
+	internal static extern AFX_MSGMAP* CompareListDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hgj", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hgj();
+	internal static extern AFX_MSGMAP* CountDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hhq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hhq();
+	internal static extern AFX_MSGMAP* CrossSetDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hif", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hif();
+	internal static extern AFX_MSGMAP* Customize01DialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1218,10 +1218,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hii(CDialog_Customize_01* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hjf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hjf();
+	internal static extern AFX_MSGMAP* Customize02DialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1233,45 +1233,45 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hjx(CDialog_Customize_02* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hlc", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CArchive* hlc(CArchive* p0, int* p1);
+	internal static extern CArchive* ArchiveReadInt32(CArchive* p0, int* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hln", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hln();
+	internal static extern AFX_MSGMAP* Customize03DialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hlp(CDialog_Customize_03* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hlz", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hlz();
+	internal static extern AFX_MSGMAP* DrawDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hmc(CDialog_draw* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hni", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hni();
+	internal static extern AFX_MSGMAP* ExcelOutDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hnk(CDialog_excelout* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hot", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hot();
+	internal static extern AFX_MSGMAP* FocusDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1288,20 +1288,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int hpy(hc* p0, IDispatch* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hqs", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hqs();
+	internal static extern AFX_MSGMAP* FullViewDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hrd(CDialog_fullview* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hrm", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hrm();
+	internal static extern AFX_MSGMAP* ImageMergeDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1313,40 +1313,40 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hro(int p0, double* p1, double* p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hsf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hsf();
+	internal static extern AFX_MSGMAP* ImagePropertyDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hsi(CDialog_image_property* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hsu", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hsu();
+	internal static extern AFX_MSGMAP* MagnifyDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "htf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* htf();
+	internal static extern AFX_MSGMAP* MotorDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void htk(CDialog_motor* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hun", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hun();
+	internal static extern AFX_MSGMAP* MotorMiniDialogGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hvs", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* hvs();
+	internal static extern AFX_MSGMAP* OpenGLDialogGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1363,65 +1363,65 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hwu(CDialog_opengl* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hyj", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP hyj();
+	internal static extern AFX_MSGMAP CDialog_Option_Txt_GetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hyy(CDialog_Option_Txt p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "hze", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP hze();
+	internal static extern AFX_MSGMAP CDialog_probe_GetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void hzj(CDialog_probe p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "iac", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP iac();
+	internal static extern AFX_MSGMAP CDialog_probe_option_GetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void iaf(CDialog_probe_option p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "iav", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP iav();
+	internal static extern AFX_MSGMAP CDialog_program_GetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ibr", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP ibr();
+	internal static extern AFX_MSGMAP CDialog_Program_List_GetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "icn", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP icn();
+	internal static extern AFX_MSGMAP CDialog_Tolerance_GetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ict(CDialog_Tolerance p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ide", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP ide();
+	internal static extern AFX_MSGMAP CDialog_toolbar_GetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "idx", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP idx();
+	internal static extern AFX_MSGMAP CDialog_tree_GetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1443,35 +1443,35 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int ieu();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ifb", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP ifb();
+	internal static extern AFX_MSGMAP CDialog_video_GetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ign", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP ign();
+	internal static extern AFX_MSGMAP CDialog_Video_Enhancement_GetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ihf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP ihf();
+	internal static extern AFX_MSGMAP CDlg_tolinput_GetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ihz", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP ihz();
+	internal static extern AFX_MSGMAP CEvriRelApp_GetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CEvriRelDoc ijo(CEvriRelDoc p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "ile", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* ile();
+	internal static extern AFX_MSGMAP* GetViewThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1568,10 +1568,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void itf(CEvriRelView* p0, ushort p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "iuk", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* iuk();
+	internal static extern AFX_MSGMAP* ListBoxCHGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1588,15 +1588,15 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ivj(CListBoxCH* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "iww", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* iww();
+	internal static extern AFX_MSGMAP* MainFrameGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "iwx", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CMainFrame* iwx(CMainFrame* p0);
+	internal static extern CMainFrame* MainFrameConstruct(CMainFrame* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1628,10 +1628,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int iyh(double* p0, double* p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jah", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* jah();
+	internal static extern AFX_MSGMAP* MyInputBoxGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1648,50 +1648,50 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern std.mc* jch(std.locale* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jfe", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void jfe(ATL.CComVariant* p0, sbyte* p1);
+	internal static extern void ComVariantAssign(ATL.CComVariant* p0, sbyte* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jhy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* jhy();
+	internal static extern AFX_MSGMAP* CoolBarGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jjm", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CRuntimeClass* jjm();
+	internal static extern CRuntimeClass* SizingBarGetThisClass();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jjs", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* jjs();
+	internal static extern AFX_MSGMAP* SizingBarGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jjt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int jjt(CSizingControlBar* p0, sbyte* p1, CWnd* p2, uint p3, uint p4);
+	internal static extern int SizingBarCreate(CSizingControlBar* p0, sbyte* p1, CWnd* p2, uint p3, uint p4);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jjt", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int jjt(CSizingControlBar* p0, sbyte* p1, CWnd* p2, CSize p3, int p4, uint p5, uint p6);
+	internal static extern int SizingBarCreate(CSizingControlBar* p0, sbyte* p1, CWnd* p2, CSize p3, int p4, uint p5, uint p6);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jlr", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* jlr();
+	internal static extern AFX_MSGMAP* SizingBarMiniFrameGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "jlu", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern CSizingControlBar* SizingBarMiniFrameGetSizingControlBar(CSCBMiniDockFrameWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jnz", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* jnz();
+	internal static extern AFX_MSGMAP* SurfaceDlgGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1703,10 +1703,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void jol(CSurfaceDlg* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "joy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* joy();
+	internal static extern AFX_MSGMAP* ButtonSTGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "jpy", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1718,15 +1718,15 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern uint ButtonSTSetBitmaps(CButtonST* p0, HBITMAP__* p1, uint p2, HBITMAP__* p3, uint p4);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jqm", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int jqm(CCeXDib* p0);
+	internal static extern int CeXDibGetBits(CCeXDib* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "jqz", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* jqz();
+	internal static extern AFX_MSGMAP* DJListBoxGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1753,65 +1753,65 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void InPlaceEditEndEdit(CInPlaceEdit* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kge", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* kge();
+	internal static extern AFX_MSGMAP* InputBoxGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kgw", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* kgw();
+	internal static extern AFX_MSGMAP* LabelGetThisMessageMap();
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "khv", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void khv(CWnd* p0, HMENU__* p1, int p2, bool p3);
+	internal static extern void MenuXPSetXPLookNFeel(CWnd* p0, HMENU__* p1, int p2, bool p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "khv", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void khv(CWnd* p0, int p1, int p2, bool p3);
+	internal static extern void MenuXPSetXPLookNFeel(CWnd* p0, int p1, int p2, bool p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "khw", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int khw(CWnd* p0);
+	internal static extern int MenuXPGetXPLookNFeel(CWnd* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void khx(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "khy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool khy(HMENU__* p0);
+	internal static extern bool MenuXPIsOwnerDrawn(HMENU__* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "khy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool khy(int p0);
+	internal static extern bool MenuXPIsOwnerDrawn(int p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kia", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool kia(tagDRAWITEMSTRUCT* p0, HWND__* p1);
+	internal static extern bool MenuXPOnDrawItem(tagDRAWITEMSTRUCT* p0, HWND__* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kia", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern bool kia(tagDRAWITEMSTRUCT* p0, int p1);
+	internal static extern bool MenuXPOnDrawItem(tagDRAWITEMSTRUCT* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kib(HMENU__* p0, uint p1, uint p2);
+	internal static extern int MenuXPOnMenuChar(HMENU__* p0, uint p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kib(int p0, uint p1, uint p2);
+	internal static extern int MenuXPOnMenuChar(int p0, uint p1, uint p2);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1833,10 +1833,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int kjt(cd* p0, HMENU__* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "klq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* klq();
+	internal static extern AFX_MSGMAP* PPToolTipGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1863,20 +1863,20 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void kmf(CPPToolTip* p0, uint p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "knz", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void knz(ca* p0, int p1, int p2);
+	internal static extern void ArraySetSize(ca* p0, int p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "koc", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void koc(cb* p0, int p1, int p2);
+	internal static extern void ArraySetSize(cb* p0, int p1, int p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "koq", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern AFX_MSGMAP* koq();
+	internal static extern AFX_MSGMAP* ShowMsgDlgGetThisMessageMap();
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1943,10 +1943,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void WndEnableWindow(int p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kxr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kxr(CDialog* p0);
+	internal static extern void DialogOnCancel(CDialog* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1988,10 +1988,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int StringCompare(ATL.bm* p0, int p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kyl", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int kyl(CWnd* p0, sbyte* p1, sbyte* p2, uint p3);
+	internal static extern int WndMessageBox(CWnd* p0, sbyte* p1, sbyte* p2, uint p3);
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "kyn", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2108,10 +2108,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void DialogOnInitDialog(CDlg_tolinput p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "kzx", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kzx(CDialog* p0);
+	internal static extern void DialogOnOK(CDialog* p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2208,15 +2208,15 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int DialogPreTranslateMessage(CDialog* p0, tagMSG* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbi", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbi(CFrameWnd* p0, CControlBar* p1, int p2, int p3);
+	internal static extern void FrameWndShowControlBar(CFrameWnd* p0, CControlBar* p1, int p2, int p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbi", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbi(int p0, CControlBar* p1, int p2, int p3);
+	internal static extern void FrameWndShowControlBar(int p0, CControlBar* p1, int p2, int p3);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2243,110 +2243,110 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lbp(CWnd* p0, uint p1, uint p2, CScrollBar* p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, void* p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, void* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, CImgDesc* p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, CImgDesc* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, CWndMenuXP** p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, CWndMenuXP** p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, HWND__** p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, HWND__** p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, HMENU__** p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, HMENU__** p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, int* p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, int* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, tagPPTOOLTIP_INFO* p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, tagPPTOOLTIP_INFO* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbq", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbq(CArchive* p0, tagPPTOOLTIP_NAME_RES* p1, uint p2);
+	internal static extern void ArchiveWrite(CArchive* p0, tagPPTOOLTIP_NAME_RES* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, void* p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, void* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, CImgDesc* p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, CImgDesc* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, CWndMenuXP** p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, CWndMenuXP** p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, HWND__** p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, HWND__** p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, HMENU__** p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, HMENU__** p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, int* p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, int* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, tagPPTOOLTIP_INFO* p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, tagPPTOOLTIP_INFO* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern uint lbr(CArchive* p0, tagPPTOOLTIP_NAME_RES* p1, uint p2);
+	internal static extern uint ArchiveRead(CArchive* p0, tagPPTOOLTIP_NAME_RES* p1, uint p2);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbs", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lbs(COleVariant* p0, ATL.bm* p1);
+	internal static extern void OleVariantAssign(COleVariant* p0, ATL.bm* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lbt", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lbt(sbyte* p0);
+	internal static extern int ConvertStringToBSTR(sbyte* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lcb", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lcb(COleDispatchDriver* p0);
+	internal static extern void OleDispatchDriverDestroy(COleDispatchDriver* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lcc", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lcc(COleDispatchDriver* p0);
+	internal static extern void OleDispatchDriverConstruct(COleDispatchDriver* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lcc", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lcc(COleDispatchDriver* p0, IDispatch* p1, int p2);
+	internal static extern void OleDispatchDriverConstruct(COleDispatchDriver* p0, IDispatch* p1, int p2);
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "lcf", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2403,10 +2403,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void WndOnDestroy(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lde", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lde(CWnd* p0, int p1, tagDRAWITEMSTRUCT* p2);
+	internal static extern void WndOnDrawItem(CWnd* p0, int p1, tagDRAWITEMSTRUCT* p2);
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "ldh", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2433,25 +2433,25 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int WndGetDlgCtrlID(CWnd* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lee", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lee(CEvriRelApp p0);
+	internal static extern int WinAppExitInstance(CEvriRelApp p0);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lfd(CEvriRelApp p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lfi", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lfi(CEvriRelDoc p0, sbyte* p1);
+	internal static extern int DocumentOnOpenDocument(CEvriRelDoc p0, sbyte* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lfm", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CRuntimeClass lfm();
+	internal static extern CRuntimeClass DocumentGetThisClass();
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "lfp", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2488,35 +2488,35 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lgu(CFrameWnd* p0, CMenu* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lgv", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lgv(CFrameWnd* p0, uint p1, int p2, int p3);
+	internal static extern void FrameWndOnSize(CFrameWnd* p0, uint p1, int p2, int p3);
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "lgz", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int FrameWndPreTranslateMessage(CFrameWnd* p0, tagMSG* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lha", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lha(CFrameWnd* p0, uint p1, uint p2, CWnd* p3, CCreateContext* p4);
+	internal static extern int FrameWndLoadFrame(CFrameWnd* p0, uint p1, uint p2, CWnd* p3, CCreateContext* p4);
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "lhd", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int FrameWndPreCreateWindow(CFrameWnd* p0, tagCREATESTRUCTA* p1);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lht", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern int lht(CFrameWnd* p0, uint p1, uint p2, CMenu* p3);
+	internal static extern int FrameWndOnMenuChar(CFrameWnd* p0, uint p1, uint p2, CMenu* p3);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lhu", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lhu(CFrameWnd* p0, CMenu* p1, uint p2, int p3);
+	internal static extern void FrameWndOnInitMenuPopup(CFrameWnd* p0, CMenu* p1, uint p2, int p3);
 
 	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2563,10 +2563,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void* ljl(std.mb* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lkg", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lkg(COleDispatchDriver* p0, COleDispatchDriver* p1);
+	internal static extern void OleDispatchDriverAssign(COleDispatchDriver* p0, COleDispatchDriver* p1);
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "lkh", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -2603,10 +2603,10 @@ internal unsafe partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void lll(CPtrArray* p0);
 
-	[DllImport("EvriRelNative.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("EvriRelNative.dll", EntryPoint = "lln", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern CRuntimeClass* lln();
+	internal static extern CRuntimeClass* MiniDockFrameGetThisClass();
 
 	[DllImport("EvriRelNative.dll", EntryPoint = "llo", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

@@ -246,7 +246,7 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)&itt);
     }
 
-    internal static unsafe my3dpointlink* itz(cg* a, int nIndex)
+    internal static unsafe my3dpointlink* ArrayElementAt(cg* a, int nIndex)
     {
         // The bounds check is on the element count, and each element occupies 400 bytes in the
         // array. An out-of-range index throws instead of returning a pointer.
@@ -258,7 +258,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static unsafe void iub(cg* a, CArchive* b)
+    internal static unsafe void ArraySerialize(cg* a, CArchive* b)
     {
         // The low bit of the archive flags selects the direction. When it is clear, the count is
         // written first. When it is set, the count is read and the array resized before the
@@ -271,12 +271,12 @@ internal unsafe partial class Module1
         {
             uint count;
             count = ArchiveReadCount(b);
-            gmg(a, (int)count, -1);
+            ArraySetSize(a, (int)count, -1);
         }
-        iud(b, (my3dpointlink*)(*(((int*)a) + 1)), (*(((int*)a) + 2)));
+        SerializeElements(b, (my3dpointlink*)(*(((int*)a) + 1)), (*(((int*)a) + 2)));
     }
 
-    internal static unsafe void iud(CArchive* ar, my3dpointlink* pElements, int nCount)
+    internal static unsafe void SerializeElements(CArchive* ar, my3dpointlink* pElements, int nCount)
     {
         // A non-zero count with no buffer is rejected. A zero count with a null buffer is allowed
         // and moves no bytes.
@@ -302,7 +302,7 @@ internal unsafe partial class Module1
                     chunk = 5368709;
                 }
                 uint bytes = chunk * 400;
-                lbq(ar, (void*)cursor, bytes);
+                ArchiveWrite(ar, (void*)cursor, bytes);
                 remaining -= chunk;
                 cursor = (my3dpointlink*)(((byte*)cursor) + bytes);
             }
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
                 uint bytes = chunk * 400;
                 // A short read means the file ended early. It raises an archive exception instead
                 // of leaving a partly filled element.
-                if (lbr(ar, (void*)cursor, bytes) != bytes)
+                if (ArchiveRead(ar, (void*)cursor, bytes) != bytes)
                 {
                     AfxThrowArchiveException(3, 0);
                     return;
@@ -346,12 +346,12 @@ internal unsafe partial class Module1
         lgs((CPtrList*)a);
     }
 
-    internal static unsafe AFX_MSGMAP* iuj(CListBoxCH* a)
+    internal static unsafe AFX_MSGMAP* ListBoxCHGetMessageMap(CListBoxCH* a)
     {
-        return iuk();
+        return ListBoxCHGetThisMessageMap();
     }
 
-    internal static unsafe void iul(CListBoxCH* a, uint nChar, uint nRepCnt, uint nFlags)
+    internal static unsafe void ListBoxCHOnKeyDown(CListBoxCH* a, uint nChar, uint nRepCnt, uint nFlags)
     {
         // Holding Ctrl (0x11) or Shift (0x10) during a key press sets the flag at offset 0xb0.
         // Key-up always clears it.
@@ -362,7 +362,7 @@ internal unsafe partial class Module1
         WndDefault((CWnd*)a);
     }
 
-    internal static unsafe void ium(CListBoxCH* a, uint nChar, uint nRepCnt, uint nFlags)
+    internal static unsafe void ListBoxCHOnKeyUp(CListBoxCH* a, uint nChar, uint nRepCnt, uint nFlags)
     {
         *(((sbyte*)a) + 0xb0) = 0;
         WndDefault((CWnd*)a);
@@ -402,7 +402,7 @@ internal unsafe partial class Module1
         iuu(a);
     }
 
-    internal static unsafe void iur(CListBoxCH* a, tagMEASUREITEMSTRUCT* lpMIS)
+    internal static unsafe void ListBoxCHMeasureItem(CListBoxCH* a, tagMEASUREITEMSTRUCT* lpMIS)
     {
         *(((int*)lpMIS) + 3) = 100;
         *(((int*)lpMIS) + 4) = 0x10;
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
         WndDefault((CWnd*)a);
     }
 
-    internal static unsafe int iva(CListBoxCH* a, uint nKey, uint nIndex)
+    internal static unsafe int ListBoxCHVKeyToItem(CListBoxCH* a, uint nKey, uint nIndex)
     {
         // Up and Left step back, and Down and Right step forward. Each move is clamped to the ends
         // of the list. Returning −2 tells the list box the key was fully handled.
@@ -575,19 +575,19 @@ internal unsafe partial class Module1
         ivt(a, ((GRAPH_SHAPE_TYPE)63));
     }
 
-    internal static unsafe void ivz(CRect* a, int x, int y)
+    internal static unsafe void RectOffsetRect(CRect* a, int x, int y)
     {
         OffsetRect((tagRECT*)a, x, y);
     }
 
-    internal static unsafe void* iwa(CListBox* a, int nIndex)
+    internal static unsafe void* ListBoxGetItemDataPtr(CListBox* a, int nIndex)
     {
         HWND__* hWnd;
         hWnd = (HWND__*)(*(((int*)a) + 8));
         return (void*)SendMessageA(hWnd, 0x199, (uint)nIndex, 0);
     }
 
-    internal static unsafe CObject* iwn()
+    internal static unsafe CObject* MainFrameCreateObject()
     {
         CMainFrame* frame;
         bool constructed;
@@ -600,7 +600,7 @@ internal unsafe partial class Module1
         {
             if (frame != null)
             {
-                result = iwx(frame);
+                result = MainFrameConstruct(frame);
             }
             else
             {
@@ -618,45 +618,45 @@ internal unsafe partial class Module1
         return (CObject*)result;
     }
 
-    internal static unsafe CRuntimeClass* iwo()
+    internal static unsafe CRuntimeClass* MainFrameGetBaseClass()
     {
         return lhv();
     }
 
-    internal static unsafe void iwr(CMainFrame* a, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
+    internal static unsafe void MainFrameOnInitMenuPopup(CMainFrame* a, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
     {
-        lhu((CFrameWnd*)a, pPopupMenu, nIndex, bSysMenu);
-        khv((CWnd*)a, (HMENU__*)(*(((int*)pPopupMenu) + 1)), khw((CWnd*)a), false);
+        FrameWndOnInitMenuPopup((CFrameWnd*)a, pPopupMenu, nIndex, bSysMenu);
+        MenuXPSetXPLookNFeel((CWnd*)a, (HMENU__*)(*(((int*)pPopupMenu) + 1)), MenuXPGetXPLookNFeel((CWnd*)a), false);
     }
 
-    internal static unsafe void iws(CMainFrame* a, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
+    internal static unsafe void MainFrameOnMeasureItem(CMainFrame* a, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
     {
-        khz(lpMeasureItemStruct);
+        MenuXPOnMeasureItem(lpMeasureItemStruct);
     }
 
-    internal static unsafe void iwt(CMainFrame* a, int nIDCtl, tagDRAWITEMSTRUCT* lpDrawItemStruct)
+    internal static unsafe void MainFrameOnDrawItem(CMainFrame* a, int nIDCtl, tagDRAWITEMSTRUCT* lpDrawItemStruct)
     {
-        if (!kia(lpDrawItemStruct, (HWND__*)(*(((int*)a) + 8))))
+        if (!MenuXPOnDrawItem(lpDrawItemStruct, (HWND__*)(*(((int*)a) + 8))))
         {
-            lde((CWnd*)a, nIDCtl, lpDrawItemStruct);
+            WndOnDrawItem((CWnd*)a, nIDCtl, lpDrawItemStruct);
         }
     }
 
-    internal static unsafe int iwu(CMainFrame* a, uint nChar, uint nFlags, CMenu* pMenu)
+    internal static unsafe int MainFrameOnMenuChar(CMainFrame* a, uint nChar, uint nFlags, CMenu* pMenu)
     {
-        if (khy((HMENU__*)(*(((int*)pMenu) + 1))))
+        if (MenuXPIsOwnerDrawn((HMENU__*)(*(((int*)pMenu) + 1))))
         {
-            return kib((HMENU__*)(*(((int*)pMenu) + 1)), nChar, nFlags);
+            return MenuXPOnMenuChar((HMENU__*)(*(((int*)pMenu) + 1)), nChar, nFlags);
         }
-        return lht((CFrameWnd*)a, nChar, nFlags, pMenu);
+        return FrameWndOnMenuChar((CFrameWnd*)a, nChar, nFlags, pMenu);
     }
 
-    internal static unsafe AFX_MSGMAP* iwv(CMainFrame* a)
+    internal static unsafe AFX_MSGMAP* MainFrameGetMessageMap(CMainFrame* a)
     {
-        return iww();
+        return MainFrameGetThisMessageMap();
     }
 
-    internal static unsafe int ixb(CMainFrame* a, tagCREATESTRUCTA* cs)
+    internal static unsafe int MainFramePreCreateWindow(CMainFrame* a, tagCREATESTRUCTA* cs)
     {
         if (FrameWndPreCreateWindow((CFrameWnd*)a, cs) == 0)
         {
@@ -666,9 +666,9 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static unsafe int ixd(CMainFrame* a, uint nIDResource, uint dwDefaultStyle, CWnd* pParentWnd, CCreateContext* pContext)
+    internal static unsafe int MainFrameLoadFrame(CMainFrame* a, uint nIDResource, uint dwDefaultStyle, CWnd* pParentWnd, CCreateContext* pContext)
     {
-        if (lha((CFrameWnd*)a, nIDResource, dwDefaultStyle, pParentWnd, pContext) == 0)
+        if (FrameWndLoadFrame((CFrameWnd*)a, nIDResource, dwDefaultStyle, pParentWnd, pContext) == 0)
         {
             return 0;
         }
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static unsafe int ixf(CMainFrame* a, tagMSG* pMsg)
+    internal static unsafe int MainFramePreTranslateMessage(CMainFrame* a, tagMSG* pMsg)
     {
         uint message;
         if (*((int*)pMsg) == *(int*)(((nint)a) + 41760))
@@ -714,15 +714,15 @@ internal unsafe partial class Module1
         return FrameWndPreTranslateMessage((CFrameWnd*)a, pMsg);
     }
 
-    internal static unsafe void ixo(CMainFrame* a, int x, int y)
+    internal static unsafe void MainFrameOnMove(CMainFrame* a, int x, int y)
     {
         WndDefault((CWnd*)a);
         ixw(a, 0);
     }
 
-    internal static unsafe void ixp(CMainFrame* a, uint nType, int cx, int cy)
+    internal static unsafe void MainFrameOnSize(CMainFrame* a, uint nType, int cx, int cy)
     {
-        lgv((CFrameWnd*)a, nType, cx, cy);
+        FrameWndOnSize((CFrameWnd*)a, nType, cx, cy);
     }
 
     internal static unsafe void ixt(CMainFrame* a, CMenu* pMenu)
@@ -733,14 +733,14 @@ internal unsafe partial class Module1
 
     internal static unsafe void ixu(CMainFrame* a)
     {
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 35284), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 35596), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 35908), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 36532), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37156), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37468), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 36844), 0, 0);
-        lbi((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37780), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 35284), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 35596), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 35908), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 36532), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37156), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37468), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 36844), 0, 0);
+        FrameWndShowControlBar((CFrameWnd*)a, (CControlBar*)(((nint)a) + 37780), 0, 0);
         WndShowWindow((CWnd*)a, 0);
     }
 
@@ -790,7 +790,7 @@ internal unsafe partial class Module1
         return (CircleComparison)((GCHandle)new IntPtr(*((int*)a))).Target;
     }
 
-    internal static unsafe int iyd(CWnd* a)
+    internal static unsafe int WndIsWindowVisible(CWnd* a)
     {
         return IsWindowVisible((*(((HWND__**)a) + 8)));
     }
@@ -814,12 +814,12 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static unsafe int iyf(CMenu* a, uint nPosition, uint nFlags)
+    internal static unsafe int MenuDeleteMenu(CMenu* a, uint nPosition, uint nFlags)
     {
         return DeleteMenu((*(((HMENU__**)a) + 1)), nPosition, nFlags);
     }
 
-    internal static unsafe CMenu* iyg(CWnd* a, int bRevert)
+    internal static unsafe CMenu* WndGetSystemMenu(CWnd* a, int bRevert)
     {
         return MenuFromHandle(GetSystemMenu((*(((HWND__**)a) + 8)), bRevert));
     }

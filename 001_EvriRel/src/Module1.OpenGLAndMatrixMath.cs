@@ -8,7 +8,7 @@ internal partial class Module1
     /// The block layout is wide BSTR at +0, narrow copy at +4 and reference count at +8. It returns
     /// the count after the decrement, so 0 means the block is gone.
     /// </summary>
-    internal static unsafe uint hqa(_bstr_t.Data_t* data)
+    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data)
     {
         uint narrow, wide;
         uint refs;
@@ -38,14 +38,14 @@ internal partial class Module1
     /// Releases the block a _bstr_t holds and clears the pointer. The cleared pointer makes a
     /// second call a no-op instead of a double release.
     /// </summary>
-    internal static unsafe void hqb(_bstr_t* bstr)
+    internal static unsafe void BstrFree(_bstr_t* bstr)
     {
         uint data = (uint)((*(int*)bstr));
         if ((int)data != 0)
         {
             // The pointer is cleared whether or not other references keep the block alive. This
             // _bstr_t gives up only its own share.
-            hqa((_bstr_t.Data_t*)data);
+            BstrDataRelease((_bstr_t.Data_t*)data);
             *(int*)bstr = 0;
         }
     }
@@ -53,7 +53,7 @@ internal partial class Module1
     /// Builds a 12-byte data block from a narrow string and stores it in the _bstr_t. The block
     /// starts with one reference and no narrow copy.
     /// </summary>
-    internal static unsafe _bstr_t* hpz(_bstr_t* bstr, sbyte* s)
+    internal static unsafe _bstr_t* BstrConstruct(_bstr_t* bstr, sbyte* s)
     {
         _bstr_t.Data_t* data;
         bool done;
@@ -67,9 +67,9 @@ internal partial class Module1
             {
                 *(int*)((uint)data + 4) = 0;
                 *(int*)((uint)data + 8) = 1;
-                *(int*)data = lbt(s);
+                *(int*)data = ConvertStringToBSTR(s);
                 // The done flag tells the finally block that ownership passed to result. Without
-                // it, an exception from lbt would leak the block, and a normal exit would free it
+                // it, an exception from ConvertStringToBSTR would leak the block, and a normal exit would free it
                 // twice.
                 result = data;
                 done = true;
@@ -82,7 +82,7 @@ internal partial class Module1
         }
         finally
         {
-            // This runs only when lbt threw after the block was allocated. The partly built block
+            // This runs only when ConvertStringToBSTR threw after the block was allocated. The partly built block
             // is deleted so it does not leak.
             if (!done)
             {
@@ -98,7 +98,7 @@ internal partial class Module1
         }
         return bstr;
     }
-    internal static unsafe CRuntimeClass* hqc()
+    internal static unsafe CRuntimeClass* FocusSetDialogGetBaseClass()
     {
         return lab();
     }
@@ -106,7 +106,7 @@ internal partial class Module1
     /// Exchanges the focus settings with the dialog controls. Two check boxes are followed by four
     /// doubles that are each validated right after their DDX_Text call.
     /// </summary>
-    internal static unsafe void hqh(CDialog_focus_set* dlg, CDataExchange* pDX)
+    internal static unsafe void FocusSetDialogDoDataExchange(CDialog_focus_set* dlg, CDataExchange* pDX)
     {
         DDX_Check(pDX, 1551, (int*)((uint)dlg + 184));
         DDX_Check(pDX, 1554, (int*)((uint)dlg + 188));
@@ -128,23 +128,23 @@ internal partial class Module1
         DDX_Text(pDX, 1556, (double*)value4);
         DDV_MinMaxDouble(pDX, (double*)value4, 0.1, 10d);
     }
-    internal static unsafe CRuntimeClass* hql()
+    internal static unsafe CRuntimeClass* FullViewDialogGetBaseClass()
     {
         return lab();
     }
-    internal static unsafe void hqq(CDialog_fullview* dlg, CDataExchange* pDX)
+    internal static unsafe void FullViewDialogDoDataExchange(CDialog_fullview* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1577, (CWnd*)((uint)dlg + 220));
     }
-    internal static unsafe AFX_MSGMAP* hqr(CDialog_fullview* dlg)
+    internal static unsafe AFX_MSGMAP* FullViewDialogGetMessageMap(CDialog_fullview* dlg)
     {
-        return hqs();
+        return FullViewDialogGetThisMessageMap();
     }
     /// <summary>
     /// On init it resets the refresh counter at +184 and starts timer 1 at 500 ms. The counter
     /// limits how many refreshes that timer triggers.
     /// </summary>
-    internal static unsafe int hqt(CDialog_fullview* dlg)
+    internal static unsafe int FullViewDialogOnInitDialog(CDialog_fullview* dlg)
     {
         DialogOnInitDialog((CDialog*)dlg);
         *(int*)((uint)dlg + 184) = 0;
@@ -153,7 +153,7 @@ internal partial class Module1
         SetTimer(*(int*)((uint)dlg + 32), 1u, 500u, 0);
         return 1;
     }
-    internal static unsafe void hqv(CDialog_fullview* dlg, uint nIDEvent)
+    internal static unsafe void FullViewDialogOnTimer(CDialog_fullview* dlg, uint nIDEvent)
     {
         int count;
         if (nIDEvent == 1u)
@@ -197,23 +197,23 @@ internal partial class Module1
     /// The centre uses integer division, so odd spans round toward zero. Example: left 0 and right
     /// 5 give x = 2.
     /// </summary>
-    internal static unsafe CPoint* hre(CRect* rect, CPoint* center)
+    internal static unsafe CPoint* RectCenterPoint(CRect* rect, CPoint* center)
     {
         *(int*)center = (((*(int*)((uint)rect + 8)) + (*(int*)rect)) / 2);
         *(int*)((uint)center + 4) = (((*(int*)((uint)rect + 12)) + (*(int*)((uint)rect + 4))) / 2);
         return center;
     }
-    internal static unsafe CRuntimeClass* hrf()
+    internal static unsafe CRuntimeClass* ImageMergeDialogGetBaseClass()
     {
         return lab();
     }
-    internal static unsafe void hrk(CDialog_image_merge* dlg, CDataExchange* pDX)
+    internal static unsafe void ImageMergeDialogDoDataExchange(CDialog_image_merge* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1619, (CWnd*)((uint)dlg + 216));
     }
-    internal static unsafe AFX_MSGMAP* hrl(CDialog_image_merge* dlg)
+    internal static unsafe AFX_MSGMAP* ImageMergeDialogGetMessageMap(CDialog_image_merge* dlg)
     {
-        return hrm();
+        return ImageMergeDialogGetThisMessageMap();
     }
     /// <summary>
     /// Maps to image pixels with an offset. Y is measured from the top (origin Y minus point Y), so
@@ -242,7 +242,7 @@ internal partial class Module1
         lbj((CDialogEx*)dlg);
         save_all_status();
     }
-    internal static unsafe int hrt(CDialog_image_merge* dlg)
+    internal static unsafe int ImageMergeDialogOnInitDialog(CDialog_image_merge* dlg)
     {
         DialogOnInitDialog((CDialog*)dlg);
         g_SetDialogStrings((CDialog*)dlg, 556u);
@@ -253,7 +253,7 @@ internal partial class Module1
     {
         ism(pView);
     }
-    internal static unsafe void hsd(CDialog_image_property* dlg, CDataExchange* pDX)
+    internal static unsafe void ImagePropertyDialogDoDataExchange(CDialog_image_property* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1391, (CWnd*)((uint)dlg + 148));
         DDX_Control(pDX, 1463, (CWnd*)((uint)dlg + 264));
@@ -266,9 +266,9 @@ internal partial class Module1
         DDX_Text(pDX, 1460, (int*)((uint)dlg + 964));
         DDX_Text(pDX, 1462, (int*)((uint)dlg + 968));
     }
-    internal static unsafe AFX_MSGMAP* hse(CDialog_image_property* dlg)
+    internal static unsafe AFX_MSGMAP* ImagePropertyDialogGetMessageMap(CDialog_image_property* dlg)
     {
-        return hsf();
+        return ImagePropertyDialogGetThisMessageMap();
     }
     /// <summary>
     /// Both scroll bars recognised here lead to the same refresh. They are matched by HWND (+32 of
@@ -291,17 +291,17 @@ internal partial class Module1
         }
         lbp((CWnd*)dlg, nSBCode, nPos, pScrollBar);
     }
-    internal static unsafe CRuntimeClass* hsn()
+    internal static unsafe CRuntimeClass* MagnifyDialogGetBaseClass()
     {
         return lab();
     }
-    internal static unsafe void hss(CDialog_magnify* dlg, CDataExchange* pDX)
+    internal static unsafe void MagnifyDialogDoDataExchange(CDialog_magnify* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1080, (CWnd*)((uint)dlg + 184));
     }
-    internal static unsafe AFX_MSGMAP* hst(CDialog_magnify* dlg)
+    internal static unsafe AFX_MSGMAP* MagnifyDialogGetMessageMap(CDialog_magnify* dlg)
     {
-        return hsu();
+        return MagnifyDialogGetThisMessageMap();
     }
     internal static unsafe void hsv(CDialog_magnify* dlg, uint nFlags, CPoint point)
     {
@@ -317,7 +317,7 @@ internal partial class Module1
     {
         return;
     }
-    internal static unsafe void htd(CDialog_motor* dlg, CDataExchange* pDX)
+    internal static unsafe void MotorDialogDoDataExchange(CDialog_motor* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1336, (CWnd*)((uint)dlg + 148));
         DDX_Control(pDX, 1337, (CWnd*)((uint)dlg + 264));
@@ -340,11 +340,11 @@ internal partial class Module1
         DDX_Text(pDX, 1334, (double*)((uint)dlg + 6920));
         DDX_Text(pDX, 1335, (double*)((uint)dlg + 6928));
     }
-    internal static unsafe AFX_MSGMAP* hte(CDialog_motor* dlg)
+    internal static unsafe AFX_MSGMAP* MotorDialogGetMessageMap(CDialog_motor* dlg)
     {
-        return htf();
+        return MotorDialogGetThisMessageMap();
     }
-    internal static unsafe void htl(CDialog_motor* dlg, uint nIDEvent)
+    internal static unsafe void MotorDialogOnTimer(CDialog_motor* dlg, uint nIDEvent)
     {
         if (nIDEvent == 1u)
         {
@@ -378,12 +378,12 @@ internal partial class Module1
         gcHandle = (System.Runtime.InteropServices.GCHandle)ptr;
         return (KeybordControlMotor)gcHandle.Target;
     }
-    internal static unsafe void hue(CButton* button, int bHighlight)
+    internal static unsafe void ButtonSetState(CButton* button, int bHighlight)
     {
         // Message 243 is BM_SETSTATE, which sets or clears the button's pushed highlight.
         SendMessageA(*(int*)((uint)button + 32), 243u, (uint)bHighlight, 0);
     }
-    internal static unsafe void huf(CDC* dc, tagRECT* lpRect, CBrush* pBrush)
+    internal static unsafe void DcFillRect(CDC* dc, tagRECT* lpRect, CBrush* pBrush)
     {
         uint brush;
         // A null brush passes handle 0 to FillRect.
@@ -397,11 +397,11 @@ internal partial class Module1
         }
         FillRect(*(int*)((uint)dc + 4), lpRect, (HBRUSH__*)brush);
     }
-    internal static unsafe CRuntimeClass* hug()
+    internal static unsafe CRuntimeClass* MotorMiniDialogGetBaseClass()
     {
         return lab();
     }
-    internal static unsafe void hul(CDialog_motor_mini* dlg, CDataExchange* pDX)
+    internal static unsafe void MotorMiniDialogDoDataExchange(CDialog_motor_mini* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1522, (CWnd*)((uint)dlg + 196));
         DDX_Control(pDX, 1520, (CWnd*)((uint)dlg + 916));
@@ -423,9 +423,9 @@ internal partial class Module1
         DDX_Control(pDX, 1465, (CWnd*)((uint)dlg + 11228));
         DDX_Control(pDX, 1390, (CWnd*)((uint)dlg + 11344));
     }
-    internal static unsafe AFX_MSGMAP* hum(CDialog_motor_mini* dlg)
+    internal static unsafe AFX_MSGMAP* MotorMiniDialogGetMessageMap(CDialog_motor_mini* dlg)
     {
-        return hun();
+        return MotorMiniDialogGetThisMessageMap();
     }
     internal static unsafe void huo(CDialog_motor_mini* dlg)
     {
@@ -444,7 +444,7 @@ internal partial class Module1
     /// quaternion that is not unit length still give a pure rotation. Example: the identity
     /// (0,0,0,1) has norm 1 and gives the identity matrix.
     /// </summary>
-    internal static unsafe void hvb(Matrix3f_t* NewObj, Tuple4f_t* q1)
+    internal static unsafe void Matrix3fSetRotationFromQuat4f(Matrix3f_t* NewObj, Tuple4f_t* q1)
     {
         float zs, ys, factor, zz, yz, yy, xz, xy, xx, wz, wy, wx, xs, scale, norm;
         double qw, qz, qx;
@@ -491,7 +491,7 @@ internal partial class Module1
     /// Copies only the upper-left 3x3 of a 4x4 with stride 16 bytes per row. Translation and the
     /// last row are left as they are.
     /// </summary>
-    internal static unsafe void hvd(Matrix4f_t* NewObj, Matrix4f_t* m1)
+    internal static unsafe void Matrix4fSetRotationScaleFromMatrix4f(Matrix4f_t* NewObj, Matrix4f_t* m1)
     {
         *(float*)NewObj = *(float*)m1;
         *(float*)((uint)NewObj + 16) = *(float*)((uint)m1 + 16);
@@ -507,7 +507,7 @@ internal partial class Module1
     /// Splits the upper-left 3x3 into a uniform scale and a normalized rotation. Scale is sqrt(sum
     /// of squares / 3). Example: 2*identity gives sqrt(12/3) = 2.
     /// </summary>
-    internal static unsafe float hve(Matrix4f_t* NewObj, Matrix3f_t* rot3, Matrix4f_t* rot4)
+    internal static unsafe float Matrix4fSVD(Matrix4f_t* NewObj, Matrix3f_t* rot3, Matrix4f_t* rot4)
     {
         float invLength;
         double m00, b22, b20, b21, b12, b10, b11, b02, b01, a22, a20, a21, a12, a10, a11, a02, a01, m22;
@@ -564,7 +564,7 @@ internal partial class Module1
             // normalized in place.
             if (rot4 != NewObj)
             {
-                hvd(rot4, NewObj);
+                Matrix4fSetRotationScaleFromMatrix4f(rot4, NewObj);
             }
             b01 = *(float*)((uint)NewObj + 4);
             m00 = *(float*)NewObj;
@@ -590,7 +590,7 @@ internal partial class Module1
         }
         return scale;
     }
-    internal static unsafe void hvf(Matrix4f_t* NewObj, float scale)
+    internal static unsafe void Matrix4fMulRotationScale(Matrix4f_t* NewObj, float scale)
     {
         *(float*)NewObj = (float)(((*(float*)NewObj) * scale));
         *(float*)((uint)NewObj + 16) = (float)(((*(float*)((uint)NewObj + 16)) * scale));
@@ -606,10 +606,10 @@ internal partial class Module1
     /// Replaces the rotation part of a 4x4 but keeps its current scale. The scale is measured
     /// before the overwrite, because the new 3x3 is assumed to be unit scale.
     /// </summary>
-    internal static unsafe void hvg(Matrix4f_t* NewObj, Matrix3f_t* m1)
+    internal static unsafe void Matrix4fSetRotationFromMatrix3f(Matrix4f_t* NewObj, Matrix3f_t* m1)
     {
         float scale;
-        scale = hve(NewObj, null, null);
+        scale = Matrix4fSVD(NewObj, null, null);
         *(float*)NewObj = *(float*)m1;
         *(float*)((uint)NewObj + 16) = *(float*)((uint)m1 + 12);
         *(float*)((uint)NewObj + 32) = *(float*)((uint)m1 + 24);
@@ -619,42 +619,42 @@ internal partial class Module1
         *(float*)((uint)NewObj + 8) = *(float*)((uint)m1 + 8);
         *(float*)((uint)NewObj + 24) = *(float*)((uint)m1 + 20);
         *(float*)((uint)NewObj + 40) = *(float*)((uint)m1 + 32);
-        hvf(NewObj, scale);
+        Matrix4fMulRotationScale(NewObj, scale);
     }
     internal static void hvi()
     {
     }
-    internal static unsafe void hvm(CDialog_opengl* dlg, CDataExchange* pDX)
+    internal static unsafe void OpenGLDialogDoDataExchange(CDialog_opengl* dlg, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1400, (CWnd*)((uint)dlg + 148));
     }
-    internal static unsafe void hvn(CDialog_opengl* dlg, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
+    internal static unsafe void OpenGLDialogOnInitMenuPopup(CDialog_opengl* dlg, CMenu* pPopupMenu, uint nIndex, int bSysMenu)
     {
         WndDefault((CWnd*)dlg);
-        khv((CWnd*)dlg, *(int*)((uint)pPopupMenu + 4), khw((CWnd*)dlg), false);
+        MenuXPSetXPLookNFeel((CWnd*)dlg, *(int*)((uint)pPopupMenu + 4), MenuXPGetXPLookNFeel((CWnd*)dlg), false);
     }
-    internal static unsafe void hvo(CDialog_opengl* dlg, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
+    internal static unsafe void OpenGLDialogOnMeasureItem(CDialog_opengl* dlg, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct)
     {
-        khz(lpMeasureItemStruct);
+        MenuXPOnMeasureItem(lpMeasureItemStruct);
     }
-    internal static unsafe void hvp(CDialog_opengl* dlg, int nIDCtl, tagDRAWITEMSTRUCT* lpDrawItemStruct)
+    internal static unsafe void OpenGLDialogOnDrawItem(CDialog_opengl* dlg, int nIDCtl, tagDRAWITEMSTRUCT* lpDrawItemStruct)
     {
-        if (!kia(lpDrawItemStruct, *(int*)((uint)dlg + 32)))
+        if (!MenuXPOnDrawItem(lpDrawItemStruct, *(int*)((uint)dlg + 32)))
         {
-            lde((CWnd*)dlg, nIDCtl, lpDrawItemStruct);
+            WndOnDrawItem((CWnd*)dlg, nIDCtl, lpDrawItemStruct);
         }
     }
-    internal static unsafe int hvq(CDialog_opengl* dlg, uint nChar, uint nFlags, CMenu* pMenu)
+    internal static unsafe int OpenGLDialogOnMenuChar(CDialog_opengl* dlg, uint nChar, uint nFlags, CMenu* pMenu)
     {
-        if (khy(*(int*)((uint)pMenu + 4)))
+        if (MenuXPIsOwnerDrawn(*(int*)((uint)pMenu + 4)))
         {
-            return kib(*(int*)((uint)pMenu + 4), nChar, nFlags);
+            return MenuXPOnMenuChar(*(int*)((uint)pMenu + 4), nChar, nFlags);
         }
         return WndDefault((CWnd*)dlg);
     }
-    internal static unsafe AFX_MSGMAP* hvr(CDialog_opengl* dlg)
+    internal static unsafe AFX_MSGMAP* OpenGLDialogGetMessageMap(CDialog_opengl* dlg)
     {
-        return hvs();
+        return OpenGLDialogGetThisMessageMap();
     }
     /// <summary>
     /// Gets view coordinates with Y flipped, so the world's upward axis points up on screen. A Z
@@ -815,7 +815,7 @@ internal partial class Module1
         }
         while (button <= 4);
     }
-    internal static unsafe void hwc(CDialog_opengl* dlg, uint nIDEvent)
+    internal static unsafe void OpenGLDialogOnTimer(CDialog_opengl* dlg, uint nIDEvent)
     {
         hwf(dlg, 7168u);
         WndDefault((CWnd*)dlg);
@@ -835,7 +835,7 @@ internal partial class Module1
     /// released, then the stored GDI object is deleted. Only after that is the base destroy handler
     /// called.
     /// </summary>
-    internal static unsafe int hwg(CDialog_opengl* dlg)
+    internal static unsafe int OpenGLDialogDestroyWindow(CDialog_opengl* dlg)
     {
         uint hdc;
         if ((*(int*)((uint)dlg + 264)) != 0)

@@ -77,7 +77,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe CRuntimeClass* jjh()
+    internal static unsafe CRuntimeClass* ShockwaveFlashGetBaseClass()
     {
         return kyy();
     }
@@ -87,14 +87,14 @@ internal partial class Module1
         lci((CWnd*)a, 112, 1, 0, 0, 0);
     }
 
-    internal static unsafe CRuntimeClass* jjl()
+    internal static unsafe CRuntimeClass* SizingBarGetBaseClass()
     {
         return llw();
     }
 
-    internal static unsafe AFX_MSGMAP* jjr(CSizingControlBar* a)
+    internal static unsafe AFX_MSGMAP* SizingBarGetMessageMap(CSizingControlBar* a)
     {
-        return jjs();
+        return SizingBarGetThisMessageMap();
     }
 
     
@@ -115,7 +115,7 @@ internal partial class Module1
     }
 
     
-    internal unsafe static int jjw(CSizingControlBar* a, uint wParam, int lParam)
+    internal unsafe static int SizingBarOnSetText(CSizingControlBar* a, uint wParam, int lParam)
     {
         int result;
 
@@ -131,7 +131,7 @@ internal partial class Module1
             case 59421u:
                 break;
             default:
-                if (IsKindOf((CObject*)WndGetParentFrame((CWnd*)a), lln()) != 0)
+                if (IsKindOf((CObject*)WndGetParentFrame((CWnd*)a), MiniDockFrameGetThisClass()) != 0)
                 {
                     WndSetWindowText(*(int*)((int)a + 176), lParam);
                     CFrameWnd* frame = WndGetParentFrame((CWnd*)a);
@@ -146,7 +146,7 @@ internal partial class Module1
     /// Returns 0 in any of the four listed positions and 1 anywhere else, including before SizingBarOnWindowPosChanging has
     /// stored an ID.
     /// </summary>
-    internal unsafe static int jjx(CSizingControlBar* a)
+    internal unsafe static int SizingBarIsFloating(CSizingControlBar* a)
     {
         int nDockBarID = *(int*)((int)a + 272);
         switch (nDockBarID)
@@ -161,7 +161,7 @@ internal partial class Module1
     }
 
     
-    internal unsafe static int jjy(CSizingControlBar* a)
+    internal unsafe static int SizingBarIsHorzDocked(CSizingControlBar* a)
     {
         int nDockBarID = *(int*)((int)a + 272);
         switch (nDockBarID)
@@ -210,7 +210,7 @@ internal partial class Module1
     
     /// <summary>
     /// The flag is forced before the base handler runs so the base sees it. The parent's control ID
-    /// is then cached at 272, and jjx, jjy and jjz read that cache.
+    /// is then cached at 272, and SizingBarIsFloating, SizingBarIsHorzDocked and jjz read that cache.
     /// </summary>
     internal unsafe static void SizingBarOnWindowPosChanging(CSizingControlBar* a, tagWINDOWPOS* lpwndpos)
     {
@@ -319,14 +319,14 @@ internal partial class Module1
             height = cy;
         *(int*)((int)a + 212) = height;
     }
-    internal unsafe static CRuntimeClass* jln()
+    internal unsafe static CRuntimeClass* SizingBarMiniFrameGetBaseClass()
     {
-        return lln();
+        return MiniDockFrameGetThisClass();
     }
 
-    internal unsafe static AFX_MSGMAP* jlq(CSCBMiniDockFrameWnd* a)
+    internal unsafe static AFX_MSGMAP* SizingBarMiniFrameGetMessageMap(CSCBMiniDockFrameWnd* a)
     {
-        return jlr();
+        return SizingBarMiniFrameGetThisMessageMap();
     }
 
     
@@ -393,7 +393,7 @@ internal partial class Module1
     /// Elements are 4 bytes wide, with the data pointer at +4 and the count at +8. An index outside
     /// 0..count-1 throws, so the null return is never reached.
     /// </summary>
-    internal unsafe static CSizingControlBar** jlz(ns* a, int nIndex)
+    internal unsafe static CSizingControlBar** ArrayElementAt(ns* a, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((int)a + 8))
             return (CSizingControlBar**)((int)(*(int*)((int)a + 4)) + 4 * nIndex);
@@ -402,7 +402,7 @@ internal partial class Module1
     }
 
     
-    internal unsafe static uint* jma(CUIntArray* a, int nIndex)
+    internal unsafe static uint* UIntArrayElementAt(CUIntArray* a, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((int)a + 8))
             return (uint*)((int)(*(int*)((int)a + 4)) + 4 * nIndex);
@@ -410,7 +410,7 @@ internal partial class Module1
         return null;
     }
     
-    internal unsafe static void** jmb(CPtrArray* a, int nIndex)
+    internal unsafe static void** PtrArrayElementAt(CPtrArray* a, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((int)a + 8))
             return (void**)((int)(*(int*)((int)a + 4)) + 4 * nIndex);
@@ -434,12 +434,12 @@ internal partial class Module1
         // Registers jnp to run at process exit.
         Module1._atexit_m((delegate*<void>)(&jnp));
     }
-    internal unsafe static CRuntimeClass* jns()
+    internal unsafe static CRuntimeClass* SurfaceDlgGetBaseClass()
     {
         return lab();
     }
 
-    internal unsafe static void jnx(CSurfaceDlg* a, CDataExchange* pDX)
+    internal unsafe static void SurfaceDlgDoDataExchange(CSurfaceDlg* a, CDataExchange* pDX)
     {
         Module1.DDX_Text(pDX, 1556, (int*)((int)a + 0x564));
         Module1.DDX_Text(pDX, 1557, (int*)((int)a + 0x568));
@@ -453,9 +453,9 @@ internal partial class Module1
     }
 
     
-    internal unsafe static AFX_MSGMAP* jny(CSurfaceDlg* a)
+    internal unsafe static AFX_MSGMAP* SurfaceDlgGetMessageMap(CSurfaceDlg* a)
     {
-        return jnz();
+        return SurfaceDlgGetThisMessageMap();
     }
 
     
@@ -523,9 +523,9 @@ internal partial class Module1
             jol(a);
         }
     }
-    internal unsafe static AFX_MSGMAP* jox(CButtonST* a)
+    internal unsafe static AFX_MSGMAP* ButtonSTGetMessageMap(CButtonST* a)
     {
-        return joy();
+        return ButtonSTGetThisMessageMap();
     }
     
     /// <summary>
@@ -676,7 +676,7 @@ internal partial class Module1
     }
 
     
-    internal unsafe static void jpm(CButtonST* a)
+    internal unsafe static void ButtonSTOnCancelMode(CButtonST* a)
     {
         WndDefault((CWnd*)a);
         if (*(int*)((int)a + 120) != 0 && *(int*)((int)a + 124) != 0)
@@ -702,7 +702,7 @@ internal partial class Module1
         return WndDefault((CWnd*)a);
     }
     
-    internal unsafe static int jpp(CButtonST* a, uint wParam, int lParam)
+    internal unsafe static int ButtonSTOnMouseLeave(CButtonST* a, uint wParam, int lParam)
     {
         if (*(int*)((int)a + 120) != 0 && *(int*)((int)a + 124) != 0)
         {
@@ -843,13 +843,13 @@ internal partial class Module1
         *(int*)((int)b + 4) = *(int*)((int)a + 12) - *(int*)((int)a + 4);
         return b;
     }
-    internal unsafe static void jqf(CDC* a, tagRECT* lpRect)
+    internal unsafe static void DcDrawFocusRect(CDC* a, tagRECT* lpRect)
     {
         Module1.DrawFocusRect((HDC__*)*(int*)((int)a + 4), lpRect);
     }
 
     
-    internal unsafe static void jqg(CDC* a, tagRECT* lpRect, CBrush* pBrush)
+    internal unsafe static void DcFrameRect(CDC* a, tagRECT* lpRect, CBrush* pBrush)
     {
         void* hBrush;
 
@@ -862,24 +862,24 @@ internal partial class Module1
     }
 
     
-    internal unsafe static uint jqn(CCeXDib* a)
+    internal unsafe static uint CeXDibGetWidth(CCeXDib* a)
     {
         return (uint)*(int*)((int)a + 12);
     }
     
-    internal unsafe static uint jqo(CCeXDib* a)
+    internal unsafe static uint CeXDibGetHeight(CCeXDib* a)
     {
         return (uint)*(int*)((int)a + 16);
     }
     
-    internal unsafe static uint jqp(CCeXDib* a)
+    internal unsafe static uint CeXDibGetLineWidth(CCeXDib* a)
     {
         return (uint)*(int*)((int)a + 48);
     }
     
 
     // RGB 색상 DIB의 전체 색상을 변경  crColor분 만큼, dwPerc는 퍼센트
-    internal unsafe static void jqq(CCeXDib* a, uint crColor, uint dwPerc)
+    internal unsafe static void CeXDibBlendPalette(CCeXDib* a, uint crColor, uint dwPerc)
     {
         tagRGBQUAD* entry;
         uint red;
@@ -931,7 +931,7 @@ internal partial class Module1
     }
 
     // X= { 0 ~ w의 폭 }, Y = { 0 ~ h의 높이}, bit color값(0~255)
-    internal unsafe static void jqs(CCeXDib* a, uint dwX, uint dwY, byte byI)
+    internal unsafe static void CeXDibSetPixelIndex(CCeXDib* a, uint dwX, uint dwY, byte byI)
     {
         uint height;
 
@@ -943,16 +943,16 @@ internal partial class Module1
         {
             height = (uint)*(int*)((int)a + 16); // height
             if (dwY < height)
-                *((byte*)((int)(height - dwY - 1) * *(int*)((int)a + 48) + ((int)dwX + (int)jqm(a)))) = byI;
+                *((byte*)((int)(height - dwY - 1) * *(int*)((int)a + 48) + ((int)dwX + (int)CeXDibGetBits(a)))) = byI;
         }
     }
-    internal unsafe static AFX_MSGMAP* jqy(CDJListBox* a)
+    internal unsafe static AFX_MSGMAP* DJListBoxGetMessageMap(CDJListBox* a)
     {
-        return jqz();
+        return DJListBoxGetThisMessageMap();
     }
 
     
-    internal unsafe static void jrb(CDJListBox* a)
+    internal unsafe static void DJListBoxResetContent(CDJListBox* a)
     {
         SendMessageA((HWND__*)*(int*)((int)a + 32), 388u, 0u, 0);
         *(int*)((int)a + 116) = 0;

@@ -25,9 +25,9 @@ internal partial class Module1
         return WndPreTranslateMessage((CWnd*)self, pMsg);
     }
 
-    public static unsafe AFX_MSGMAP* kgd(CInputBox* self)
+    public static unsafe AFX_MSGMAP* InputBoxGetMessageMap(CInputBox* self)
     {
-        return kge();
+        return InputBoxGetThisMessageMap();
     }
 
     public static unsafe int kgf(CInputBox* self, sbyte* lpszText, ATL.bm* strUserInput, uint* dwStyle, uint nIDHelp)
@@ -115,9 +115,9 @@ internal partial class Module1
         return self;
     }
 
-    public static unsafe AFX_MSGMAP* kgv(CLabel* self)
+    public static unsafe AFX_MSGMAP* LabelGetMessageMap(CLabel* self)
     {
-        return kgw();
+        return LabelGetThisMessageMap();
     }
 
     public static unsafe int LabelOnSetCursor(CLabel* self, CWnd* pWnd, uint nHitTest, uint message)
@@ -133,38 +133,38 @@ internal partial class Module1
         return WndDefault((CWnd*)self);
     }
 
-    public static unsafe void khc(CMenuItem* self)
+    public static unsafe void MenuItemDestroy(CMenuItem* self)
     {
         StringDestroy((ATL.bm*)((long)self + 48));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool khf(CMenuItem* self)
+    public static unsafe bool MenuItemIsSeparator(CMenuItem* self)
     {
         return (*(uint*)((long)self + 8) & 0x800) == 2048;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool khg(CMenuItem* self)
+    public static unsafe bool MenuItemIsChecked(CMenuItem* self)
     {
         return (*(uint*)((long)self + 12) & 8) == 8;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool khh(CMenuItem* self)
+    public static unsafe bool MenuItemIsRadioCheck(CMenuItem* self)
     {
         return (*(uint*)((long)self + 8) & 0x200) == 512;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool khi(CMenuItem* self)
+    public static unsafe bool MenuItemIsDisabled(CMenuItem* self)
     {
         // Both low bits must be set. Having only one of them gives false.
         return (*(uint*)((long)self + 12) & 3) == 3;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool khj(CMenuItem* self)
+    public static unsafe bool MenuItemIsDefault(CMenuItem* self)
     {
         return (*(uint*)((long)self + 12) & 0x1000) == 4096;
     }
@@ -188,7 +188,7 @@ internal partial class Module1
         _atexit_m((delegate*<void>)(&khu));
     }
 
-    public static unsafe void khz(tagMEASUREITEMSTRUCT* pMeasureItemStruct)
+    public static unsafe void MenuXPOnMeasureItem(tagMEASUREITEMSTRUCT* pMeasureItemStruct)
     {
         // Only menu items (ODT_MENU) are measured. Other owner-drawn controls are left untouched.
         if (pMeasureItemStruct->CtlType != 1)
@@ -221,7 +221,7 @@ internal partial class Module1
     /// On versions below 8 the menu window is enlarged by 4 pixels each way to leave room for the
     /// drawn shadow. It is always nudged up one pixel. The final position is kept at +20/+24.
     /// </summary>
-    public static unsafe void kij(CWndMenuXP* self, tagWINDOWPOS* pWP)
+    public static unsafe void WndMenuXPOnWindowPosChanging(CWndMenuXP* self, tagWINDOWPOS* pWP)
     {
         if ((int)GetWinVersion() < 8)
         {
@@ -326,17 +326,17 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kiq(cc* self, int key, ATL.bm* newValue)
+    public static unsafe void MapSetAt(cc* self, int key, ATL.bm* newValue)
     {
         StringAssign(kjq(self, key), newValue);
     }
 
-    public static unsafe void kit(cd* self, HMENU__* key, ATL.bm* newValue)
+    public static unsafe void MapSetAt(cd* self, HMENU__* key, ATL.bm* newValue)
     {
         StringAssign(kjt(self, key), newValue);
     }
 
-    public static unsafe void kjz(CArchive* ar, CImgDesc* pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, CImgDesc* pElements, int nCount)
     {
         // A zero count with a null pointer is accepted and transfers nothing.
         if (nCount != 0 && pElements == null)
@@ -353,7 +353,7 @@ internal partial class Module1
                 // The chunk is capped at 0x0FFFFFFF elements, so chunk * 8 stays at or below
                 // 0x7FFFFFF8. The byte count then fits in a signed 32-bit size.
                 uint chunk = ((remaining < 268435455) ? remaining : 268435455u);
-                lbq(ar, pElements, chunk * 8);
+                ArchiveWrite(ar, pElements, chunk * 8);
                 remaining -= chunk;
                 pElements = (CImgDesc*)((long)pElements + (long)(chunk * 8));
             }
@@ -364,7 +364,7 @@ internal partial class Module1
             uint chunk = ((remaining < 268435455) ? remaining : 268435455u);
             // A short read means the data ended early, and it raises an archive end-of-file
             // exception.
-            if (lbr(ar, pElements, chunk * 8) != chunk * 8)
+            if (ArchiveRead(ar, pElements, chunk * 8) != chunk * 8)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -374,7 +374,7 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kkf(CArchive* ar, CWndMenuXP** pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, CWndMenuXP** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -387,7 +387,7 @@ internal partial class Module1
             {
                 // A cap of 0x1FFFFFFF four-byte elements keeps chunk * 4 at or below 0x7FFFFFFC.
                 uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-                lbq(ar, pElements, chunk * 4);
+                ArchiveWrite(ar, pElements, chunk * 4);
                 remaining -= chunk;
                 pElements = (CWndMenuXP**)((long)pElements + (long)(chunk * 4));
             }
@@ -396,7 +396,7 @@ internal partial class Module1
         while (remaining > 0)
         {
             uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-            if (lbr(ar, pElements, chunk * 4) != chunk * 4)
+            if (ArchiveRead(ar, pElements, chunk * 4) != chunk * 4)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -406,17 +406,17 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kkg(cc.CAssoc* self)
+    public static unsafe void MapAssocDestroy(cc.CAssoc* self)
     {
         StringDestroy((ATL.bm*)((long)self + 4));
     }
 
-    public static unsafe void kkh(cd.CAssoc* self)
+    public static unsafe void MapAssocDestroy(cd.CAssoc* self)
     {
         StringDestroy((ATL.bm*)((long)self + 4));
     }
 
-    public static unsafe void kks(CArchive* ar, HWND__** pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, HWND__** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -428,7 +428,7 @@ internal partial class Module1
             while (remaining > 0)
             {
                 uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-                lbq(ar, pElements, chunk * 4);
+                ArchiveWrite(ar, pElements, chunk * 4);
                 remaining -= chunk;
                 pElements = (HWND__**)((long)pElements + (long)(chunk * 4));
             }
@@ -437,7 +437,7 @@ internal partial class Module1
         while (remaining > 0)
         {
             uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-            if (lbr(ar, pElements, chunk * 4) != chunk * 4)
+            if (ArchiveRead(ar, pElements, chunk * 4) != chunk * 4)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -447,7 +447,7 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kkt(CArchive* ar, HMENU__** pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, HMENU__** pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -459,7 +459,7 @@ internal partial class Module1
             while (remaining > 0)
             {
                 uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-                lbq(ar, pElements, chunk * 4);
+                ArchiveWrite(ar, pElements, chunk * 4);
                 remaining -= chunk;
                 pElements = (HMENU__**)((long)pElements + (long)(chunk * 4));
             }
@@ -468,7 +468,7 @@ internal partial class Module1
         while (remaining > 0)
         {
             uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-            if (lbr(ar, pElements, chunk * 4) != chunk * 4)
+            if (ArchiveRead(ar, pElements, chunk * 4) != chunk * 4)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -478,7 +478,7 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kku(CArchive* ar, int* pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, int* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -490,7 +490,7 @@ internal partial class Module1
             while (remaining > 0)
             {
                 uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-                lbq(ar, pElements, chunk * 4);
+                ArchiveWrite(ar, pElements, chunk * 4);
                 remaining -= chunk;
                 pElements = (int*)((long)pElements + (long)(chunk * 4));
             }
@@ -499,7 +499,7 @@ internal partial class Module1
         while (remaining > 0)
         {
             uint chunk = ((remaining < 536870911) ? remaining : 536870911u);
-            if (lbr(ar, pElements, chunk * 4) != chunk * 4)
+            if (ArchiveRead(ar, pElements, chunk * 4) != chunk * 4)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -536,7 +536,7 @@ internal partial class Module1
         return (self != null) ? (HDC__*)(*(int*)((long)self + 4)) : null;
     }
 
-    public static unsafe tagPPTOOLTIP_INFO* klm(tagPPTOOLTIP_INFO* self)
+    public static unsafe tagPPTOOLTIP_INFO* PPToolTipInfoConstruct(tagPPTOOLTIP_INFO* self)
     {
         int* rectTool = (int*)((long)self + 8);
         rectTool[0] = 0;
@@ -547,14 +547,14 @@ internal partial class Module1
         return self;
     }
 
-    public static unsafe void kln(tagPPTOOLTIP_INFO* self)
+    public static unsafe void PPToolTipInfoDestroy(tagPPTOOLTIP_INFO* self)
     {
         StringDestroy((ATL.bm*)((long)self + 28));
     }
 
-    public static unsafe AFX_MSGMAP* klp(CPPToolTip* self)
+    public static unsafe AFX_MSGMAP* PPToolTipGetMessageMap(CPPToolTip* self)
     {
-        return klq();
+        return PPToolTipGetThisMessageMap();
     }
 
     /// <summary>
@@ -626,7 +626,7 @@ internal partial class Module1
             *(int*)((long)self + 208) = nIndexTool;
             if (bWithDelay != 0)
             {
-                // The delay comes from +448, which kng sets for duration code 3.
+                // The delay comes from +448, which PPToolTipSetDelayTime sets for duration code 3.
                 SetTimer(*(int*)((long)self + 32), 256u, (uint)(*(int*)((long)self + 448)), null);
             }
             else
@@ -695,7 +695,7 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kmw(tagPPTOOLTIP_NAME_RES* self)
+    public static unsafe void PPToolTipNameResDestroy(tagPPTOOLTIP_NAME_RES* self)
     {
         StringDestroy((ATL.bm*)self);
     }
@@ -733,7 +733,7 @@ internal partial class Module1
         *(int*)((long)self + 376) = (int)GetSysColor(23);
     }
 
-    public static unsafe void kng(CPPToolTip* self, uint dwDuration, uint nTime)
+    public static unsafe void PPToolTipSetDelayTime(CPPToolTip* self, uint dwDuration, uint nTime)
     {
         // Only codes 2 and 3 are stored. Any other code is ignored without effect.
         if (dwDuration == 2)
@@ -746,7 +746,7 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void knh(CPPToolTip* self, int bBalloonSize)
+    public static unsafe void PPToolTipSetDefaultSizes(CPPToolTip* self, int bBalloonSize)
     {
         // The balloon layout uses larger margins and anchor sizes. The value at +412 is the
         // horizontal margin that kmn applies when placing the tip.
@@ -780,10 +780,10 @@ internal partial class Module1
 
     public static unsafe void knn(CPPToolTip* self)
     {
-        knp((ca*)((long)self + 116));
+        ArrayRemoveAll((ca*)((long)self + 116));
     }
 
-    public static unsafe void knp(ca* self)
+    public static unsafe void ArrayRemoveAll(ca* self)
     {
         // Each entry's string at +28 is destroyed before the buffer is freed. The count and
         // capacity are zeroed even when no buffer exists.
@@ -809,7 +809,7 @@ internal partial class Module1
         *(int*)((long)self + 8) = 0;
     }
 
-    public static unsafe void knt(ca* self, CArchive* ar)
+    public static unsafe void ArraySerialize(ca* self, CArchive* ar)
     {
         // When storing, only the count is written ahead of the elements. When loading, the array
         // is resized to the stored count first, so the bulk read has room.
@@ -820,12 +820,12 @@ internal partial class Module1
         else
         {
             uint count = ArchiveReadCount(ar);
-            knz(self, (int)count, -1);
+            ArraySetSize(self, (int)count, -1);
         }
-        kob(ar, (tagPPTOOLTIP_INFO*)(*(int*)((long)self + 4)), *(int*)((long)self + 8));
+        SerializeElements(ar, (tagPPTOOLTIP_INFO*)(*(int*)((long)self + 4)), *(int*)((long)self + 8));
     }
 
-    public static unsafe void knu(cb* self)
+    public static unsafe void ArrayRemoveAll(cb* self)
     {
         if (*(int*)((long)self + 4) != 0)
         {
@@ -849,7 +849,7 @@ internal partial class Module1
         *(int*)((long)self + 8) = 0;
     }
 
-    public static unsafe void knw(cb* self, CArchive* ar)
+    public static unsafe void ArraySerialize(cb* self, CArchive* ar)
     {
         if ((*(int*)((long)ar + 24) & 1) == 0)
         {
@@ -858,12 +858,12 @@ internal partial class Module1
         else
         {
             uint count = ArchiveReadCount(ar);
-            koc(self, (int)count, -1);
+            ArraySetSize(self, (int)count, -1);
         }
-        kod(ar, (tagPPTOOLTIP_NAME_RES*)(*(int*)((long)self + 4)), *(int*)((long)self + 8));
+        SerializeElements(ar, (tagPPTOOLTIP_NAME_RES*)(*(int*)((long)self + 4)), *(int*)((long)self + 8));
     }
 
-    public static unsafe void kob(CArchive* ar, tagPPTOOLTIP_INFO* pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, tagPPTOOLTIP_INFO* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -878,7 +878,7 @@ internal partial class Module1
                 // that stays within a signed 32-bit byte count.
                 uint chunk = ((remaining < 31580641) ? remaining : 31580641u);
                 uint size = chunk * 68;
-                lbq(ar, pElements, size);
+                ArchiveWrite(ar, pElements, size);
                 remaining -= chunk;
                 pElements = (tagPPTOOLTIP_INFO*)((long)pElements + (long)size);
             }
@@ -888,7 +888,7 @@ internal partial class Module1
         {
             uint chunk = ((remaining < 31580641) ? remaining : 31580641u);
             uint size = chunk * 68;
-            if (lbr(ar, pElements, size) != size)
+            if (ArchiveRead(ar, pElements, size) != size)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -898,7 +898,7 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void kod(CArchive* ar, tagPPTOOLTIP_NAME_RES* pElements, int nCount)
+    public static unsafe void SerializeElements(CArchive* ar, tagPPTOOLTIP_NAME_RES* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -913,7 +913,7 @@ internal partial class Module1
                 // limit.
                 uint chunk = ((remaining < 134217727) ? remaining : 134217727u);
                 uint size = chunk * 16;
-                lbq(ar, pElements, size);
+                ArchiveWrite(ar, pElements, size);
                 remaining -= chunk;
                 pElements = (tagPPTOOLTIP_NAME_RES*)((long)pElements + (long)size);
             }
@@ -923,7 +923,7 @@ internal partial class Module1
         {
             uint chunk = ((remaining < 134217727) ? remaining : 134217727u);
             uint size = chunk * 16;
-            if (lbr(ar, pElements, size) != size)
+            if (ArchiveRead(ar, pElements, size) != size)
             {
                 AfxThrowArchiveException(3, 0);
                 return;
@@ -933,13 +933,13 @@ internal partial class Module1
         }
     }
 
-    public static unsafe void koo(CShowMsgDlg* self, CDataExchange* pDX)
+    public static unsafe void ShowMsgDlgDoDataExchange(CShowMsgDlg* self, CDataExchange* pDX)
     {
     }
 
-    public static unsafe AFX_MSGMAP* kop(CShowMsgDlg* self)
+    public static unsafe AFX_MSGMAP* ShowMsgDlgGetMessageMap(CShowMsgDlg* self)
     {
-        return koq();
+        return ShowMsgDlgGetThisMessageMap();
     }
 
     public static unsafe int ShowMsgDlgDestroyWindow(CShowMsgDlg* self)

@@ -48,7 +48,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetViewMessageMap(CEvriRelView* view)
     {
-        return ile();
+        return GetViewThisMessageMap();
     }
 
     /// <summary>
@@ -573,7 +573,7 @@ internal partial class Module1
 
     internal static unsafe CArchive* ReadUInt32(CArchive* archive, uint* u)
     {
-        return hlc(archive, (int*)u);
+        return ArchiveReadInt32(archive, (int*)u);
     }
 
     internal static unsafe void RedrawMenuBar(CWnd* window)

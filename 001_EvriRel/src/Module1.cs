@@ -88,44 +88,44 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* GdiObjectGetSafeHandle(CGdiObject* self) { int handle; if (self == null) handle = 0; else handle = *(int*)((nint)self + 4); return (void*)handle; }
     internal static unsafe int PenCreatePen(CPen* self, int nPenStyle, int nWidth, uint crColor) { return GdiObjectAttach((CGdiObject*)self, (void*)CreatePen(nPenStyle, nWidth, crColor)); }
-    internal static unsafe AFX_MSGMAP* gqj(CColorBtn* self) { return gqk(); }
+    internal static unsafe AFX_MSGMAP* ColorBtnGetMessageMap(CColorBtn* self) { return ColorBtnGetThisMessageMap(); }
     internal static unsafe void gqo(CColorBtn* self, CWnd* pWnd) { *(int*)((nint)self + 124) = (int)pWnd; }
     internal static unsafe int WndPostMessage(CWnd* self, uint message, uint wParam, int lParam) { return PostMessageA(*(int*)((nint)self + 32), message, wParam, lParam); }
     internal static unsafe void WndGetWindowRect(CWnd* self, tagRECT* lpRect) { GetWindowRect(*(int*)((nint)self + 32), lpRect); }
     internal static unsafe int DcRectangle(CDC* self, tagRECT* lpRect) { return Rectangle(*(int*)((nint)self + 4), *(int*)lpRect, *(int*)((nint)lpRect + 4), *(int*)((nint)lpRect + 8), *(int*)((nint)lpRect + 12)); }
-    internal static unsafe void gqu(CColorSetDlg* self) { kxr((CDialog*)self); }
+    internal static unsafe void ColorSetDlgOnCancel(CColorSetDlg* self) { DialogOnCancel((CDialog*)self); }
     /// <summary>
     /// Each channel edit is checked against the range 0..255 straight after its exchange, so a bad
     /// value stops validation at that field.
     /// </summary>
-    internal static unsafe void gqv(CColorSetDlg* self, CDataExchange* pDX) { CColorSetDlg* redField; CColorSetDlg* greenField; CColorSetDlg* blueField = (CColorSetDlg*)((nint)self + 396); DDX_Text(pDX, 32813, (int*)((nint)self + 396)); DDV_MinMaxInt(pDX, *(int*)blueField, 0, 255); greenField = (CColorSetDlg*)((nint)self + 400); DDX_Text(pDX, 32812, (int*)((nint)self + 400)); DDV_MinMaxInt(pDX, *(int*)greenField, 0, 255); redField = (CColorSetDlg*)((nint)self + 404); DDX_Text(pDX, 32815, (int*)((nint)self + 404)); DDV_MinMaxInt(pDX, *(int*)redField, 0, 255); }
-    internal static unsafe AFX_MSGMAP* gqw(CColorSetDlg* self) { return gqx(); }
-    internal static unsafe int gqz(CColorSetDlg* self) { DialogOnInitDialog((CDialog*)self); return 1; }
+    internal static unsafe void ColorSetDlgDoDataExchange(CColorSetDlg* self, CDataExchange* pDX) { CColorSetDlg* redField; CColorSetDlg* greenField; CColorSetDlg* blueField = (CColorSetDlg*)((nint)self + 396); DDX_Text(pDX, 32813, (int*)((nint)self + 396)); DDV_MinMaxInt(pDX, *(int*)blueField, 0, 255); greenField = (CColorSetDlg*)((nint)self + 400); DDX_Text(pDX, 32812, (int*)((nint)self + 400)); DDV_MinMaxInt(pDX, *(int*)greenField, 0, 255); redField = (CColorSetDlg*)((nint)self + 404); DDX_Text(pDX, 32815, (int*)((nint)self + 404)); DDV_MinMaxInt(pDX, *(int*)redField, 0, 255); }
+    internal static unsafe AFX_MSGMAP* ColorSetDlgGetMessageMap(CColorSetDlg* self) { return ColorSetDlgGetThisMessageMap(); }
+    internal static unsafe int ColorSetDlgOnInitDialog(CColorSetDlg* self) { DialogOnInitDialog((CDialog*)self); return 1; }
     internal static unsafe void gra(CColorSetDlg* self) { *(int*)((nint)self + 172) = -1; }
     /// <summary>
     /// Closes the dialog after focus leaves it by posting WM_COMMAND with id 2, which is IDCANCEL.
     /// </summary>
-    internal static unsafe void grd(CColorSetDlg* self, CWnd* pNewWnd) { WndDefault((CWnd*)self); PostMessageA(*(int*)((nint)self + 32), 273u, 2u, 0); }
+    internal static unsafe void ColorSetDlgOnKillFocus(CColorSetDlg* self, CWnd* pNewWnd) { WndDefault((CWnd*)self); PostMessageA(*(int*)((nint)self + 32), 273u, 2u, 0); }
     /// <summary>
     /// The low byte of a COLORREF is red and the high byte is blue, which is why the bytes go to
     /// 404, 400 and 396. The palette loop stops at the first exact match. When no palette entry
     /// matches, the selected index keeps its previous value.
     /// </summary>
-    internal static unsafe void grh(CColorSetDlg* self, uint color) { *(int*)((nint)self + 404) = (byte)color; *(int*)((nint)self + 400) = (byte)((ushort)color >>> 8); *(int*)((nint)self + 396) = (byte)(color >> 16); int index = 0; CColorSetDlg* entry = (CColorSetDlg*)((nint)self + 232); while (index < *(int*)((nint)self + 152)) { if ((int)color == *(int*)entry) { *(int*)((nint)self + 168) = index; break; } ++index; entry = (CColorSetDlg*)((nint)entry + 4); } }
-    internal static unsafe int grj(CColorSetDlg* self, tagCREATESTRUCTA* cs) { return WndPreCreateWindow((CWnd*)self, cs); }
+    internal static unsafe void ColorSetDlgSetColor(CColorSetDlg* self, uint color) { *(int*)((nint)self + 404) = (byte)color; *(int*)((nint)self + 400) = (byte)((ushort)color >>> 8); *(int*)((nint)self + 396) = (byte)(color >> 16); int index = 0; CColorSetDlg* entry = (CColorSetDlg*)((nint)self + 232); while (index < *(int*)((nint)self + 152)) { if ((int)color == *(int*)entry) { *(int*)((nint)self + 168) = index; break; } ++index; entry = (CColorSetDlg*)((nint)entry + 4); } }
+    internal static unsafe int ColorSetDlgPreCreateWindow(CColorSetDlg* self, tagCREATESTRUCTA* cs) { return WndPreCreateWindow((CWnd*)self, cs); }
     internal static unsafe int FontCreateFontIndirect(CFont* self, tagLOGFONTA* lpLogFont) { return GdiObjectAttach((CGdiObject*)self, (void*)CreateFontIndirectA(lpLogFont)); }
     /// <summary>
     /// The insets are negated, so positive x and y shrink the rectangle on each side.
     /// </summary>
     internal static unsafe void RectDeflateRect(CRect* self, int x, int y) { InflateRect((tagRECT*)self, -x, -y); }
     internal static unsafe int DialogCreate(CDialog* self, uint nIDTemplate, CWnd* pParentWnd) { return DialogCreate(self, (ushort)nIDTemplate, pParentWnd); }
-    internal static unsafe CRuntimeClass* grq() { return lab(); }
+    internal static unsafe CRuntimeClass* CoorDialogGetBaseClass() { return lab(); }
     /// <summary>
     /// Offsets are limited to -10000..10000 and the angle to -360..360 degrees, before any scaling
     /// is applied.
     /// </summary>
-    internal static unsafe void grw(CDialog_coor* self, CDataExchange* pDX) { CDialog_coor* angleField; CDialog_coor* yField; CDialog_coor* xField = (CDialog_coor*)((nint)self + 184); DDX_Text(pDX, 1098, (float*)((nint)self + 184)); DDV_MinMaxFloat(pDX, (float*)xField, -10000f, 10000f); yField = (CDialog_coor*)((nint)self + 188); DDX_Text(pDX, 1099, (float*)((nint)self + 188)); DDV_MinMaxFloat(pDX, (float*)yField, -10000f, 10000f); angleField = (CDialog_coor*)((nint)self + 192); DDX_Text(pDX, 1101, (double*)((nint)self + 192)); DDV_MinMaxDouble(pDX, (double*)angleField, -360.0, 360.0); }
-    internal static unsafe void grz(CDialog_coor* self)
+    internal static unsafe void CoorDialogDoDataExchange(CDialog_coor* self, CDataExchange* pDX) { CDialog_coor* angleField; CDialog_coor* yField; CDialog_coor* xField = (CDialog_coor*)((nint)self + 184); DDX_Text(pDX, 1098, (float*)((nint)self + 184)); DDV_MinMaxFloat(pDX, (float*)xField, -10000f, 10000f); yField = (CDialog_coor*)((nint)self + 188); DDX_Text(pDX, 1099, (float*)((nint)self + 188)); DDV_MinMaxFloat(pDX, (float*)yField, -10000f, 10000f); angleField = (CDialog_coor*)((nint)self + 192); DDX_Text(pDX, 1101, (double*)((nint)self + 192)); DDV_MinMaxDouble(pDX, (double*)angleField, -360.0, 360.0); }
+    internal static unsafe void CoorDialogOnOK(CDialog_coor* self)
     {
         // The dialog values are changed only when the data exchange succeeds, so an out-of-range
         // entry leaves the document untouched. The entered x and y are divided by the view scale
@@ -233,33 +233,33 @@ internal partial class Module1
             ils(pView);
             *(short*)((nint)pDoc + 242) = 0;
             hrd((CDialog_fullview*)((nint)pMainFrame + 13104));
-            kzx((CDialog*)self);
+            DialogOnOK((CDialog*)self);
         }
     }
-    internal static unsafe void gsd(CDialog_digit* self, CDataExchange* pDX) { DDX_Control(pDX, 1448, (CWnd*)((nint)self + 148)); DDX_Control(pDX, 1211, (CWnd*)((nint)self + 264)); DDX_Radio(pDX, 1145, (int*)((nint)self + 380)); DDX_Radio(pDX, 1147, (int*)((nint)self + 384)); }
-    internal static unsafe AFX_MSGMAP* gse(CDialog_digit* self) { return gsf(); }
+    internal static unsafe void DigitDialogDoDataExchange(CDialog_digit* self, CDataExchange* pDX) { DDX_Control(pDX, 1448, (CWnd*)((nint)self + 148)); DDX_Control(pDX, 1211, (CWnd*)((nint)self + 264)); DDX_Radio(pDX, 1145, (int*)((nint)self + 380)); DDX_Radio(pDX, 1147, (int*)((nint)self + 384)); }
+    internal static unsafe AFX_MSGMAP* DigitDialogGetMessageMap(CDialog_digit* self) { return DigitDialogGetThisMessageMap(); }
     /// <summary>
     /// Reads the radios before disabling the control at 264; gsi enables it again.
     /// </summary>
     internal static unsafe void gsh(CDialog_digit* self) { UpdateData((CWnd*)self, 1); WndEnableWindow((CWnd*)((nint)self + 264), 0); }
     internal static unsafe void gsi(CDialog_digit* self) { UpdateData((CWnd*)self, 1); WndEnableWindow((CWnd*)((nint)self + 264), 1); }
-    internal static unsafe void gso(CDialog_hide* self, CDataExchange* pDX) { DDX_Text(pDX, 1166, (uint*)((nint)self + 184)); DDX_Text(pDX, 1168, (int*)((nint)self + 188)); DDX_Text(pDX, 1169, (int*)((nint)self + 192)); DDX_Check(pDX, 1316, (int*)((nint)self + 196)); DDX_Check(pDX, 1317, (int*)((nint)self + 200)); DDX_Check(pDX, 1318, (int*)((nint)self + 208)); DDX_Check(pDX, 1635, (int*)((nint)self + 204)); }
-    internal static unsafe AFX_MSGMAP* gsp(CDialog_hide* self) { return gsq(); }
+    internal static unsafe void HideDialogDoDataExchange(CDialog_hide* self, CDataExchange* pDX) { DDX_Text(pDX, 1166, (uint*)((nint)self + 184)); DDX_Text(pDX, 1168, (int*)((nint)self + 188)); DDX_Text(pDX, 1169, (int*)((nint)self + 192)); DDX_Check(pDX, 1316, (int*)((nint)self + 196)); DDX_Check(pDX, 1317, (int*)((nint)self + 200)); DDX_Check(pDX, 1318, (int*)((nint)self + 208)); DDX_Check(pDX, 1635, (int*)((nint)self + 204)); }
+    internal static unsafe AFX_MSGMAP* HideDialogGetMessageMap(CDialog_hide* self) { return HideDialogGetThisMessageMap(); }
     /// <summary>
     /// Flips the view flag between 0 and 1, and any non-zero value counts as set.
     /// </summary>
     internal static unsafe void gst(CDialog_hide* self) { CEvriRelView* toggleField = (CEvriRelView*)((nint)pView + 173492); int toggled = *(int*)toggleField == 0 ? 1 : 0; *(int*)toggleField = toggled; }
-    internal static unsafe void gsz(CDialog_image* self, CDataExchange* pDX) { DDX_Control(pDX, 1173, (CWnd*)((nint)self + 164)); DDX_Control(pDX, 1318, (CWnd*)((nint)self + 280)); DDX_Control(pDX, 1211, (CWnd*)((nint)self + 396)); DDX_Control(pDX, 1316, (CWnd*)((nint)self + 512)); DDX_Text(pDX, 1167, (uint*)((nint)self + 628)); DDX_Check(pDX, 1175, (int*)((nint)self + 632)); DDX_Text(pDX, 1324, (uint*)((nint)self + 636)); DDX_Check(pDX, 1176, (int*)((nint)self + 640)); DDX_Check(pDX, 1177, (int*)((nint)self + 644)); DDX_Check(pDX, 1088, (int*)((nint)self + 648)); }
+    internal static unsafe void ImageDialogDoDataExchange(CDialog_image* self, CDataExchange* pDX) { DDX_Control(pDX, 1173, (CWnd*)((nint)self + 164)); DDX_Control(pDX, 1318, (CWnd*)((nint)self + 280)); DDX_Control(pDX, 1211, (CWnd*)((nint)self + 396)); DDX_Control(pDX, 1316, (CWnd*)((nint)self + 512)); DDX_Text(pDX, 1167, (uint*)((nint)self + 628)); DDX_Check(pDX, 1175, (int*)((nint)self + 632)); DDX_Text(pDX, 1324, (uint*)((nint)self + 636)); DDX_Check(pDX, 1176, (int*)((nint)self + 640)); DDX_Check(pDX, 1177, (int*)((nint)self + 644)); DDX_Check(pDX, 1088, (int*)((nint)self + 648)); }
     internal static unsafe int SliderCtrlGetPos(CSliderCtrl* self) { return SendMessageA(*(int*)((nint)self + 32), 1024u, 0u, 0); }
-    internal static unsafe CRuntimeClass* gtg() { return lab(); }
-    internal static unsafe AFX_MSGMAP* gtm(CDialog_input* self) { return gtn(); }
-    internal static unsafe void gtv(CDialog_line_rotate* self) { kxr((CDialog*)self); }
+    internal static unsafe CRuntimeClass* InputDialogGetBaseClass() { return lab(); }
+    internal static unsafe AFX_MSGMAP* InputDialogGetMessageMap(CDialog_input* self) { return InputDialogGetThisMessageMap(); }
+    internal static unsafe void LineRotateDialogOnCancel(CDialog_line_rotate* self) { DialogOnCancel((CDialog*)self); }
     /// <summary>
     /// The angle is range-checked but the edit 1123 value is not, and that edit is enabled only
     /// while check 1439 is set.
     /// </summary>
-    internal static unsafe void gtw(CDialog_line_rotate* self, CDataExchange* pDX) { DDX_Check(pDX, 1439, (int*)((nint)self + 148)); DDX_Check(pDX, 1440, (int*)((nint)self + 152)); CDialog_line_rotate* angleField = (CDialog_line_rotate*)((nint)self + 160); DDX_Text(pDX, 1438, (double*)((nint)self + 160)); DDV_MinMaxDouble(pDX, (double*)angleField, -360.0, 360.0); DDX_Text(pDX, 1123, (double*)((nint)self + 168)); }
-    internal static unsafe int gty(CDialog_line_rotate* self) { DialogOnInitDialog((CDialog*)self); g_SetDialogStrings((CDialog*)self, 522u); return 1; }
+    internal static unsafe void LineRotateDialogDoDataExchange(CDialog_line_rotate* self, CDataExchange* pDX) { DDX_Check(pDX, 1439, (int*)((nint)self + 148)); DDX_Check(pDX, 1440, (int*)((nint)self + 152)); CDialog_line_rotate* angleField = (CDialog_line_rotate*)((nint)self + 160); DDX_Text(pDX, 1438, (double*)((nint)self + 160)); DDV_MinMaxDouble(pDX, (double*)angleField, -360.0, 360.0); DDX_Text(pDX, 1123, (double*)((nint)self + 168)); }
+    internal static unsafe int LineRotateDialogOnInitDialog(CDialog_line_rotate* self) { DialogOnInitDialog((CDialog*)self); g_SetDialogStrings((CDialog*)self, 522u); return 1; }
     /// <summary>
     /// Reads the dialog state first, so the enable state follows the checkbox that was just
     /// clicked.
@@ -269,14 +269,14 @@ internal partial class Module1
     /// The four integer fields are validated to 0..99 only after all text fields have been
     /// exchanged. The value at 620 is not range-checked.
     /// </summary>
-    internal static unsafe void gue(CDialog_output* self, CDataExchange* pDX) { DDX_Control(pDX, 1171, (CWnd*)((nint)self + 148)); DDX_Control(pDX, 1170, (CWnd*)((nint)self + 264)); DDX_Check(pDX, 1581, (int*)((nint)self + 548)); DDX_Check(pDX, 1582, (int*)((nint)self + 552)); DDX_Check(pDX, 1583, (int*)((nint)self + 556)); DDX_Check(pDX, 1584, (int*)((nint)self + 560)); DDX_Check(pDX, 1585, (int*)((nint)self + 564)); DDX_Check(pDX, 1586, (int*)((nint)self + 568)); DDX_Text(pDX, 1603, (ATL.bm*)((nint)self + 572)); DDX_Text(pDX, 1604, (ATL.bm*)((nint)self + 576)); DDX_Text(pDX, 1605, (ATL.bm*)((nint)self + 580)); DDX_Text(pDX, 1606, (ATL.bm*)((nint)self + 584)); DDX_Text(pDX, 1607, (ATL.bm*)((nint)self + 588)); DDX_Text(pDX, 1608, (ATL.bm*)((nint)self + 592)); DDX_Text(pDX, 1592, (ATL.bm*)((nint)self + 596)); DDX_Text(pDX, 1598, (ATL.bm*)((nint)self + 600)); DDX_Text(pDX, 1599, (ATL.bm*)((nint)self + 604)); DDX_Text(pDX, 1600, (ATL.bm*)((nint)self + 608)); DDX_Text(pDX, 1601, (ATL.bm*)((nint)self + 612)); DDX_Text(pDX, 1602, (ATL.bm*)((nint)self + 616)); DDX_Text(pDX, 1587, (int*)((nint)self + 620)); DDX_Text(pDX, 1588, (int*)((nint)self + 624)); DDX_Text(pDX, 1589, (int*)((nint)self + 628)); CDialog_output* fourthLimit; CDialog_output* thirdLimit = (CDialog_output*)((nint)self + 632); DDX_Text(pDX, 1590, (int*)((nint)self + 632)); fourthLimit = (CDialog_output*)((nint)self + 636); DDX_Text(pDX, 1591, (int*)((nint)self + 636)); DDX_Text(pDX, 1593, (int*)((nint)self + 640)); DDV_MinMaxInt(pDX, *(int*)((nint)self + 624), 0, 99); DDV_MinMaxInt(pDX, *(int*)((nint)self + 628), 0, 99); DDV_MinMaxInt(pDX, *(int*)thirdLimit, 0, 99); DDV_MinMaxInt(pDX, *(int*)fourthLimit, 0, 99); DDX_Control(pDX, 1594, (CWnd*)((nint)self + 644)); DDX_Control(pDX, 1595, (CWnd*)((nint)self + 760)); DDX_Control(pDX, 1596, (CWnd*)((nint)self + 876)); DDX_Control(pDX, 1597, (CWnd*)((nint)self + 992)); DDX_Control(pDX, 1588, (CWnd*)((nint)self + 1108)); DDX_Control(pDX, 1589, (CWnd*)((nint)self + 1224)); DDX_Control(pDX, 1590, (CWnd*)((nint)self + 1340)); DDX_Control(pDX, 1591, (CWnd*)((nint)self + 1456)); }
-    internal static unsafe AFX_MSGMAP* guf(CDialog_output* self) { return gug(); }
+    internal static unsafe void OutputDialogDoDataExchange(CDialog_output* self, CDataExchange* pDX) { DDX_Control(pDX, 1171, (CWnd*)((nint)self + 148)); DDX_Control(pDX, 1170, (CWnd*)((nint)self + 264)); DDX_Check(pDX, 1581, (int*)((nint)self + 548)); DDX_Check(pDX, 1582, (int*)((nint)self + 552)); DDX_Check(pDX, 1583, (int*)((nint)self + 556)); DDX_Check(pDX, 1584, (int*)((nint)self + 560)); DDX_Check(pDX, 1585, (int*)((nint)self + 564)); DDX_Check(pDX, 1586, (int*)((nint)self + 568)); DDX_Text(pDX, 1603, (ATL.bm*)((nint)self + 572)); DDX_Text(pDX, 1604, (ATL.bm*)((nint)self + 576)); DDX_Text(pDX, 1605, (ATL.bm*)((nint)self + 580)); DDX_Text(pDX, 1606, (ATL.bm*)((nint)self + 584)); DDX_Text(pDX, 1607, (ATL.bm*)((nint)self + 588)); DDX_Text(pDX, 1608, (ATL.bm*)((nint)self + 592)); DDX_Text(pDX, 1592, (ATL.bm*)((nint)self + 596)); DDX_Text(pDX, 1598, (ATL.bm*)((nint)self + 600)); DDX_Text(pDX, 1599, (ATL.bm*)((nint)self + 604)); DDX_Text(pDX, 1600, (ATL.bm*)((nint)self + 608)); DDX_Text(pDX, 1601, (ATL.bm*)((nint)self + 612)); DDX_Text(pDX, 1602, (ATL.bm*)((nint)self + 616)); DDX_Text(pDX, 1587, (int*)((nint)self + 620)); DDX_Text(pDX, 1588, (int*)((nint)self + 624)); DDX_Text(pDX, 1589, (int*)((nint)self + 628)); CDialog_output* fourthLimit; CDialog_output* thirdLimit = (CDialog_output*)((nint)self + 632); DDX_Text(pDX, 1590, (int*)((nint)self + 632)); fourthLimit = (CDialog_output*)((nint)self + 636); DDX_Text(pDX, 1591, (int*)((nint)self + 636)); DDX_Text(pDX, 1593, (int*)((nint)self + 640)); DDV_MinMaxInt(pDX, *(int*)((nint)self + 624), 0, 99); DDV_MinMaxInt(pDX, *(int*)((nint)self + 628), 0, 99); DDV_MinMaxInt(pDX, *(int*)thirdLimit, 0, 99); DDV_MinMaxInt(pDX, *(int*)fourthLimit, 0, 99); DDX_Control(pDX, 1594, (CWnd*)((nint)self + 644)); DDX_Control(pDX, 1595, (CWnd*)((nint)self + 760)); DDX_Control(pDX, 1596, (CWnd*)((nint)self + 876)); DDX_Control(pDX, 1597, (CWnd*)((nint)self + 992)); DDX_Control(pDX, 1588, (CWnd*)((nint)self + 1108)); DDX_Control(pDX, 1589, (CWnd*)((nint)self + 1224)); DDX_Control(pDX, 1590, (CWnd*)((nint)self + 1340)); DDX_Control(pDX, 1591, (CWnd*)((nint)self + 1456)); }
+    internal static unsafe AFX_MSGMAP* OutputDialogGetMessageMap(CDialog_output* self) { return OutputDialogGetThisMessageMap(); }
     /// <summary>
     /// The tab index from the tab control selects a page id from a table at offset 388, with 4
     /// bytes per tab, so index 2 reads offset 396. The list is then refilled for that page.
     /// </summary>
-    internal static unsafe void gui(CDialog_output* self, tagNMHDR* pNMHDR, int* pResult) { int tabIndex = SendMessageA(*(int*)((nint)self + 296), 4875u, 0u, 0); *(int*)((nint)self + 380) = *(int*)((tabIndex * 4) + (nint)self + 388); guj(self); *pResult = 0; }
-    internal static unsafe void guk(CDialog_output* self, tagNMHDR* pNMHDR, int* pResult)
+    internal static unsafe void OutputDialogOnSelChangeTab(CDialog_output* self, tagNMHDR* pNMHDR, int* pResult) { int tabIndex = SendMessageA(*(int*)((nint)self + 296), 4875u, 0u, 0); *(int*)((nint)self + 380) = *(int*)((tabIndex * 4) + (nint)self + 388); guj(self); *pResult = 0; }
+    internal static unsafe void OutputDialogOnItemChangedList(CDialog_output* self, tagNMHDR* pNMHDR, int* pResult)
     {
         // Syncing runs only while that flag is set, so item-change notifications sent while the
         // list is being filled do not overwrite the stored flags.
@@ -307,7 +307,7 @@ internal partial class Module1
         }
         *pResult = 0;
     }
-    internal static unsafe void gul(CDialog_output* self)
+    internal static unsafe void OutputDialogOnCheckAll(CDialog_output* self)
     {
         int itemIndex = 0;
         HWND__* listHwnd = (HWND__*)(*(int*)((nint)self + 180));
@@ -323,7 +323,7 @@ internal partial class Module1
         }
         guj(self);
     }
-    internal static unsafe void gum(CDialog_output* self)
+    internal static unsafe void OutputDialogOnUncheckAll(CDialog_output* self)
     {
         int itemIndex = 0;
         HWND__* listHwnd = (HWND__*)(*(int*)((nint)self + 180));

@@ -172,7 +172,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_Option_Txt_GetMessageMap(CDialog_Option_Txt dialog)
         {
-            return hyj();
+            return CDialog_Option_Txt_GetThisMessageMap();
         }
 
 
@@ -291,7 +291,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_probe_GetMessageMap(CDialog_probe dialog)
         {
-            return hze();
+            return CDialog_probe_GetThisMessageMap();
         }
 
 
@@ -379,7 +379,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_probe_option_GetMessageMap(CDialog_probe_option dialog)
         {
-            return iac();
+            return CDialog_probe_option_GetThisMessageMap();
         }
 
 
@@ -439,7 +439,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_program_GetMessageMap(CDialog_program dialog)
         {
-            return iav();
+            return CDialog_program_GetThisMessageMap();
         }
 
 
@@ -505,7 +505,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_Program_List_GetMessageMap(CDialog_Program_List dialog)
         {
-            return ibr();
+            return CDialog_Program_List_GetThisMessageMap();
         }
 
 
@@ -579,7 +579,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_Tolerance_GetMessageMap(CDialog_Tolerance dialog)
         {
-            return icn();
+            return CDialog_Tolerance_GetThisMessageMap();
         }
 
 
@@ -611,7 +611,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_toolbar_GetMessageMap(CDialog_toolbar dialog)
         {
-            return ide();
+            return CDialog_toolbar_GetThisMessageMap();
         }
 
 
@@ -656,7 +656,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_tree_GetMessageMap(CDialog_tree dialog)
         {
-            return idx();
+            return CDialog_tree_GetThisMessageMap();
         }
 
 
@@ -763,7 +763,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_video_GetMessageMap(CDialog_video dialog)
         {
-            return ifb();
+            return CDialog_video_GetThisMessageMap();
         }
 
 
@@ -815,7 +815,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDialog_Video_Enhancement_GetMessageMap(CDialog_Video_Enhancement dialog)
         {
-            return ign();
+            return CDialog_Video_Enhancement_GetThisMessageMap();
         }
 
 
@@ -850,7 +850,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CDlg_tolinput_GetMessageMap(CDlg_tolinput dialog)
         {
-            return ihf();
+            return CDlg_tolinput_GetThisMessageMap();
         }
 
 
@@ -866,7 +866,7 @@ namespace EvriRel
 
         internal static AFX_MSGMAP CEvriRelApp_GetMessageMap(CEvriRelApp app)
         {
-            return ihz();
+            return CEvriRelApp_GetThisMessageMap();
         }
 
 
@@ -881,7 +881,7 @@ namespace EvriRel
             // OLE is shut down before the base exit runs, and the base exit's code is returned.
             AfxOleTerm(0);
             kid();
-            return lee(app);
+            return WinAppExitInstance(app);
         }
 
 
@@ -1055,7 +1055,7 @@ namespace EvriRel
 
         internal static CRuntimeClass CEvriRelDoc_GetBaseClass()
         {
-            return lfm();
+            return DocumentGetThisClass();
         }
 
 
@@ -1108,7 +1108,7 @@ namespace EvriRel
         internal static int CEvriRelDoc_OnOpenDocument(CEvriRelDoc document, sbyte* lpszPathName)
         {
             // When the base open fails, the operate mode is left untouched.
-            if (lfi(document, lpszPathName) == 0)
+            if (DocumentOnOpenDocument(document, lpszPathName) == 0)
             {
                 return 0;
             }

@@ -448,14 +448,14 @@ namespace EvriRel
 
         internal static unsafe int AddPoint(cg* array, my3dpointlink* newElement)
         {
-            // The current count becomes the new element's index; gmg grows the array to count + 1
+            // The current count becomes the new element's index; ArraySetSize grows the array to count + 1
             // first, so the slot exists before gkw copies into it.
             int index = *(int*)((IntPtr)array + 8);
             if (index < 0)
             {
                 AfxThrowInvalidArgException();
             }
-            gmg(array, index + 1, -1);
+            ArraySetSize(array, index + 1, -1);
             gkw((my3dpointlink*)((index * 400) + *(int*)((IntPtr)array + 4)), newElement);
             return index;
         }
@@ -514,7 +514,7 @@ namespace EvriRel
 
         internal static unsafe int ShowMessageBox(CWnd* window, sbyte* lpszText, sbyte* lpszCaption, uint nType)
         {
-            return kyl(window, lpszText, lpszCaption, nType);
+            return WndMessageBox(window, lpszText, lpszCaption, nType);
         }
 
         internal static unsafe CWinApp* AfxGetApp()
