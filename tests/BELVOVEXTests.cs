@@ -287,7 +287,7 @@ public class BELVOVEXTests
         g.workProcessNo = "WP-e2d-" + Run;
         g.machineNo = "M2";
         g.OperateWorkerNo = "W7";
-        d.FillData(Measured("P-" + Run, "S5"));
+        d.FillData(Measured("P-" + Run, "S5").Concat(Measured("Q-" + Run, "S6")).ToList());
         Action upload = () =>
         {
             d.IsUploadDoneOk = d.Upload();
@@ -306,6 +306,7 @@ public class BELVOVEXTests
         Assert.True(d.IsUploadDoneOk);
         Assert.True(d.CheckIsExist("P-" + Run, "S5"));
         Assert.False(d.CheckIsExist("P-" + Run, "S6"));
+        Assert.True(d.CheckIsExist("Q-" + Run, "S6"));
 
         string xml = DataBase.GetField("select e2d_xml from e2d_data where productNo=@p and serialNo=@s", "", new System.Collections.Hashtable { { "@p", "P-" + Run }, { "@s", "S5" } });
         Assert.Contains("dia_a", xml);
@@ -327,6 +328,12 @@ public class BELVOVEXTests
         g.workProcessNo = "WP-man-" + Run;
         g.machineNo = "M3";
         g.OperateWorkerNo = "W8";
+        d.FillData(Measured(productNo, "S1"));
+        string port = DataBase._serverport;
+        DataBase._serverport = "1"; // the server went away after the check
+        bool stored = d.Upload();
+        DataBase._serverport = port;
+        Assert.False(stored);
         d.FillData(Measured(productNo, "S1"));
         g.IsDbOk = false; // saved to the file only, as with the server down
         Assert.True(d.Upload());

@@ -131,6 +131,15 @@ public class DalleViaInterfaceTests : ControllerTest
     {
         Open();
         ILamp lamp = dev.g_Lamp;
+        // The same arrays sent twice keep their levels.
+        bool[] on = { true, true, true, true, true, true };
+        int[] rings = { 500, 400, 300, 200, 100, 50 };
+        for (int i = 0; i < 2; i++)
+        {
+            lamp.SetAllRing(on, rings);
+            lamp.SetInsideAllRing(on, rings);
+            lamp.SetAllRingEx(on, rings, on, rings, on, rings, on);
+        }
         lamp.SetUp(true, 500);
         lamp.SetDown(false, 2000);
         lamp.SetInsideRegion(2, true, 2000);
@@ -144,6 +153,7 @@ public class DalleViaInterfaceTests : ControllerTest
         Assert.Equal(0x8000 | 2, board.Lamp['F']);     // road 1
         Assert.Equal(1, board.Lamp['E']);             // off, level kept
         Assert.Equal(0x8000 | 6, board.LaserLight);
+        Assert.Equal(new[] { 0x8000 | 500, 0x8000 | 500, 0x8000 | 500 }, new[] { board.Lamp['D'], board.Lamp['<'], board.Lamp['='] });
     }
 
     [Fact]

@@ -70,13 +70,15 @@ internal partial class Lamp : ILamp
     }
 
     /// <summary>
-    /// Both arrays need at least five entries, or IndexOutOfRangeException is thrown.
+    /// Both arrays need at least five entries, or IndexOutOfRangeException is thrown. The words
+    /// are encoded in a copy, so the caller's light array stays as given.
     /// </summary>
     public virtual void SetInsideAllRing(bool[] flag, int[] light)
     {
         byte[] send_buf;
         int i;
         int j;
+        light = (int[])light.Clone();
         for (i = 0; i <= 4; i++)
         {
             j = light[i];
@@ -91,8 +93,6 @@ internal partial class Lamp : ILamp
 
             int val;
             val = !flag[i] ? 0 : 0x8000;
-            // The caller's light array is overwritten with the encoded words. A later call with
-            // the same array re-clamps them, so every ring that was on is sent at brightness 1023.
             light[i] = val | j;
         }
 
@@ -114,12 +114,15 @@ internal partial class Lamp : ILamp
 
     /// <summary>
     /// Reads only element 0 of up_out, down and Laser, and elements 0..4 of up_in. Each light array
-    /// it reads is overwritten with its encoded word.
+    /// it reads is encoded in a copy, as in SetInsideAllRing.
     /// </summary>
     public virtual void SetAllRingEx(bool[] up_out_flag, int[] up_out_light, bool[] up_in_flag, int[] up_in_light, bool[] down_flag, int[] down_light, bool[] Laser)
     {
         byte[] send_buf;
         int j;
+        up_out_light = (int[])up_out_light.Clone();
+        up_in_light = (int[])up_in_light.Clone();
+        down_light = (int[])down_light.Clone();
         int i = up_out_light[0];
         if (i < 0)
         {
@@ -293,13 +296,14 @@ internal partial class Lamp : ILamp
 
     /// <summary>
     /// Covers six rings, indexes 0..5, so both arrays need six entries. The light array is
-    /// overwritten as in SetInsideAllRing.
+    /// encoded in a copy as in SetInsideAllRing.
     /// </summary>
     public virtual void SetAllRing(bool[] flag, int[] light)
     {
         byte[] send_buf;
         int i;
         int j;
+        light = (int[])light.Clone();
         for (i = 0; i <= 5; i++)
         {
             j = light[i];

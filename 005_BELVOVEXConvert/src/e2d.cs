@@ -46,6 +46,7 @@ namespace BELVOVEX.Convert
     public class UpdataDB_Item
     {
         public string serialNo = "";
+        public string productNo = "";
         public DataSet ds = new DataSet();
     }
 
@@ -132,9 +133,9 @@ namespace BELVOVEX.Convert
                     dataTable2.Columns.Add(columnName);
                 }
                 updataDB_Item.ds.Tables.Add(dataTable2);
-                // productNo is a single field. After the loop it holds the last group's value, and
-                // Upload uses that value for every group.
+                // Each group keeps its own product number. The field keeps the last group's value.
                 productNo = ls[groups[k].FlagIndex].item[0].Meas.Trim();
+                updataDB_Item.productNo = productNo;
 
                 updataDB_Item.serialNo = ls[groups[k].FlagIndex].item[1].Meas.Trim();
 
@@ -304,12 +305,13 @@ namespace BELVOVEX.Convert
                 {
                     try
                     {
-                        // result keeps only the last group's return value. A throwing call leaves
-                        // result unchanged, and with the database down result stays true.
-                        result = BELVOVEX.DB.Api.e2d_data_upload(productNo, instance.workProcessNo, updataDB_Item.serialNo, instance.machineNo, instance.OperateWorkerNo, updataDB_Item.ds, true);
+                        // result is false once any group fails or throws. With IsDbOk clear the
+                        // groups go to the files only, and result stays true.
+                        result &= BELVOVEX.DB.Api.e2d_data_upload(updataDB_Item.productNo, instance.workProcessNo, updataDB_Item.serialNo, instance.machineNo, instance.OperateWorkerNo, updataDB_Item.ds, true);
                     }
                     catch
                     {
+                        result = false;
                     }
                 }
             }
@@ -328,7 +330,7 @@ namespace BELVOVEX.Convert
                     dataTable.Columns.Add(columnName);
                 }
                 DataRow dataRow = dataTable.Rows.Add();
-                dataRow[0] = productNo;
+                dataRow[0] = updataDB_Item.productNo;
                 dataRow[1] = instance.workProcessNo;
                 dataRow[2] = updataDB_Item.serialNo;
                 dataRow[3] = instance.machineNo;
@@ -336,7 +338,7 @@ namespace BELVOVEX.Convert
                 updataDB_Item.ds.Tables.Add(dataTable);
                 // For example, process "10", product "A1", serial "S5", machine "M2" and worker
                 // "W7" give "10_A1_S5_M2_W7.XML".
-                string fileName = instance.workProcessNo + "_" + productNo + "_" + updataDB_Item.serialNo + "_" + instance.machineNo + "_" + instance.OperateWorkerNo + ".XML";
+                string fileName = instance.workProcessNo + "_" + updataDB_Item.productNo + "_" + updataDB_Item.serialNo + "_" + instance.machineNo + "_" + instance.OperateWorkerNo + ".XML";
                 string path = instance.e2d_upload_path + "\\" + fileName;
                 // A failed write is ignored, and the remaining groups are still written.
                 try
